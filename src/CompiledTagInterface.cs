@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using core.TagInterface;
-using core.TagInterface.Data;
+using static core.TagInterface.Data;
 
 namespace core
 {

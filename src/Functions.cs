@@ -1,6 +1,6 @@
 using System;
 using core.TagInterface;
-using core.IO.EndianIO;
+using static core.IO.EndianIO;
 namespace core {
 	public sealed class Functions {
 		/// <summary>

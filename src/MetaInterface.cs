@@ -1,5 +1,5 @@
 using System;
-using core.IO.EndianIO;
+using static core.IO.EndianIO;
 using core.TagInterface;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -84,8 +84,8 @@ namespace core
 		}
 
 		protected Map.HaloVersionEnum type;
-		protected String tagname;
-		protected String tagtype;
+		protected string tagname;
+		protected string tagtype;
 		protected TagBlock header;
 		protected TagDefinition tagdef;
 
@@ -96,13 +96,13 @@ namespace core
 			set { type = value; }
 		}
 
-		public String Tag_Name
+		public string Tag_Name
 		{
 			get { return tagname; }
 			set { tagname = value; }
 		}
 
-		public String Tag_Type
+		public string Tag_Type
 		{
 			get { return tagtype; }
 			set { tagtype = value; }

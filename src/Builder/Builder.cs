@@ -80,9 +80,9 @@ namespace core.Builder {
             }
             // These casts require globals at position 0 and the scenario at position 3 of the
             // map's tag order.
-            GlobalsTag matg = (GlobalsTag)metas[0].Header.Chunks[0];
-            SoundTag ugh_Interface = map.ugh_Interface;
-            ScenarioTag s = (ScenarioTag)metas[3].Header.Chunks[0];
+            H2.matg matg = (H2.matg)metas[0].Header.Chunks[0];
+            H2.ugh_ ugh_Interface = map.ugh_Interface;
+            H2.scnr s = (H2.scnr)metas[3].Header.Chunks[0];
 
             //Add the new scenario to the end of the list
             {
@@ -126,7 +126,7 @@ namespace core.Builder {
                     case "scen":
                     case "ssce":
                     case "vehi": {
-                            ScenarioTag.Predicted_Resources_0_Layout l = new ScenarioTag.Predicted_Resources_0_Layout();
+                            H2.scnr.Predicted_Resources_0_Layout l = new H2.scnr.Predicted_Resources_0_Layout();
                             l.Resource.TagName = m.Tag_Name;
                             l.Resource.TagType = m.Tag_Type;
                             s.Predicted_Resources_0.AddChunk(l);
@@ -135,7 +135,7 @@ namespace core.Builder {
                     case "eqip":
                     case "garb":
                     case "proj": {
-                            ScenarioTag.Predicted_Resources_0_Layout l = new ScenarioTag.Predicted_Resources_0_Layout();
+                            H2.scnr.Predicted_Resources_0_Layout l = new H2.scnr.Predicted_Resources_0_Layout();
                             l.Resource.TagName = m.Tag_Name;
                             l.Resource.TagType = m.Tag_Type;
                             s.Predicted_Resources_0.AddChunk(l);
@@ -144,7 +144,7 @@ namespace core.Builder {
                         }
                         break;
                     case "weap": {
-                            ScenarioTag.Predicted_Resources_0_Layout l = new ScenarioTag.Predicted_Resources_0_Layout();
+                            H2.scnr.Predicted_Resources_0_Layout l = new H2.scnr.Predicted_Resources_0_Layout();
                             l.Resource.TagName = m.Tag_Name;
                             l.Resource.TagType = m.Tag_Type;
                             s.Predicted_Resources_0.AddChunk(l);
@@ -157,14 +157,14 @@ namespace core.Builder {
             #endregion
 
             #region Rebuild the Sound Library
-            List<Sound_Resource_Layout> s_res = new List<Sound_Resource_Layout>();
+            List<H2.Sound_Resource_Layout> s_res = new List<H2.Sound_Resource_Layout>();
             // Sound resources are gathered in metas order; the merge loop below walks the same
             // order, so snd_meta_count indexes this list.
             for(int i=0;i<metas.Count;i++){
                 MetaInterface m=metas[i];
                 if (m.Tag_Type != "snd!")
                     continue;
-                SoundResourceTag snd = (SoundResourceTag)m.Header.GetChunk(0);
+                H2.snd_ snd = (H2.snd_)m.Header.GetChunk(0);
                 s_res.Add(snd.Sound_Resource);
             }
             // The ugh sound lists are rebuilt entirely from the snd! metas, including those taken
@@ -180,21 +180,21 @@ namespace core.Builder {
                     continue;
                 // Index_to_5th is set next to the number of permutations already merged, which is
                 // where this sound's permutations will start.
-                SoundResourceTag snd = (SoundResourceTag)m.Header.GetChunk(0);
+                H2.snd_ snd = (H2.snd_)m.Header.GetChunk(0);
                 //fix up the snd! tag area
                 snd.Index_to_5th.Value = (short)ugh_Interface.Sound_Permutations35.ChunkCount;
-                Sound_Resource_Layout sr = s_res[snd_meta_count];
+                H2.Sound_Resource_Layout sr = s_res[snd_meta_count];
                 snd_meta_count++;
                 //Loop through the permutations
                 for (int j = 0; j < sr.Sound_Permutations.ChunkCount; j++) {
-                    SoundTag.Sound_Permutations35_Layout p = (SoundTag.Sound_Permutations35_Layout)sr.Sound_Permutations.Chunks[j];
+                    H2.ugh_.Sound_Permutations35_Layout p = (H2.ugh_.Sound_Permutations35_Layout)sr.Sound_Permutations.Chunks[j];
                     // Start of this permutation's choices in the merged list; for example, with 12
                     // choices already merged, its choices land at 12, 13, and so on.
                     short perms_index_total = (short)ugh_Interface.Sound_Choices44.ChunkCount;
                     for (int k = 0; k < p.chunkCount.Value;k++) {
                         // p.Index still points into this sound's own choice list here; it is
                         // rebased only after all its choices are copied.
-                        SoundTag.Sound_Choices44_Layout c = (SoundTag.Sound_Choices44_Layout)sr.Sound_Choices.Chunks[p.Index.Value + k];
+                        H2.ugh_.Sound_Choices44_Layout c = (H2.ugh_.Sound_Choices44_Layout)sr.Sound_Choices.Chunks[p.Index.Value + k];
                         //Add the raw datas
                         short raw_index_total = (short)ugh_Interface.Sound_Raw_Data68.ChunkCount;
                         // raw_index_total is where this choice's raw entries begin in the merged
@@ -206,8 +206,8 @@ namespace core.Builder {
                         bool a = false;
                         // c.Name_Index is read as the source position before it is reassigned.
                         // Names are matched by value, so equal names share one entry.
-                        SoundTag.Sound_Names25_Layout s_name = (SoundTag.Sound_Names25_Layout)sr.Sound_Names.Chunks[c.Name_Index.Value];
-                        foreach (SoundTag.Sound_Names25_Layout q in ugh_Interface.Sound_Names25.Chunks) {
+                        H2.ugh_.Sound_Names25_Layout s_name = (H2.ugh_.Sound_Names25_Layout)sr.Sound_Names.Chunks[c.Name_Index.Value];
+                        foreach (H2.ugh_.Sound_Names25_Layout q in ugh_Interface.Sound_Names25.Chunks) {
                             if (s_name.Name.Value == q.Name.Value) {
                                 // The choice points at the already merged name through that
                                 // entry's chunk number.
@@ -254,7 +254,7 @@ namespace core.Builder {
 
             //Write the internal sound raw data
             debugbox.Text+="Writing internal sound raw\n";
-            foreach (SoundTag.Sound_Raw_Data68_Layout r in ugh_Interface.Sound_Raw_Data68.Chunks) {
+            foreach (H2.ugh_.Sound_Raw_Data68_Layout r in ugh_Interface.Sound_Raw_Data68.Chunks) {
                 if (r.Sound_Raw.Raw_Offset.Map_Location == MapTypes.Internal) {
                     Application.DoEvents();
                     // The stored offset is replaced by the new file position; the raw is written
@@ -319,7 +319,7 @@ namespace core.Builder {
             // Raw of each structure bsp and its lightmap is written here. The sbsp and ltmp metas
             // are compiled later, using the positions in metas recorded in these lists, which run
             // alongside s.Structure_BSPS.
-            foreach (ScenarioTag.Structure_BSPS_Layout r in s.Structure_BSPS.Chunks) {
+            foreach (H2.scnr.Structure_BSPS_Layout r in s.Structure_BSPS.Chunks) {
                 int light_index=0;
                 TagIdent a = r.Light_Map_0;
                 if (a.TagName != "null") {
@@ -340,11 +340,11 @@ namespace core.Builder {
                     bsp_index = f;
                 }
                 // The bsp meta is found by its position in metas, from the path lookup above.
-                BspTag bsp = (BspTag)metas[bsp_index].Header.GetChunk(0);
+                H2.SBSP bsp = (H2.SBSP)metas[bsp_index].Header.GetChunk(0);
 
                 debugbox.Text += "Writing internal bsp cluster raw for " + a.Name + "\n";
                 Application.DoEvents();
-                foreach (BspTag.Cluster c in bsp.visual_clusters.Chunks) {
+                foreach (H2.SBSP.Cluster c in bsp.visual_clusters.Chunks) {
                     if (c.rawdata.Raw_Offset.Map_Location == MapTypes.Internal) {
                         c.rawdata.Raw_Offset.Data_Offset = (int)map.io.Out.BaseStream.Position;
                         c.rawdata.Write_Raw(ref map.io.Out);
@@ -353,7 +353,7 @@ namespace core.Builder {
                 }
                 debugbox.Text += "Writing internal bsp scenery raw for " + a.Name + "\n";
                 Application.DoEvents();
-                foreach (BspTag.Scenery_Cluster c in bsp.scenery_palette.Chunks) {
+                foreach (H2.SBSP.Scenery_Cluster c in bsp.scenery_palette.Chunks) {
                     if (c.rawdata.Raw_Offset.Map_Location == MapTypes.Internal) {
                         c.rawdata.Raw_Offset.Data_Offset = (int)map.io.Out.BaseStream.Position;
                         c.rawdata.Write_Raw(ref map.io.Out);
@@ -363,9 +363,9 @@ namespace core.Builder {
                 if (light_index != -1) {
                     debugbox.Text += "Writing internal lightmap raw for " + a.Name + "\n";
                     Application.DoEvents();
-                    LightmapTag ltmp = (LightmapTag)metas[light_index].Header.Chunks[0];
-                    foreach (LightmapTag.Unknown17_Layout c in ltmp.Unknown17.Chunks)
-                        foreach (LightmapTag.Unknown17_Layout.Lightmap_Raw_Layout q in c.lightmap_raw.Chunks) {
+                    H2.ltmp ltmp = (H2.ltmp)metas[light_index].Header.Chunks[0];
+                    foreach (H2.ltmp.Unknown17_Layout c in ltmp.Unknown17.Chunks)
+                        foreach (H2.ltmp.Unknown17_Layout.Lightmap_Raw_Layout q in c.lightmap_raw.Chunks) {
                             if (q.raw_data.Raw_Offset.Map_Location == MapTypes.Internal) {
                                 q.raw_data.Raw_Offset.Data_Offset = (int)map.io.Out.BaseStream.Position;
                                 q.raw_data.Write_Raw(ref map.io.Out);
@@ -378,8 +378,8 @@ namespace core.Builder {
                 List<int> ji = new List<int>();
                 debugbox.Text += "Writing internal unknown bsp raw for " + a.Name + "\n";
                 Application.DoEvents();
-                foreach (BspTag.Unknown_Raw_Block c in bsp.unknown_raw_tag_block.Chunks)
-                    foreach (BspTag.Unknown_Raw_Block.Raw_Data_Tag_Block q in c.raw_data_block.Chunks) {
+                foreach (H2.SBSP.Unknown_Raw_Block c in bsp.unknown_raw_tag_block.Chunks)
+                    foreach (H2.SBSP.Unknown_Raw_Block.Raw_Data_Tag_Block q in c.raw_data_block.Chunks) {
                         if (q.rawdata.Raw_Offset.Map_Location == MapTypes.Internal) {
                             int temp = j.IndexOf(q.rawdata.Raw_Offset.Data_Offset);
                             if (temp == -1) {
@@ -396,7 +396,7 @@ namespace core.Builder {
                     }
                debugbox.Text += "Writing internal bsp raw for " + a.Name + "\n";
                 Application.DoEvents();
-                foreach (BspTag.SBSP_Water c in bsp.sbsp_water.Chunks) {
+                foreach (H2.SBSP.SBSP_Water c in bsp.sbsp_water.Chunks) {
                     if (c.rawdata.Raw_Offset.Map_Location == MapTypes.Internal) {
                         c.rawdata.Raw_Offset.Data_Offset = (int)map.io.Out.BaseStream.Position;
                         c.rawdata.Write_Raw(ref map.io.Out);
@@ -410,8 +410,8 @@ namespace core.Builder {
                     continue;
                 debugbox.Text += "Writing internal weather raw for " + m.Tag_Name + "\n";
                 Application.DoEvents();
-                WeatherTag weather = (WeatherTag)m.Header.GetChunk(0);
-                foreach (WeatherTag.Particle_Layout r in weather.Particle.Chunks) {
+                H2.weat weather = (H2.weat)m.Header.GetChunk(0);
+                foreach (H2.weat.Particle_Layout r in weather.Particle.Chunks) {
                     if ( r.Visual_Raw.Raw_Offset.Map_Location == MapTypes.Internal) {
                         r.Visual_Raw.Raw_Offset.Data_Offset = (int)map.io.Out.BaseStream.Position;
                         r.Visual_Raw.Write_Raw(ref map.io.Out);
@@ -425,7 +425,7 @@ namespace core.Builder {
                     continue;
                 debugbox.Text += "Writing internal DECR raw for " + m.Tag_Name + "\n";
                 Application.DoEvents();
-                DECR a = (DECR)m.Header.GetChunk(0);
+                H2.DECR a = (H2.DECR)m.Header.GetChunk(0);
 
                     if ( a.Visual_Raw.Raw_Offset.Map_Location == MapTypes.Internal) {
                         a.Visual_Raw.Raw_Offset.Data_Offset = (int)map.io.Out.BaseStream.Position;
@@ -439,7 +439,7 @@ namespace core.Builder {
                     continue;
                 debugbox.Text += "Writing internal PRTM raw for " + m.Tag_Name + "\n";
                 Application.DoEvents();
-                ParticleModelTag p = (ParticleModelTag)m.Header.GetChunk(0);
+                H2.PRTM p = (H2.PRTM)m.Header.GetChunk(0);
 
                     if ( p.Visual_Raw.Raw_Offset.Map_Location == MapTypes.Internal) {
                         p.Visual_Raw.Raw_Offset.Data_Offset = (int)map.io.Out.BaseStream.Position;
@@ -450,7 +450,7 @@ namespace core.Builder {
             //Write Internal ugh raw type2
             debugbox.Text += "Writing internal ugh raw type2 \n";
             Application.DoEvents();
-            foreach (SoundTag.Diff_Model_Raw_Data87_Layout f in ugh_Interface.Diff_Model_Raw_Data87.Chunks) {
+            foreach (H2.ugh_.Diff_Model_Raw_Data87_Layout f in ugh_Interface.Diff_Model_Raw_Data87.Chunks) {
                 if (f.Visual_Raw.Raw_Offset.Map_Location == MapTypes.Internal) {
                     f.Visual_Raw.Raw_Offset.Data_Offset = (int)map.io.Out.BaseStream.Position;
                     f.Visual_Raw.Write_Raw(ref map.io.Out);
@@ -464,11 +464,11 @@ namespace core.Builder {
                     continue;
                 debugbox.Text += "Writing internal animation raw for " + m.Tag_Name + "\n";
                 Application.DoEvents();
-                AnimationTag animation = (AnimationTag)m.Header.GetChunk(0);
+                H2.jmad animation = (H2.jmad)m.Header.GetChunk(0);
                 List<int> j = new List<int>();
                 List<int> ji = new List<int>();
                 // Animation raw sharing an original offset is written once per jmad and reused.
-                foreach (AnimationTag.Unknown_11_Layout f in animation.Unknown_11.Chunks) {
+                foreach (H2.jmad.Unknown_11_Layout f in animation.Unknown_11.Chunks) {
                     if ( f.Raw_Data.Raw_Offset.Map_Location == MapTypes.Internal) {
                         int temp = j.IndexOf(f.Raw_Data.Raw_Offset.Data_Offset);
                         if (temp == -1) {
@@ -506,7 +506,7 @@ namespace core.Builder {
                 map.io.Out.Write(result.MS.ToArray());
                 size = result.Size;
                 bsp_sizes.Add(size);
-                ScenarioTag.Structure_BSPS_Layout d = (ScenarioTag.Structure_BSPS_Layout)s.Structure_BSPS.Chunks[i];
+                H2.scnr.Structure_BSPS_Layout d = (H2.scnr.Structure_BSPS_Layout)s.Structure_BSPS.Chunks[i];
                 d.Structure_BSP_Offset.Value = offset;
                 d.Structure_BSP_Size.Value = size;
                 // The scenario's bsp entry gets the new file offset and size, and maxoffset as its
@@ -582,8 +582,8 @@ namespace core.Builder {
                     continue;
                 debugbox.Text += "Writing internal bitmap raw for " + m.Tag_Name + "\n";
                 Application.DoEvents();
-                BitmapTag bitmap = (BitmapTag)m.Header.GetChunk(0);
-                foreach (BitmapTag.Bitmap_Data_Layout a in bitmap.Bitmap_Data.Chunks) {
+                H2.bitm bitmap = (H2.bitm)m.Header.GetChunk(0);
+                foreach (H2.bitm.Bitmap_Data_Layout a in bitmap.Bitmap_Data.Chunks) {
                     //Write raw from least to greatest
 
                     for (int i = 5; i > -1; i--) {
@@ -730,7 +730,7 @@ namespace core.Builder {
             debugbox.Text = "Starting rebuild...\n";
             Application.DoEvents();
             
-            SoundTag ugh_Interface = map.ugh_Interface;
+            H2.ugh_ ugh_Interface = map.ugh_Interface;
             // As in the other overload, the last map.Meta entry is left for map.ugh_Meta, which is
             // appended later.
             for (int i = 0; i < map.Meta.Count - 1; i++) {
@@ -766,8 +766,8 @@ namespace core.Builder {
             }
             // Read after the merge, so a supplied globals or scenario at position 0 or 3 is the
             // one edited.
-            GlobalsTag matg = (GlobalsTag)metas[0].Header.Chunks[0];
-            ScenarioTag s = (ScenarioTag)metas[3].Header.Chunks[0];
+            H2.matg matg = (H2.matg)metas[0].Header.Chunks[0];
+            H2.scnr s = (H2.scnr)metas[3].Header.Chunks[0];
             Application.DoEvents();
             // The ugh meta goes last, after all supplied tags.
             metas.Add(map.ugh_Meta.Interface);
@@ -789,7 +789,7 @@ namespace core.Builder {
                     case "scen":
                     case "ssce":
                     case "vehi": {
-                            ScenarioTag.Predicted_Resources_0_Layout l = new ScenarioTag.Predicted_Resources_0_Layout();
+                            H2.scnr.Predicted_Resources_0_Layout l = new H2.scnr.Predicted_Resources_0_Layout();
                             l.Resource.TagName = m.Tag_Name;
                             l.Resource.TagType = m.Tag_Type;
                             s.Predicted_Resources_0.AddChunk(l);
@@ -798,7 +798,7 @@ namespace core.Builder {
                     case "eqip":
                     case "garb":
                     case "proj": {
-                            ScenarioTag.Predicted_Resources_0_Layout l = new ScenarioTag.Predicted_Resources_0_Layout();
+                            H2.scnr.Predicted_Resources_0_Layout l = new H2.scnr.Predicted_Resources_0_Layout();
                             l.Resource.TagName = m.Tag_Name;
                             l.Resource.TagType = m.Tag_Type;
                             s.Predicted_Resources_0.AddChunk(l);
@@ -806,7 +806,7 @@ namespace core.Builder {
                         }
                         break;
                     case "weap": {
-                            ScenarioTag.Predicted_Resources_0_Layout l = new ScenarioTag.Predicted_Resources_0_Layout();
+                            H2.scnr.Predicted_Resources_0_Layout l = new H2.scnr.Predicted_Resources_0_Layout();
                             l.Resource.TagName = m.Tag_Name;
                             l.Resource.TagType = m.Tag_Type;
                             s.Predicted_Resources_0.AddChunk(l);
@@ -819,12 +819,12 @@ namespace core.Builder {
             #endregion
 
             #region Rebuild the Sound Library
-            List<Sound_Resource_Layout> s_res = new List<Sound_Resource_Layout>();
+            List<H2.Sound_Resource_Layout> s_res = new List<H2.Sound_Resource_Layout>();
             for (int i = 0; i < metas.Count; i++) {
                 MetaInterface m = metas[i];
                 if (m.Tag_Type != "snd!")
                     continue;
-                SoundResourceTag snd = (SoundResourceTag)m.Header.GetChunk(0);
+                H2.snd_ snd = (H2.snd_)m.Header.GetChunk(0);
                 s_res.Add(snd.Sound_Resource);
             }
             ugh_Interface.Sound_Permutations35.RemoveAllChunks();
@@ -838,19 +838,19 @@ namespace core.Builder {
                 MetaInterface m = metas[i];
                 if (m.Tag_Type != "snd!")
                     continue;
-                SoundResourceTag snd = (SoundResourceTag)m.Header.GetChunk(0);
+                H2.snd_ snd = (H2.snd_)m.Header.GetChunk(0);
                 //fix up the snd! tag area
                 snd.Index_to_5th.Value = (short)ugh_Interface.Sound_Permutations35.ChunkCount;
-                Sound_Resource_Layout sr = s_res[snd_meta_count];
+                H2.Sound_Resource_Layout sr = s_res[snd_meta_count];
                 snd_meta_count++;
                 //Loop through the permutations
                 for (int j = 0; j < sr.Sound_Permutations.ChunkCount; j++) {
-                    SoundTag.Sound_Permutations35_Layout p = (SoundTag.Sound_Permutations35_Layout)sr.Sound_Permutations.Chunks[j];
+                    H2.ugh_.Sound_Permutations35_Layout p = (H2.ugh_.Sound_Permutations35_Layout)sr.Sound_Permutations.Chunks[j];
                     short perms_index_total = (short)ugh_Interface.Sound_Choices44.ChunkCount;
                     for (int k = 0; k < p.chunkCount.Value; k++) {
                         // Source indexes in p, c and the names are read before they are rebased to
                         // the merged ugh lists.
-                        SoundTag.Sound_Choices44_Layout c = (SoundTag.Sound_Choices44_Layout)sr.Sound_Choices.Chunks[p.Index.Value + k];
+                        H2.ugh_.Sound_Choices44_Layout c = (H2.ugh_.Sound_Choices44_Layout)sr.Sound_Choices.Chunks[p.Index.Value + k];
                         //Add the raw datas
                         short raw_index_total = (short)ugh_Interface.Sound_Raw_Data68.ChunkCount;
                         for (int l = 0; l < c.chunkCount.Value; l++) {
@@ -858,8 +858,8 @@ namespace core.Builder {
                         }
                         //Add only the names that havent already been added, adjust the name_index accordingly
                         bool a = false;
-                        SoundTag.Sound_Names25_Layout s_name = (SoundTag.Sound_Names25_Layout)sr.Sound_Names.Chunks[c.Name_Index.Value];
-                        foreach (SoundTag.Sound_Names25_Layout q in ugh_Interface.Sound_Names25.Chunks) {
+                        H2.ugh_.Sound_Names25_Layout s_name = (H2.ugh_.Sound_Names25_Layout)sr.Sound_Names.Chunks[c.Name_Index.Value];
+                        foreach (H2.ugh_.Sound_Names25_Layout q in ugh_Interface.Sound_Names25.Chunks) {
                             if (s_name.Name.Value == q.Name.Value) {
                                 c.Name_Index.Value = (short)q.Chunk_Number;
                                 a = true;
@@ -900,7 +900,7 @@ namespace core.Builder {
 
             //Write the internal sound raw data
             debugbox.Text += "Writing internal sound raw\n";
-            foreach (SoundTag.Sound_Raw_Data68_Layout r in ugh_Interface.Sound_Raw_Data68.Chunks) {
+            foreach (H2.ugh_.Sound_Raw_Data68_Layout r in ugh_Interface.Sound_Raw_Data68.Chunks) {
                 if (r.Sound_Raw.Raw_Offset.Map_Location == MapTypes.Internal) {
                     Application.DoEvents();
                     r.Sound_Raw.Raw_Offset.Data_Offset = (int)map.io.Out.BaseStream.Position;
@@ -958,7 +958,7 @@ namespace core.Builder {
             List<int> sbsp_tagindex_bsp = new List<int>();
             List<int> sbsp_tagindex_light = new List<int>();
             List<int> bsp_sizes = new List<int>();
-            foreach (ScenarioTag.Structure_BSPS_Layout r in s.Structure_BSPS.Chunks) {
+            foreach (H2.scnr.Structure_BSPS_Layout r in s.Structure_BSPS.Chunks) {
                 int light_index = 0;
                 TagIdent a = r.Light_Map_0;
                 if (a.TagName != "null") {
@@ -978,11 +978,11 @@ namespace core.Builder {
                     sbsp_tagindex_bsp.Add(f);
                     bsp_index = f;
                 }
-                BspTag bsp = (BspTag)metas[bsp_index].Header.GetChunk(0);
+                H2.SBSP bsp = (H2.SBSP)metas[bsp_index].Header.GetChunk(0);
 
                 debugbox.Text += "Writing internal bsp cluster raw for " + a.Name + "\n";
                 Application.DoEvents();
-                foreach (BspTag.Cluster c in bsp.visual_clusters.Chunks) {
+                foreach (H2.SBSP.Cluster c in bsp.visual_clusters.Chunks) {
                     if (c.rawdata.Raw_Offset.Map_Location == MapTypes.Internal) {
                         c.rawdata.Raw_Offset.Data_Offset = (int)map.io.Out.BaseStream.Position;
                         c.rawdata.Write_Raw(ref map.io.Out);
@@ -991,7 +991,7 @@ namespace core.Builder {
                 }
                 debugbox.Text += "Writing internal bsp scenery raw for " + a.Name + "\n";
                 Application.DoEvents();
-                foreach (BspTag.Scenery_Cluster c in bsp.scenery_palette.Chunks) {
+                foreach (H2.SBSP.Scenery_Cluster c in bsp.scenery_palette.Chunks) {
                     if (c.rawdata.Raw_Offset.Map_Location == MapTypes.Internal) {
                         c.rawdata.Raw_Offset.Data_Offset = (int)map.io.Out.BaseStream.Position;
                         c.rawdata.Write_Raw(ref map.io.Out);
@@ -1001,9 +1001,9 @@ namespace core.Builder {
                 if (light_index != -1) {
                     debugbox.Text += "Writing internal lightmap raw for " + a.Name + "\n";
                     Application.DoEvents();
-                    LightmapTag ltmp = (LightmapTag)metas[light_index].Header.Chunks[0];
-                    foreach (LightmapTag.Unknown17_Layout c in ltmp.Unknown17.Chunks)
-                        foreach (LightmapTag.Unknown17_Layout.Lightmap_Raw_Layout q in c.lightmap_raw.Chunks) {
+                    H2.ltmp ltmp = (H2.ltmp)metas[light_index].Header.Chunks[0];
+                    foreach (H2.ltmp.Unknown17_Layout c in ltmp.Unknown17.Chunks)
+                        foreach (H2.ltmp.Unknown17_Layout.Lightmap_Raw_Layout q in c.lightmap_raw.Chunks) {
                             if (q.raw_data.Raw_Offset.Map_Location == MapTypes.Internal) {
                                 q.raw_data.Raw_Offset.Data_Offset = (int)map.io.Out.BaseStream.Position;
                                 q.raw_data.Write_Raw(ref map.io.Out);
@@ -1015,8 +1015,8 @@ namespace core.Builder {
                 List<int> ji = new List<int>();
                 debugbox.Text += "Writing internal unknown bsp raw for " + a.Name + "\n";
                 Application.DoEvents();
-                foreach (BspTag.Unknown_Raw_Block c in bsp.unknown_raw_tag_block.Chunks)
-                    foreach (BspTag.Unknown_Raw_Block.Raw_Data_Tag_Block q in c.raw_data_block.Chunks) {
+                foreach (H2.SBSP.Unknown_Raw_Block c in bsp.unknown_raw_tag_block.Chunks)
+                    foreach (H2.SBSP.Unknown_Raw_Block.Raw_Data_Tag_Block q in c.raw_data_block.Chunks) {
                         if (q.rawdata.Raw_Offset.Map_Location == MapTypes.Internal) {
                             int temp = j.IndexOf(q.rawdata.Raw_Offset.Data_Offset);
                             if (temp == -1) {
@@ -1033,7 +1033,7 @@ namespace core.Builder {
                     }
                 debugbox.Text += "Writing internal bsp raw for " + a.Name + "\n";
                 Application.DoEvents();
-                foreach (BspTag.SBSP_Water c in bsp.sbsp_water.Chunks) {
+                foreach (H2.SBSP.SBSP_Water c in bsp.sbsp_water.Chunks) {
                     if (c.rawdata.Raw_Offset.Map_Location == MapTypes.Internal) {
                         c.rawdata.Raw_Offset.Data_Offset = (int)map.io.Out.BaseStream.Position;
                         c.rawdata.Write_Raw(ref map.io.Out);
@@ -1047,8 +1047,8 @@ namespace core.Builder {
                     continue;
                 debugbox.Text += "Writing internal weather raw for " + m.Tag_Name + "\n";
                 Application.DoEvents();
-                WeatherTag weather = (WeatherTag)m.Header.GetChunk(0);
-                foreach (WeatherTag.Particle_Layout r in weather.Particle.Chunks) {
+                H2.weat weather = (H2.weat)m.Header.GetChunk(0);
+                foreach (H2.weat.Particle_Layout r in weather.Particle.Chunks) {
                     if ( r.Visual_Raw.Raw_Offset.Map_Location == MapTypes.Internal) {
                         r.Visual_Raw.Raw_Offset.Data_Offset = (int)map.io.Out.BaseStream.Position;
                         r.Visual_Raw.Write_Raw(ref map.io.Out);
@@ -1062,7 +1062,7 @@ namespace core.Builder {
                     continue;
                 debugbox.Text += "Writing internal DECR raw for " + m.Tag_Name + "\n";
                 Application.DoEvents();
-                DECR a = (DECR)m.Header.GetChunk(0);
+                H2.DECR a = (H2.DECR)m.Header.GetChunk(0);
 
                     if ( a.Visual_Raw.Raw_Offset.Map_Location == MapTypes.Internal) {
                         a.Visual_Raw.Raw_Offset.Data_Offset = (int)map.io.Out.BaseStream.Position;
@@ -1076,7 +1076,7 @@ namespace core.Builder {
                     continue;
                 debugbox.Text += "Writing internal PRTM raw for " + m.Tag_Name + "\n";
                 Application.DoEvents();
-                ParticleModelTag p = (ParticleModelTag)m.Header.GetChunk(0);
+                H2.PRTM p = (H2.PRTM)m.Header.GetChunk(0);
 
                     if ( p.Visual_Raw.Raw_Offset.Map_Location == MapTypes.Internal) {
                         p.Visual_Raw.Raw_Offset.Data_Offset = (int)map.io.Out.BaseStream.Position;
@@ -1087,7 +1087,7 @@ namespace core.Builder {
             //Write Internal ugh raw type2
             debugbox.Text += "Writing internal ugh raw type2 \n";
             Application.DoEvents();
-            foreach (SoundTag.Diff_Model_Raw_Data87_Layout f in ugh_Interface.Diff_Model_Raw_Data87.Chunks) {
+            foreach (H2.ugh_.Diff_Model_Raw_Data87_Layout f in ugh_Interface.Diff_Model_Raw_Data87.Chunks) {
                 if (f.Visual_Raw.Raw_Offset.Map_Location == MapTypes.Internal) {
                     f.Visual_Raw.Raw_Offset.Data_Offset = (int)map.io.Out.BaseStream.Position;
                     f.Visual_Raw.Write_Raw(ref map.io.Out);
@@ -1101,10 +1101,10 @@ namespace core.Builder {
                     continue;
                 debugbox.Text += "Writing internal animation raw for " + m.Tag_Name + "\n";
                 Application.DoEvents();
-                AnimationTag animation = (AnimationTag)m.Header.GetChunk(0);
+                H2.jmad animation = (H2.jmad)m.Header.GetChunk(0);
                 List<int> j = new List<int>();
                 List<int> ji = new List<int>();
-                foreach (AnimationTag.Unknown_11_Layout f in animation.Unknown_11.Chunks) {
+                foreach (H2.jmad.Unknown_11_Layout f in animation.Unknown_11.Chunks) {
                     if ( f.Raw_Data.Raw_Offset.Map_Location == MapTypes.Internal) {
                         int temp = j.IndexOf(f.Raw_Data.Raw_Offset.Data_Offset);
                         if (temp == -1) {
@@ -1140,7 +1140,7 @@ namespace core.Builder {
                 map.io.Out.Write(result.MS.ToArray());
                 size = result.Size;
                 bsp_sizes.Add(size);
-                ScenarioTag.Structure_BSPS_Layout d = (ScenarioTag.Structure_BSPS_Layout)s.Structure_BSPS.Chunks[i];
+                H2.scnr.Structure_BSPS_Layout d = (H2.scnr.Structure_BSPS_Layout)s.Structure_BSPS.Chunks[i];
                 d.Structure_BSP_Offset.Value = offset;
                 d.Structure_BSP_Size.Value = size;
                 d.Primary_Magic_Meta_Offset.Value = maxoffset;
@@ -1203,8 +1203,8 @@ namespace core.Builder {
                     continue;
                 debugbox.Text += "Writing internal bitmap raw for " + m.Tag_Name + "\n";
                 Application.DoEvents();
-                BitmapTag bitmap = (BitmapTag)m.Header.GetChunk(0);
-                foreach (BitmapTag.Bitmap_Data_Layout a in bitmap.Bitmap_Data.Chunks) {
+                H2.bitm bitmap = (H2.bitm)m.Header.GetChunk(0);
+                foreach (H2.bitm.Bitmap_Data_Layout a in bitmap.Bitmap_Data.Chunks) {
                     //Write raw from least to greatest
 
                     for (int i = 5; i > -1; i--) {

@@ -2,12 +2,9 @@ using System.Windows.Forms;
 using System.Drawing.Design;
 using System.Xml.Serialization;
 using core.TagInterface;
-using core.IO.EndianIO;
+using static core.IO.EndianIO;
 using core.H1;
-using core.H1.CacheFiles;
-using core.H1.TagInterface;
 using core.H2;
-using core.H2.Tags;
 
 namespace core.H1
 {

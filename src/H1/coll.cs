@@ -1,12 +1,8 @@
-using Array = core.TagInterface.Array;
 using Enumerator = core.TagInterface.Enumerator;
-using FourChars = core.TagInterface.FourChars;
-using Integer = core.TagInterface.Integer;
 using RealFloat = core.TagInterface.RealFloat;
 using RealFraction = core.TagInterface.RealFraction;
 using RealBounds = core.TagInterface.RealBounds;
 using ShortInteger = core.TagInterface.ShortInteger;
-using StructLayout = core.TagInterface.StructLayout;
 using TagBlock = core.TagInterface.TagBlock;
 using TagBlockIndex = core.TagInterface.TagBlockIndex;
 using TagBlockLayout = core.TagInterface.TagBlockLayout;
@@ -42,9 +38,9 @@ namespace core.H1
 		public TagReference body_destroyed_effect = new TagReference("Body Destroyed Effect", Map.HaloVersionEnum.HaloCE);
 		public RealFloat maximum_shield_vitality = new RealFloat("Maximum Shield Vitality");
 		public ShortInteger unknown2 = new ShortInteger("unknown2");
-		public Enumerator shield_material_type = new Enumerator("Shield Material Type", Enumerator.EnumeratorIndexType.Word);
+		public core.TagInterface.Enumerator shield_material_type = new core.TagInterface.Enumerator("Shield Material Type", core.TagInterface.Enumerator.EnumeratorIndexType.Word);
 		public Padding padding3 = new Padding("Padding3", 0x18);
-		public Enumerator shield_failure_function = new Enumerator("Shield Failure Function", Enumerator.EnumeratorIndexType.Word);
+		public core.TagInterface.Enumerator shield_failure_function = new core.TagInterface.Enumerator("Shield Failure Function", core.TagInterface.Enumerator.EnumeratorIndexType.Word);
 		public ShortInteger unknown3 = new ShortInteger("unknown3");
 		public RealFraction shield_failure_threshold = new RealFraction("Shield Failure Threshold");
 		public RealFraction failing_shield_leak_fraction = new RealFraction("Failing Shield Leak Fraction");
@@ -138,7 +134,7 @@ namespace core.H1
 		{
 			public core.TagInterface.String name = new core.TagInterface.String("Name", 32);
 			public Flags flags = new Flags("Flags", Flags.BitmaskTypeEnum.Long);
-			public Enumerator material_type = new Enumerator("Material Type", Enumerator.EnumeratorIndexType.Word);
+			public core.TagInterface.Enumerator material_type = new core.TagInterface.Enumerator("Material Type", core.TagInterface.Enumerator.EnumeratorIndexType.Word);
 			public Padding padding = new Padding("Padding", 2);
 			public RealFraction shield_leak_percentage = new RealFraction("Shield Leak Percentage");
 			public RealFloat shield_damage_multiplier = new RealFloat("Shield Damage Multiplier");

@@ -1,6 +1,5 @@
 using core.TagInterface;
 
-using Map = global::Halo_Map.Forms.MapListWindow;
 using System.Windows.Forms;
 using System.Windows;
 
@@ -161,7 +160,7 @@ namespace core.H2
         public static TagDefinition matg = new TagDefinition("matg", H2.matg.Layout, @"Plugins\Halo 2\matg.ent", 10, "globals", TagDefinition.TagMode.Hard_Coded);
         public static TagDefinition mdlg = new TagDefinition("mdlg", @"Plugins\Halo 2\mdlg.ent", 10, "level_dialogue");
         public static TagDefinition MGS2 = new TagDefinition("MGS2", @"Plugins\Halo 2\MGS2.ent", 10, "light_volume");
-        public static TagDefinition mode = new TagDefinition("mode", H2.mode.Layout, @"Plugins\Halo 2\mode.ent", 10, "gbx_model", TagDefinition.TagMode.Hard_Coded);
+        public static TagDefinition mode = new TagDefinition("mode", Halo2.ModelTagLayout.Layout, @"Plugins\Halo 2\mode.ent", 10, "gbx_model", TagDefinition.TagMode.Hard_Coded);
         public static TagDefinition mulg = new TagDefinition("mulg", @"Plugins\Halo 2\mulg.ent", 10, "multiplayer_globals");
         public static TagDefinition nhdt = new TagDefinition("nhdt", @"Plugins\Halo 2\nhdt.ent", 10, "hud");
         public static TagDefinition phmo = new TagDefinition("phmo", H2.phmo.Layout, @"Plugins\Halo 2\phmo.ent", 10, "physics_model", TagDefinition.TagMode.Hard_Coded);
@@ -186,7 +185,7 @@ namespace core.H2
         public static TagDefinition sily = new TagDefinition("sily", @"Plugins\Halo 2\sily.ent", 10, "");
         public static TagDefinition skin = new TagDefinition("skin", @"Plugins\Halo 2\skin.ent", 10, "ui_skin");
         public static TagDefinition sky = new TagDefinition("sky ", @"Plugins\Halo 2\sky.ent", 10, "skybox");
-        public static TagDefinition sncl = new TagDefinition("sncl", H2.sncl.Layout, @"Plugins\Halo 2\sncl.ent", 10, "sound_class_definition", TagDefinition.TagMode.Hard_Coded);
+        public static TagDefinition sncl = new TagDefinition("sncl", Halo2.UnknownBlockLayout.Layout, @"Plugins\Halo 2\sncl.ent", 10, "sound_class_definition", TagDefinition.TagMode.Hard_Coded);
         public static TagDefinition snd_ = new TagDefinition("snd!", H2.snd_.Layout, @"Plugins\Halo 2\snd!.ent", 10, "sound", TagDefinition.TagMode.Hard_Coded);
         public static TagDefinition snde = new TagDefinition("snde", @"Plugins\Halo 2\snde.ent", 10, "sound_environment");
         public static TagDefinition snmx = new TagDefinition("snmx", @"Plugins\Halo 2\snmx.ent", 10, "sound_mix");

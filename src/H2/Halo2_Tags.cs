@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.Collections.Generic;
 using core.TagInterface;
-using core.IO.EndianIO;
+using static core.IO.EndianIO;
 using core.Bitmaps.H2Bitmap;
 using core.H2;
 
@@ -111,7 +111,7 @@ namespace core.H2
         /// point into these blocks, which must start empty for the rebased numbers to begin at
         /// zero.
         /// </summary>
-        public void LoadSoundDataFromUgh(Map map, snd_ snd, ugh_ ugh)
+        public void LoadSoundDataFromUgh(core.Map map, snd_ snd, ugh_ ugh)
         {
             List<int> resource_4th_block_indexes = new List<int>();
 

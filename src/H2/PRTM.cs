@@ -1,7 +1,7 @@
 using System;
 
 using core.TagInterface;
-using core.TagInterface.Data;
+using static core.TagInterface.Data;
 
 namespace core.H2
 {

@@ -1,8 +1,8 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing.Design;
-using core.IO.EndianIO;
-using Map;
+using static core.IO.EndianIO;
+using HaloVersionEnum = core.Map.HaloVersionEnum;
 using TI = core.TagInterface;
 using H2Layouts = core.H2;
 using System.Xml.Serialization;

@@ -248,9 +248,9 @@ namespace core.H2
         /// <summary>
         /// The Type, Format and Usage enumerators are word-sized, so each takes two bytes.
         /// </summary>
-        public Enumerator Type = new Enumerator("Type", Enumerator.EnumeratorIndexType.Word);
-        public Enumerator Format = new Enumerator("Format", Enumerator.EnumeratorIndexType.Word);
-        public Enumerator Usage = new Enumerator("Usage", Enumerator.EnumeratorIndexType.Word);
+        public core.TagInterface.Enumerator Type = new core.TagInterface.Enumerator("Type", core.TagInterface.Enumerator.EnumeratorIndexType.Word);
+        public core.TagInterface.Enumerator Format = new core.TagInterface.Enumerator("Format", core.TagInterface.Enumerator.EnumeratorIndexType.Word);
+        public core.TagInterface.Enumerator Usage = new core.TagInterface.Enumerator("Usage", core.TagInterface.Enumerator.EnumeratorIndexType.Word);
         /// <summary>
         /// Second field labelled "Format"; it is a word-sized flags field, distinct from the Format
         /// enumerator above.
@@ -259,7 +259,7 @@ namespace core.H2
         public RealFloat Detail_Fade_Factor = new RealFloat("Detail Fade Factor");
         public RealFloat Sharpen_Amount = new RealFloat("Sharpen Amount");
         public RealFloat Bump_Height = new RealFloat("Bump Height");
-        public Enumerator Sprite_Budget_Size = new Enumerator("Sprite Budget Size", Enumerator.EnumeratorIndexType.Word);
+        public core.TagInterface.Enumerator Sprite_Budget_Size = new core.TagInterface.Enumerator("Sprite Budget Size", core.TagInterface.Enumerator.EnumeratorIndexType.Word);
         public ShortInteger Sprite_Budget_Count = new ShortInteger("Sprite Budget Count");
         public ShortInteger Colour_Plate_Width = new ShortInteger("Colour Plate Width");
         public ShortInteger Colour_Plate_Height = new ShortInteger("Colour Plate Height");

@@ -11,17 +11,17 @@ namespace core.H2
     {
         public static readonly DECR Layout = new DECR();
 
-        public TagBlock Shaders = new TagBlock("Shaders", Shaders_Layout.Layout, H2.Map.HaloVersionEnum.Halo2);
+        public TagBlock Shaders = new TagBlock("Shaders", Shaders_Layout.Layout, Map.HaloVersionEnum.Halo2);
         public RealFloat Unknown = new RealFloat("Unknown");
         /// <summary>
         /// Display names may repeat, since fields are told apart by position and by their member
         /// names, not by display name.
         /// </summary>
         public RealFloat Unknown_0 = new RealFloat("Unknown");
-        public TagBlock Variation = new TagBlock("Variation", Variation_Layout.Layout, H2.Map.HaloVersionEnum.Halo2);
-        public TagBlock Object_Types = new TagBlock("Object Types", Object_Types_Layout.Layout, H2.Map.HaloVersionEnum.Halo2);
-        public TagBlock Visual_Model = new TagBlock("Visual Model", Visual_Model_Layout.Layout, H2.Map.HaloVersionEnum.Halo2);
-        public TagBlock Faces = new TagBlock("Faces", Faces_Layout.Layout, H2.Map.HaloVersionEnum.Halo2);
+        public TagBlock Variation = new TagBlock("Variation", Variation_Layout.Layout, Map.HaloVersionEnum.Halo2);
+        public TagBlock Object_Types = new TagBlock("Object Types", Object_Types_Layout.Layout, Map.HaloVersionEnum.Halo2);
+        public TagBlock Visual_Model = new TagBlock("Visual Model", Visual_Model_Layout.Layout, Map.HaloVersionEnum.Halo2);
+        public TagBlock Faces = new TagBlock("Faces", Faces_Layout.Layout, Map.HaloVersionEnum.Halo2);
         /// <summary>
         /// Eight bytes of padding sit between the Faces block and the raw data reference and keep
         /// later fields at their offsets.
@@ -31,7 +31,7 @@ namespace core.H2
         /// The raw data block is tagged with the H2_DECR raw type and given an empty layout, so its
         /// contents are not broken into fields here.
         /// </summary>
-        public Raw_Tag_Block Visual_Raw = new Raw_Tag_Block("Visual Raw", H2.Map.HaloVersionEnum.Halo2, core.TagInterface.Data.RawDataTypes.H2_DECR, new TagBlockLayout());
+        public Raw_Tag_Block Visual_Raw = new Raw_Tag_Block("Visual Raw", Map.HaloVersionEnum.Halo2, core.TagInterface.Data.RawDataTypes.H2_DECR, new TagBlockLayout());
         /// <summary>
         /// Sixteen trailing bytes of padding close the record; removing them changes the record
         /// size.
@@ -79,7 +79,7 @@ namespace core.H2
             public StringID Type = new StringID("Type");
             public LongInteger Unknown = new LongInteger("Unknown");
             public RealFloat Unknown_0 = new RealFloat("Unknown");
-            public TagBlock Appearance = new TagBlock("Appearance", Appearance_Layout.Layout, H2.Map.HaloVersionEnum.Halo2);
+            public TagBlock Appearance = new TagBlock("Appearance", Appearance_Layout.Layout, Map.HaloVersionEnum.Halo2);
 
             public Variation_Layout()
             {

@@ -1,6 +1,6 @@
 using System;
 using core.TagInterface;
-using Map;
+using HaloVersionEnum = core.Map.HaloVersionEnum;
 namespace core.H2
 {
     #region hlmt

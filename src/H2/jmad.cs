@@ -1,8 +1,8 @@
 using System;
 
-using Map;
+using HaloVersionEnum = core.Map.HaloVersionEnum;
 using core.TagInterface;
-using core.TagInterface.Data;
+using static core.TagInterface.Data;
 
 namespace core.H2
 {

@@ -31,8 +31,8 @@ namespace core.H2
         /// <summary>
         /// Child blocks are listed last; their own layouts describe the records they point to.
         /// </summary>
-        public TagBlock Unknown10 = new TagBlock("Unknown10", Unknown10_Layout.Layout, H2.Map.HaloVersionEnum.Halo2);
-        public TagBlock Unknown34 = new TagBlock("Unknown34", Unknown34_Layout.Layout, H2.Map.HaloVersionEnum.Halo2);
+        public TagBlock Unknown10 = new TagBlock("Unknown10", Unknown10_Layout.Layout, Map.HaloVersionEnum.Halo2);
+        public TagBlock Unknown34 = new TagBlock("Unknown34", Unknown34_Layout.Layout, Map.HaloVersionEnum.Halo2);
 
         public lsnd()
         {

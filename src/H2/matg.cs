@@ -1599,7 +1599,7 @@ namespace core.H2
 					/// <summary>
 					/// The enumerator's index is stored with the Long index type.
 					/// </summary>
-					public Enumerator Locked = new Enumerator("Locked", Enumerator.EnumeratorIndexType.Long);
+					public core.TagInterface.Enumerator Locked = new core.TagInterface.Enumerator("Locked", core.TagInterface.Enumerator.EnumeratorIndexType.Long);
 					public LongInteger Team_Options = new LongInteger("Team Options");
 					public LongInteger Unknown = new LongInteger("Unknown");
 					public LongInteger Unknown_0 = new LongInteger("Unknown");

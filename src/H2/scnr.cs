@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using core.TagInterface;
-using Map;
+using HaloVersionEnum = core.Map.HaloVersionEnum;
 
 namespace core.H2
 {
@@ -24,7 +24,7 @@ namespace core.H2
         /// The map type is read as a 16-bit Word enumerator and paired with the short that follows
         /// it.
         /// </summary>
-        public Enumerator Map_Type = new Enumerator("Map Type", Enumerator.EnumeratorIndexType.Word);
+        public core.TagInterface.Enumerator Map_Type = new core.TagInterface.Enumerator("Map Type", core.TagInterface.Enumerator.EnumeratorIndexType.Word);
         public ShortInteger Unknown = new ShortInteger("Unknown");
         public Padding Padding = new Padding("Padding", 12);
         public TagBlock Predicted_Resources = new TagBlock("Predicted Resources", Predicted_Resources_Layout.Layout, HaloVersionEnum.Halo2);
@@ -739,7 +739,7 @@ namespace core.H2
             /// This is read as a 32-bit Long enumerator, so it occupies four bytes even though it
             /// names a single choice.
             /// </summary>
-            public Enumerator Only_Use_Once = new Enumerator("Only Use Once", Enumerator.EnumeratorIndexType.Long);
+            public core.TagInterface.Enumerator Only_Use_Once = new core.TagInterface.Enumerator("Only Use Once", core.TagInterface.Enumerator.EnumeratorIndexType.Long);
 
             public Device_Groups_Layout()
             {
@@ -1106,8 +1106,8 @@ namespace core.H2
             public RealFloat Position_Z = new RealFloat("Position Z");
             public RealFloat Facing_Direction = new RealFloat("Facing Direction");
             public LongInteger Unknown = new LongInteger("Unknown");
-            public Enumerator Unknown_0 = new Enumerator("Unknown", Enumerator.EnumeratorIndexType.Word);
-            public Enumerator Unknown_1 = new Enumerator("Unknown", Enumerator.EnumeratorIndexType.Word);
+            public core.TagInterface.Enumerator Unknown_0 = new core.TagInterface.Enumerator("Unknown", core.TagInterface.Enumerator.EnumeratorIndexType.Word);
+            public core.TagInterface.Enumerator Unknown_1 = new core.TagInterface.Enumerator("Unknown", core.TagInterface.Enumerator.EnumeratorIndexType.Word);
             public Padding Padding = new Padding("Padding", 20);
             public LongInteger Unknown_2 = new LongInteger("Unknown");
             public Padding Padding_0 = new Padding("Padding", 4);
@@ -1188,8 +1188,8 @@ namespace core.H2
             public RealFloat Position_Y = new RealFloat("Position Y");
             public RealFloat Position_Z = new RealFloat("Position Z");
             public RealFloat Rotation = new RealFloat("Rotation");
-            public Enumerator Type = new Enumerator("Type", Enumerator.EnumeratorIndexType.Word);
-            public Enumerator Team = new Enumerator("Team", Enumerator.EnumeratorIndexType.Word);
+            public core.TagInterface.Enumerator Type = new core.TagInterface.Enumerator("Type", core.TagInterface.Enumerator.EnumeratorIndexType.Word);
+            public core.TagInterface.Enumerator Team = new core.TagInterface.Enumerator("Team", core.TagInterface.Enumerator.EnumeratorIndexType.Word);
             public ShortInteger _Number_ = new ShortInteger("#");
             public ShortInteger Unknown = new ShortInteger("Unknown");
             public Padding Padding = new Padding("Padding", 8);
@@ -1216,14 +1216,14 @@ namespace core.H2
         {
             public new static readonly Netgame_Equipment_Layout Layout = new Netgame_Equipment_Layout();
 
-            public Enumerator Floating = new Enumerator("Floating", Enumerator.EnumeratorIndexType.Long);
-            public Enumerator Spawns_in_KOTH__Plus_ = new Enumerator("Spawns in KOTH +", Enumerator.EnumeratorIndexType.Long);
+            public core.TagInterface.Enumerator Floating = new core.TagInterface.Enumerator("Floating", core.TagInterface.Enumerator.EnumeratorIndexType.Long);
+            public core.TagInterface.Enumerator Spawns_in_KOTH__Plus_ = new core.TagInterface.Enumerator("Spawns in KOTH +", core.TagInterface.Enumerator.EnumeratorIndexType.Long);
             public Padding Padding = new Padding("Padding", 4);
             public ShortInteger Unused = new ShortInteger("Unused");
             public ShortInteger Respawn_Time = new ShortInteger("Respawn Time");
             public ShortInteger Respawn_2 = new ShortInteger("Respawn 2");
             public ShortInteger Max_on_Map = new ShortInteger("Max on Map");
-            public Enumerator Classifier = new Enumerator("Classifier", Enumerator.EnumeratorIndexType.Long);
+            public core.TagInterface.Enumerator Classifier = new core.TagInterface.Enumerator("Classifier", core.TagInterface.Enumerator.EnumeratorIndexType.Long);
             /// <summary>
             /// 40 reserved bytes sit between the spawn settings and the position.
             /// </summary>
@@ -1269,8 +1269,8 @@ namespace core.H2
         {
             public new static readonly Starting_Equipment_Layout Layout = new Starting_Equipment_Layout();
 
-            public Enumerator Starting_Grenades = new Enumerator("Starting Grenades", Enumerator.EnumeratorIndexType.Long);
-            public Enumerator Spawns_in_KOTH__Plus_ = new Enumerator("Spawns in KOTH +", Enumerator.EnumeratorIndexType.Long);
+            public core.TagInterface.Enumerator Starting_Grenades = new core.TagInterface.Enumerator("Starting Grenades", core.TagInterface.Enumerator.EnumeratorIndexType.Long);
+            public core.TagInterface.Enumerator Spawns_in_KOTH__Plus_ = new core.TagInterface.Enumerator("Spawns in KOTH +", core.TagInterface.Enumerator.EnumeratorIndexType.Long);
             public Padding Padding = new Padding("Padding", 52);
             public HaloTagType Primary_Weap = new HaloTagType("Primary Weap");
             public TagIdent Primary_Weap_0 = new TagIdent("Primary Weap");
@@ -1448,7 +1448,7 @@ namespace core.H2
             public ShortInteger Unknown_6 = new ShortInteger("Unknown");
             public ShortInteger _Primary__Weapon_Pallette_Index = new ShortInteger("(Primary) Weapon Pallette Index");
             public ShortInteger _Secondary__Weapon_Pallette_Index = new ShortInteger("(Secondary) Weapon Pallette Index");
-            public Enumerator Grenade_Type = new Enumerator("Grenade Type", Enumerator.EnumeratorIndexType.Word);
+            public core.TagInterface.Enumerator Grenade_Type = new core.TagInterface.Enumerator("Grenade Type", core.TagInterface.Enumerator.EnumeratorIndexType.Word);
             public ShortInteger AI_Orders_Index = new ShortInteger("AI Orders Index");
             public ShortInteger AI_Orders_Index_0 = new ShortInteger("AI Orders Index");
             public ShortInteger AI_Orders_Index_1 = new ShortInteger("AI Orders Index");
@@ -1762,8 +1762,8 @@ namespace core.H2
             public new static readonly Scripts_Layout Layout = new Scripts_Layout();
 
             public String Name = new String("Name", 32);
-            public Enumerator Script_Type = new Enumerator("Script Type", Enumerator.EnumeratorIndexType.Word);
-            public Enumerator Return_Type = new Enumerator("Return Type", Enumerator.EnumeratorIndexType.Word);
+            public core.TagInterface.Enumerator Script_Type = new core.TagInterface.Enumerator("Script Type", core.TagInterface.Enumerator.EnumeratorIndexType.Word);
+            public core.TagInterface.Enumerator Return_Type = new core.TagInterface.Enumerator("Return Type", core.TagInterface.Enumerator.EnumeratorIndexType.Word);
             public LongInteger Root_Expression_Index = new LongInteger("Root Expression Index");
 
             public Scripts_Layout()
@@ -1783,8 +1783,8 @@ namespace core.H2
             public new static readonly Globals_Layout Layout = new Globals_Layout();
 
             public String Name = new String("Name", 32);
-            public Enumerator Type = new Enumerator("Type", Enumerator.EnumeratorIndexType.Word);
-            public Enumerator Return_Type = new Enumerator("Return Type", Enumerator.EnumeratorIndexType.Word);
+            public core.TagInterface.Enumerator Type = new core.TagInterface.Enumerator("Type", core.TagInterface.Enumerator.EnumeratorIndexType.Word);
+            public core.TagInterface.Enumerator Return_Type = new core.TagInterface.Enumerator("Return Type", core.TagInterface.Enumerator.EnumeratorIndexType.Word);
             public LongInteger Initialization_Expression_Index = new LongInteger("Initialization Expression Index");
 
             public Globals_Layout()
@@ -2948,7 +2948,7 @@ namespace core.H2
                 public String Portuguese_Description = new String("Portuguese Description", 256);
                 public String Scenario_Path = new String("Scenario Path", 256);
                 public LongInteger Next_Map_ID = new LongInteger("Next Map ID");
-                public Enumerator Locked = new Enumerator("Locked", Enumerator.EnumeratorIndexType.Long);
+                public core.TagInterface.Enumerator Locked = new core.TagInterface.Enumerator("Locked", core.TagInterface.Enumerator.EnumeratorIndexType.Long);
                 public LongInteger Team_Options = new LongInteger("Team Options");
                 public LongInteger Unknown = new LongInteger("Unknown");
                 public LongInteger Unknown_0 = new LongInteger("Unknown");

@@ -1,4 +1,4 @@
-using Map;
+using HaloVersionEnum = core.Map.HaloVersionEnum;
 using core;
 using core.TagInterface;
 

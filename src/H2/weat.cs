@@ -1,10 +1,7 @@
 using core.TagInterface;
-using core.IO.EndianIO;
-using core.TagInterface.Data;
-using core.GUI.Models;
+using static core.IO.EndianIO;
+using static core.TagInterface.Data;
 using core.GUI;
-using core.GUI.Controls;
-using Elements = core.GUI.Controls.Elements;
 
 namespace core.H2
 {

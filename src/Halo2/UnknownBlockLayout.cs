@@ -43,7 +43,7 @@ namespace core.Halo2 {
             public RealFloat UnknownReal15 = new RealFloat("Unknown");
             public RealFloat UnknownReal16 = new RealFloat("Unknown");
             public RealFloat UnknownReal17 = new RealFloat("Unknown");
-            public Enumerator UnknownEnum18 = new Enumerator("Unknown", Enumerator.EnumeratorIndexType.Long);
+            public core.TagInterface.Enumerator UnknownEnum18 = new core.TagInterface.Enumerator("Unknown", core.TagInterface.Enumerator.EnumeratorIndexType.Long);
             public RealFloat UnknownReal19 = new RealFloat("Unknown");
 
             public Padding Padding = new Padding("Padding", 8);

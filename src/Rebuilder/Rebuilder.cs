@@ -91,13 +91,13 @@ namespace core.Rebuilder
             Application.DoEvents();
 
             Meta matg = map.matg_Meta;
-            Halo2.GlobalsTag matgi = (Halo2.GlobalsTag)matg.Interface.Header.Chunks[0];
+            H2.matg matgi = (H2.matg)matg.Interface.Header.Chunks[0];
             metas.Add(matg.Interface);
             addedfilepaths.Add(Tag_Layouts.GetFullTagPath(matg.Name, matg.TagType, Map.HaloVersionEnum.Halo2));
             idents.Add((int)tempident);
             tempident += 65537;
 
-            Halo2.SoundTag uph = map.ugh_Interface;
+            H2.ugh_ uph = map.ugh_Interface;
 
             Meta sncl = new Meta(1, ref map);
             Halo2.UnknownBlockLayout snclinterface = (Halo2.UnknownBlockLayout)sncl.Interface.Header.Chunks[0];
@@ -107,7 +107,7 @@ namespace core.Rebuilder
             tempident += 65537;
 
             Meta spkm = new Meta(2, ref map);
-            Halo2.spk_ spkminterface = (Halo2.spk_)spkm.Interface.Header.Chunks[0];
+            H2.spk_ spkminterface = (H2.spk_)spkm.Interface.Header.Chunks[0];
             metas.Add(spkm.Interface);
             addedfilepaths.Add(Tag_Layouts.GetFullTagPath(spkm.Name, spkm.TagType, Map.HaloVersionEnum.Halo2));
             idents.Add((int)tempident);
@@ -117,7 +117,7 @@ namespace core.Rebuilder
             // The scenario is assumed to be at index 3, right after matg, sncl and spk!.
             // LoadScenarioFirst only adds it if the file loads, so a failed load leaves nothing at
             // this index. idents[3] is also written into the index header near the end.
-            Halo2.ScenarioTag scnr_Interface = (Halo2.ScenarioTag)(metas[3].Header.Chunks[0]);
+            H2.scnr scnr_Interface = (H2.scnr)(metas[3].Header.Chunks[0]);
 
             List<int[]> Scenario_Skies_indexes = new List<int[]>();
 
@@ -211,7 +211,7 @@ namespace core.Rebuilder
                     totaldeatchzones = scnr_Interface.Death_Zones.ChunkCount;
                 }
 
-                foreach (Halo2.ScenarioTag.Structure_BSPS_Layout a in scnr_Interface.Structure_BSPS.Chunks)
+                foreach (H2.scnr.Structure_BSPS_Layout a in scnr_Interface.Structure_BSPS.Chunks)
                 {
                     // Swaps the structure tag's extension for .psr. This relies on the path
                     // containing a dot, because LastIndexOf returns -1 otherwise and Substring
@@ -226,9 +226,9 @@ namespace core.Rebuilder
 
                     // A one-entry block holds the parsed Predicted_Scenario_Resources. Chunk 0 is
                     // the only entry.
-                    TagBlock tempblock = new TagBlock("", Halo2.Predicted_Scenario_Resources.Layout, 1, Map.HaloVersionEnum.Halo2);
+                    TagBlock tempblock = new TagBlock("", H2.Predicted_Scenario_Resources.Layout, 1, Map.HaloVersionEnum.Halo2);
                     DecompiledTagInterface.RecursivelyReadElements(tempblock, ref predictedresources.In, Map.HaloVersionEnum.Halo2);
-                    Halo2.Predicted_Scenario_Resources pscs = (Halo2.Predicted_Scenario_Resources)tempblock.GetChunk(0);
+                    H2.Predicted_Scenario_Resources pscs = (H2.Predicted_Scenario_Resources)tempblock.GetChunk(0);
                     predictedresources.Close();
 
                     if (sbspscenery.Checked)
@@ -242,7 +242,7 @@ namespace core.Rebuilder
                         }
                         for (int h = 0; h < pscs.scenery_placement.ChunkCount; h++)
                         {
-                            Halo2.ScenarioTag.Scenery_Placement_Layout placement = (Halo2.ScenarioTag.Scenery_Placement_Layout)pscs.scenery_placement.Chunks[h];
+                            H2.scnr.Scenery_Placement_Layout placement = (H2.scnr.Scenery_Placement_Layout)pscs.scenery_placement.Chunks[h];
                             // Moves the local palette index into the merged palette. For example,
                             // if earlier BSPs added 3 scenery palette entries, a placement that
                             // used local entry 1 now uses entry 4. The cast to short wraps once
@@ -269,7 +269,7 @@ namespace core.Rebuilder
                         }
                         for (int h = 0; h < pscs.machine_placement.ChunkCount; h++)
                         {
-                            Halo2.ScenarioTag.Machine_Placement_Layout placement = (Halo2.ScenarioTag.Machine_Placement_Layout)pscs.machine_placement.Chunks[h];
+                            H2.scnr.Machine_Placement_Layout placement = (H2.scnr.Machine_Placement_Layout)pscs.machine_placement.Chunks[h];
                             placement.Palette_Chunk__Number_.Value += (short)totalmachines;
                             placement.bsp_index_1.Value = (short)a.Chunk_Number;
                             // -1 means "no device group" and must stay -1. Any other value is
@@ -286,7 +286,7 @@ namespace core.Rebuilder
                         }
                         for (int h = 0; h < pscs.control_placement.ChunkCount; h++)
                         {
-                            Halo2.ScenarioTag.Control_Placement_Layout placement = (Halo2.ScenarioTag.Control_Placement_Layout)pscs.control_placement.Chunks[h];
+                            H2.scnr.Control_Placement_Layout placement = (H2.scnr.Control_Placement_Layout)pscs.control_placement.Chunks[h];
                             placement.Palette_Chunk__Number_.Value += (short)totalcontrols;
                             placement.bsp_index_1.Value = (short)a.Chunk_Number;
                             if (placement.Device_Group_Chunk__Number_.Value != -1)
@@ -303,11 +303,11 @@ namespace core.Rebuilder
                     {
                         // Lights are appended as they are, with no index shift and no BSP index
                         // change.
-                        foreach (Halo2.ScenarioTag.Light_Palette_Layout lightpalette in pscs.light_pallete.Chunks)
+                        foreach (H2.scnr.Light_Palette_Layout lightpalette in pscs.light_pallete.Chunks)
                         {
                             scnr_Interface.Light_Palette.AddChunk(lightpalette);
                         }
-                        foreach (Halo2.ScenarioTag.Light_Placement_Layout lightplacement in pscs.light_placement.Chunks)
+                        foreach (H2.scnr.Light_Placement_Layout lightplacement in pscs.light_placement.Chunks)
                         {
                             scnr_Interface.Light_Placement.AddChunk(lightplacement);
                         }
@@ -321,7 +321,7 @@ namespace core.Rebuilder
                         }
                         for (int h = 0; h < pscs.obstacle_placement.ChunkCount; h++)
                         {
-                            Halo2.ScenarioTag.Obstacle_Placement_Layout placement = (Halo2.ScenarioTag.Obstacle_Placement_Layout)pscs.obstacle_placement.Chunks[h];
+                            H2.scnr.Obstacle_Placement_Layout placement = (H2.scnr.Obstacle_Placement_Layout)pscs.obstacle_placement.Chunks[h];
                             placement.Palette_Chunk__Number_.Value += (short)totalobstacles;
                             placement.bsp_index_1.Value = (short)a.Chunk_Number;
                             scnr_Interface.Obstacle_Placement.AddChunk(placement);
@@ -337,7 +337,7 @@ namespace core.Rebuilder
                         }
                         for (int h = 0; h < pscs.sound_scenery_placement.ChunkCount; h++)
                         {
-                            Halo2.ScenarioTag.Sound_Scenery_Placement_Layout placement = (Halo2.ScenarioTag.Sound_Scenery_Placement_Layout)pscs.sound_scenery_placement.Chunks[h];
+                            H2.scnr.Sound_Scenery_Placement_Layout placement = (H2.scnr.Sound_Scenery_Placement_Layout)pscs.sound_scenery_placement.Chunks[h];
                             placement.palette_index.Value += (short)totalsoundscenery;
                             placement.bsp_index.Value = (short)a.Chunk_Number;
                             scnr_Interface.Sound_Scenery_Placement.AddChunk(placement);
@@ -349,14 +349,14 @@ namespace core.Rebuilder
                     {
                         for (int g = 0; g < pscs.looping_sounds.ChunkCount; g++)
                         {
-                            Halo2.ScenarioTag.Ambient_Sounds_Layout f = (Halo2.ScenarioTag.Ambient_Sounds_Layout)pscs.looping_sounds.Chunks[g];
+                            H2.scnr.Ambient_Sounds_Layout f = (H2.scnr.Ambient_Sounds_Layout)pscs.looping_sounds.Chunks[g];
                             scnr_Interface.Ambient_Sounds.AddChunk(f);
                         }
                     }
 
                     if (sbspskies.Checked)
                     {
-                        foreach (Halo2.ScenarioTag.Skies_Layout f in pscs.sky_pallete.Chunks)
+                        foreach (H2.scnr.Skies_Layout f in pscs.sky_pallete.Chunks)
                         {
                             scnr_Interface.Skies.AddChunk(f);
                         }
@@ -366,7 +366,7 @@ namespace core.Rebuilder
                         // other values are shifted by totalskies. The arrays are added in BSP
                         // order and read back later through count1.
                         int[] tempindexes = new int[pscs.sky_indexes.ChunkCount];
-                        foreach (Halo2.Predicted_Scenario_Resources.Sky_Cluster_Index f in pscs.sky_indexes.Chunks)
+                        foreach (H2.Predicted_Scenario_Resources.Sky_Cluster_Index f in pscs.sky_indexes.Chunks)
                         {
                             tempindexes[f.Chunk_Number] = f.Index.Value;
                             if (tempindexes[f.Chunk_Number] != -1)
@@ -382,11 +382,11 @@ namespace core.Rebuilder
                         // existing spawns are kept.
                         scnr_Interface.Decal_Palette.RemoveAllChunks();
                         scnr_Interface.Decal_Placement.RemoveAllChunks();
-                        foreach (Halo2.ScenarioTag.Decal_Palette_Layout f in pscs.decal_pallete.Chunks)
+                        foreach (H2.scnr.Decal_Palette_Layout f in pscs.decal_pallete.Chunks)
                         {
                             scnr_Interface.Decal_Palette.AddChunk(f);
                         }
-                        foreach (Halo2.ScenarioTag.Decal_Placement_Layout f in pscs.decal_placement.Chunks)
+                        foreach (H2.scnr.Decal_Placement_Layout f in pscs.decal_placement.Chunks)
                         {
                             scnr_Interface.Decal_Placement.AddChunk(f);
                         }
@@ -395,7 +395,7 @@ namespace core.Rebuilder
                     if (transferdecr.Checked)
                     {
                         scnr_Interface.Decorators.RemoveAllChunks();
-                        foreach (Halo2.ScenarioTag.Decorators_Layout f in pscs.decorators.Chunks)
+                        foreach (H2.scnr.Decorators_Layout f in pscs.decorators.Chunks)
                         {
                             scnr_Interface.Decorators.AddChunk(f);
                         }
@@ -409,7 +409,7 @@ namespace core.Rebuilder
                         }
                         for (int h = 0; h < pscs.kill_zones.ChunkCount; h++)
                         {
-                            Halo2.ScenarioTag.Kill_Zone placement = (Halo2.ScenarioTag.Kill_Zone)pscs.kill_zones.Chunks[h];
+                            H2.scnr.Kill_Zone placement = (H2.scnr.Kill_Zone)pscs.kill_zones.Chunks[h];
                             placement.triggerzone_index.Value += (short)totalvehicles;
                             scnr_Interface.Kill_Zones.AddChunk(placement);
                         }
@@ -424,7 +424,7 @@ namespace core.Rebuilder
                         }
                         for (int h = 0; h < pscs.vehicle_placement.ChunkCount; h++)
                         {
-                            Halo2.ScenarioTag.Vehicle_Placement_Layout placement = (Halo2.ScenarioTag.Vehicle_Placement_Layout)pscs.vehicle_placement.Chunks[h];
+                            H2.scnr.Vehicle_Placement_Layout placement = (H2.scnr.Vehicle_Placement_Layout)pscs.vehicle_placement.Chunks[h];
                             placement.Vehicle_Chunk__Number_.Value += (short)totalvehicles;
                             placement.bsp_index_1.Value = (short)a.Chunk_Number;
                             scnr_Interface.Vehicle_Placement.AddChunk(placement);
@@ -440,7 +440,7 @@ namespace core.Rebuilder
                         }
                         for (int h = 0; h < pscs.weapon_placement.ChunkCount; h++)
                         {
-                            Halo2.ScenarioTag.Weapon_Placement_Layout placement = (Halo2.ScenarioTag.Weapon_Placement_Layout)pscs.weapon_placement.Chunks[h];
+                            H2.scnr.Weapon_Placement_Layout placement = (H2.scnr.Weapon_Placement_Layout)pscs.weapon_placement.Chunks[h];
                             placement.Palette_Chunk__Number_.Value += (short)totalweapons;
                             placement.bsp_index_1.Value = (short)a.Chunk_Number;
                             scnr_Interface.Weapon_Placement.AddChunk(placement);
@@ -630,7 +630,7 @@ namespace core.Rebuilder
                     case "ssce":
                     case "vehi":
                         {
-                            Halo2.ScenarioTag.Predicted_Resources_0_Layout tempchunk = new Halo2.ScenarioTag.Predicted_Resources_0_Layout();
+                            H2.scnr.Predicted_Resources_0_Layout tempchunk = new H2.scnr.Predicted_Resources_0_Layout();
                             tempchunk.Resource.TagName = m.Tag_Name;
                             tempchunk.Resource.TagType = m.Tag_Type;
                             scnr_Interface.Predicted_Resources_0.AddChunk(tempchunk);
@@ -643,7 +643,7 @@ namespace core.Rebuilder
                     case "garb":
                     case "proj":
                         {
-                            Halo2.ScenarioTag.Predicted_Resources_0_Layout tempchunk = new Halo2.ScenarioTag.Predicted_Resources_0_Layout();
+                            H2.scnr.Predicted_Resources_0_Layout tempchunk = new H2.scnr.Predicted_Resources_0_Layout();
                             tempchunk.Resource.TagName = m.Tag_Name;
                             tempchunk.Resource.TagType = m.Tag_Type;
                             scnr_Interface.Predicted_Resources_0.AddChunk(tempchunk);
@@ -655,7 +655,7 @@ namespace core.Rebuilder
                         #region prefixed with weap
                     case "weap":
                         {
-                            Halo2.ScenarioTag.Predicted_Resources_0_Layout tempchunk = new Halo2.ScenarioTag.Predicted_Resources_0_Layout();
+                            H2.scnr.Predicted_Resources_0_Layout tempchunk = new H2.scnr.Predicted_Resources_0_Layout();
                             tempchunk.Resource.TagName = m.Tag_Name;
                             tempchunk.Resource.TagType = m.Tag_Type;
                             scnr_Interface.Predicted_Resources_0.AddChunk(tempchunk);
@@ -681,15 +681,15 @@ namespace core.Rebuilder
                 MetaInterface m = metas[j];
                 if (m.Tag_Type == "snd!")
                 {
-                    Halo2.SoundResourceTag snd = ((Halo2.SoundResourceTag)m.Header.GetChunk(0));
+                    H2.snd_ snd = ((H2.snd_)m.Header.GetChunk(0));
                     // Each sound records where its permutations start in the merged table. This is
                     // the count before its first permutation is appended.
                     snd.Index_to_5th.Value = (short)uph.Sound_Permutations35.ChunkCount;
 
-                    Halo2.Sound_Resource_Layout sound = snd.Sound_Resource;
+                    H2.Sound_Resource_Layout sound = snd.Sound_Resource;
                     for (int i = 0; i < sound.Sound_Permutations.ChunkCount; i++)
                     {
-                        Halo2.SoundTag.Sound_Permutations35_Layout permutation = (Halo2.SoundTag.Sound_Permutations35_Layout)sound.Sound_Permutations.Chunks[i];
+                        H2.ugh_.Sound_Permutations35_Layout permutation = (H2.ugh_.Sound_Permutations35_Layout)sound.Sound_Permutations.Chunks[i];
                         // The first merged choice index for this permutation, stored back into
                         // permutation.Index after its choices are appended.
                         int indexhold1 = uph.Sound_Choices44.ChunkCount;
@@ -699,9 +699,9 @@ namespace core.Rebuilder
                             // an existing one reuses that row. The loop does not break, so if
                             // several rows match, the last one is used. Otherwise the entry is
                             // appended and its new row is used.
-                            Halo2.SoundTag.Unknown28_Layout tempchunk1 = (Halo2.SoundTag.Unknown28_Layout)sound.Sound_unknown4thblock.Chunks[permutation.indexto4thblock1.Value];
+                            H2.ugh_.Unknown28_Layout tempchunk1 = (H2.ugh_.Unknown28_Layout)sound.Sound_unknown4thblock.Chunks[permutation.indexto4thblock1.Value];
                             bool alreadyexists = false;
-                            foreach (Halo2.SoundTag.Unknown28_Layout tempchunk2 in uph.Unknown28.Chunks)
+                            foreach (H2.ugh_.Unknown28_Layout tempchunk2 in uph.Unknown28.Chunks)
                             {
                                 if (
                                     tempchunk1.No_Name.Value == tempchunk2.No_Name.Value &&
@@ -725,7 +725,7 @@ namespace core.Rebuilder
                             // permutation.Index and chunkCount pick a range in the sound's own
                             // choice block. For example, Index 2 with chunkCount 3 copies local
                             // choices 2, 3 and 4.
-                            Halo2.SoundTag.Sound_Choices44_Layout tempchoice = (Halo2.SoundTag.Sound_Choices44_Layout)sound.Sound_Choices.Chunks[permutation.Index.Value + x];
+                            H2.ugh_.Sound_Choices44_Layout tempchoice = (H2.ugh_.Sound_Choices44_Layout)sound.Sound_Choices.Chunks[permutation.Index.Value + x];
                             // Choice Index is changed from the local raw block to the merged one.
                             // If ugh! already holds 10 raw entries, a choice that pointed at local
                             // raw 0 now points at 10.
@@ -735,10 +735,10 @@ namespace core.Rebuilder
                                 uph.Sound_Raw_Data68.AddChunk(sound.Sound_Raw_Data.Chunks[tempchoice.Index.Value + y]);
                             }
                             bool foundnameindex = false;
-                            Halo2.SoundTag.Sound_Names25_Layout tempsoundname = (Halo2.SoundTag.Sound_Names25_Layout)sound.Sound_Names.Chunks[tempchoice.Name_Index.Value];
+                            H2.ugh_.Sound_Names25_Layout tempsoundname = (H2.ugh_.Sound_Names25_Layout)sound.Sound_Names.Chunks[tempchoice.Name_Index.Value];
                             // Sound names are shared by value: a name already in the merged table
                             // is reused, and only new names are appended.
-                            foreach (Halo2.SoundTag.Sound_Names25_Layout containedsoundname in uph.Sound_Names25.Chunks)
+                            foreach (H2.ugh_.Sound_Names25_Layout containedsoundname in uph.Sound_Names25.Chunks)
                             {
                                 if (tempsoundname.Name.Value == containedsoundname.Name.Value)
                                 {
@@ -897,7 +897,7 @@ namespace core.Rebuilder
             debugbox.Text += "Writing internal sound raw\n";
             // Only raw data stored inside this map is copied. Other locations keep their offsets
             // unchanged.
-            foreach (Halo2.SoundTag.Sound_Raw_Data68_Layout x in uph.Sound_Raw_Data68.Chunks)
+            foreach (H2.ugh_.Sound_Raw_Data68_Layout x in uph.Sound_Raw_Data68.Chunks)
             {
                 if (x.Sound_Raw.Raw_Offset.Map_Location == MapTypes.Internal)
                 {
@@ -982,7 +982,7 @@ namespace core.Rebuilder
             int count1 = 0;
 
             #region sbsp stuff
-            foreach (Halo2.ScenarioTag.Structure_BSPS_Layout a in scnr_Interface.Structure_BSPS.Chunks)
+            foreach (H2.scnr.Structure_BSPS_Layout a in scnr_Interface.Structure_BSPS.Chunks)
             {
                 int lightmapindex = 0;
                 TagIdent lightmaptag = a.Light_Map_0;
@@ -1008,12 +1008,12 @@ namespace core.Rebuilder
 
                 // Compiled BSP metas are written separately in the METAS region. The main compile
                 // loop gives sbsp and ltmp zero placeholders.
-                Halo2.BspTag sbsp = (Halo2.BspTag)metas[structureindex].Header.GetChunk(0);
+                H2.SBSP sbsp = (H2.SBSP)metas[structureindex].Header.GetChunk(0);
 
                 #region Visual Raw
                 debugbox.Text += "Writing internal bsp cluster raw for " + structuretag.Name + "\n";
                 Application.DoEvents();
-                foreach (Halo2.BspTag.Cluster x in sbsp.visual_clusters.Chunks)
+                foreach (H2.SBSP.Cluster x in sbsp.visual_clusters.Chunks)
                 {
                     if (x.rawdata.Raw_Offset.Map_Location == MapTypes.Internal)
                     {
@@ -1034,7 +1034,7 @@ namespace core.Rebuilder
                 count1++;
                 debugbox.Text += "Writing internal bsp scenery raw for " + structuretag.Name + "\n";
                 Application.DoEvents();
-                foreach (Halo2.BspTag.Scenery_Cluster x in sbsp.scenery_palette.Chunks)
+                foreach (H2.SBSP.Scenery_Cluster x in sbsp.scenery_palette.Chunks)
                 {
                     if (x.rawdata.Raw_Offset.Map_Location == MapTypes.Internal)
                     {
@@ -1050,10 +1050,10 @@ namespace core.Rebuilder
                 {
                     debugbox.Text += "Writing internal lightmap raw for " + structuretag.Name + "\n";
                     Application.DoEvents();
-                    Halo2.LightmapTag ltmpmeta = (Halo2.LightmapTag)metas[lightmapindex].Header.Chunks[0];
-                    foreach (Halo2.LightmapTag.Unknown17_Layout x in ltmpmeta.Unknown17.Chunks)
+                    H2.ltmp ltmpmeta = (H2.ltmp)metas[lightmapindex].Header.Chunks[0];
+                    foreach (H2.ltmp.Unknown17_Layout x in ltmpmeta.Unknown17.Chunks)
                     {
-                        foreach (Halo2.LightmapTag.Unknown17_Layout.Lightmap_Raw_Layout x2 in x.lightmap_raw.Chunks)
+                        foreach (H2.ltmp.Unknown17_Layout.Lightmap_Raw_Layout x2 in x.lightmap_raw.Chunks)
                         {
                             if (x2.raw_data.Raw_Offset.Map_Location == MapTypes.Internal)
                             {
@@ -1072,9 +1072,9 @@ namespace core.Rebuilder
 
                 debugbox.Text += "Writing internal unknown bsp raw for " + structuretag.Name + "\n";
                 Application.DoEvents();
-                foreach (Halo2.BspTag.Unknown_Raw_Block x in sbsp.unknown_raw_tag_block.Chunks)
+                foreach (H2.SBSP.Unknown_Raw_Block x in sbsp.unknown_raw_tag_block.Chunks)
                 {
-                    foreach (Halo2.BspTag.Unknown_Raw_Block.Raw_Data_Tag_Block x2 in x.raw_data_block.Chunks)
+                    foreach (H2.SBSP.Unknown_Raw_Block.Raw_Data_Tag_Block x2 in x.raw_data_block.Chunks)
                     {
                         if (x2.rawdata.Raw_Offset.Map_Location == MapTypes.Internal)
                         {
@@ -1102,7 +1102,7 @@ namespace core.Rebuilder
                 #region Water
                 debugbox.Text += "Writing internal bsp raw for " + structuretag.Name + "\n";
                 Application.DoEvents();
-                foreach (Halo2.BspTag.SBSP_Water x in sbsp.sbsp_water.Chunks)
+                foreach (H2.SBSP.SBSP_Water x in sbsp.sbsp_water.Chunks)
                 {
                     if (x.rawdata.Raw_Offset.Map_Location == MapTypes.Internal)
                     {
@@ -1126,9 +1126,9 @@ namespace core.Rebuilder
                 {
                     debugbox.Text += "Writing internal weather raw for " + m.Tag_Name + "\n";
                     Application.DoEvents();
-                    Halo2.WeatherTag weatmeta = (Halo2.WeatherTag)m.Header.GetChunk(0);
+                    H2.weat weatmeta = (H2.weat)m.Header.GetChunk(0);
 
-                    foreach (Halo2.WeatherTag.Particle_Layout x in weatmeta.Particle.Chunks)
+                    foreach (H2.weat.Particle_Layout x in weatmeta.Particle.Chunks)
                     {
                         if (x.Visual_Raw.Raw_Offset.Map_Location == MapTypes.Internal)
                         {
@@ -1148,7 +1148,7 @@ namespace core.Rebuilder
                 {
                     debugbox.Text += "Writing internal DECR raw for " + m.Tag_Name + "\n";
                     Application.DoEvents();
-                    Halo2.DECR DECRmeta = (Halo2.DECR)m.Header.GetChunk(0);
+                    H2.DECR DECRmeta = (H2.DECR)m.Header.GetChunk(0);
 
                     if (DECRmeta.Visual_Raw.Raw_Offset.Map_Location == MapTypes.Internal)
                     {
@@ -1167,7 +1167,7 @@ namespace core.Rebuilder
                 {
                     debugbox.Text += "Writing internal PRTM raw for " + m.Tag_Name + "\n";
                     Application.DoEvents();
-                    Halo2.ParticleModelTag PRTMmeta = (Halo2.ParticleModelTag)m.Header.GetChunk(0);
+                    H2.PRTM PRTMmeta = (H2.PRTM)m.Header.GetChunk(0);
 
                     if (PRTMmeta.Visual_Raw.Raw_Offset.Map_Location == MapTypes.Internal)
                     {
@@ -1183,7 +1183,7 @@ namespace core.Rebuilder
             debugbox.Text += "Writing internal ugh raw type2 \n";
             Application.DoEvents();
             // ugh! type-2 raw is written once, after all tag-specific raw except bitmaps.
-            foreach (Halo2.SoundTag.Diff_Model_Raw_Data87_Layout x in uph.Diff_Model_Raw_Data87.Chunks)
+            foreach (H2.ugh_.Diff_Model_Raw_Data87_Layout x in uph.Diff_Model_Raw_Data87.Chunks)
             {
                 if (x.Visual_Raw.Raw_Offset.Map_Location == MapTypes.Internal)
                 {
@@ -1201,14 +1201,14 @@ namespace core.Rebuilder
                 {
                     debugbox.Text += "Writing internal animation raw for " + m.Tag_Name + "\n";
                     Application.DoEvents();
-                    Halo2.AnimationTag JMADmeta = (Halo2.AnimationTag)m.Header.GetChunk(0);
+                    H2.jmad JMADmeta = (H2.jmad)m.Header.GetChunk(0);
 
                     // Same deduplication as for models: animation blocks that share a source raw
                     // offset point at one written copy, and only within this tag.
                     List<int> modeholder1 = new List<int>();
                     List<int> modeholder2 = new List<int>();
 
-                    foreach (Halo2.AnimationTag.Unknown_11_Layout x in JMADmeta.Unknown_11.Chunks)
+                    foreach (H2.jmad.Unknown_11_Layout x in JMADmeta.Unknown_11.Chunks)
                     {
                         if (x.Raw_Data.Raw_Offset.Map_Location == MapTypes.Internal)
                         {
@@ -1260,7 +1260,7 @@ namespace core.Rebuilder
                 }
 
                 sbsp_raw_size.Add(structuresize);
-                Halo2.ScenarioTag.Structure_BSPS_Layout stb = (Halo2.ScenarioTag.Structure_BSPS_Layout)scnr_Interface.Structure_BSPS.Chunks[i];
+                H2.scnr.Structure_BSPS_Layout stb = (H2.scnr.Structure_BSPS_Layout)scnr_Interface.Structure_BSPS.Chunks[i];
                 stb.Structure_BSP_Offset.Value = h1_metadata_write_address;
                 stb.Structure_BSP_Size.Value = structuresize;
                 stb.Primary_Magic_Meta_Offset.Value = lmao1;
@@ -1339,9 +1339,9 @@ namespace core.Rebuilder
                 {
                     debugbox.Text += "Writing internal bitmap raw for " + m.Tag_Name + "\n";
                     Application.DoEvents();
-                    Halo2.BitmapTag bitmapmeta = (Halo2.BitmapTag)m.Header.GetChunk(0);
+                    H2.bitm bitmapmeta = (H2.bitm)m.Header.GetChunk(0);
 
-                    foreach (Halo2.BitmapTag.Bitmap_Data_Layout x in bitmapmeta.Bitmap_Data.Chunks)
+                    foreach (H2.bitm.Bitmap_Data_Layout x in bitmapmeta.Bitmap_Data.Chunks)
                     {
                         // Writes bitmap LODs from the last to the first. Slots with an offset of
                         // -1 have no data.

@@ -2,8 +2,8 @@ namespace core.TagInterface
 {
     using System;
     using System.ComponentModel;
-    using core.IO.EndianIO;
-    using core.MetaInterface;
+    using static core.IO.EndianIO;
+    using static core.MetaInterface;
 
     /// <summary>
     /// Common base for typed tag fields. It holds the field's position at three levels (offset,

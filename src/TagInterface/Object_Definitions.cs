@@ -3,11 +3,8 @@ using System.Windows.Forms;
 using System.Drawing.Design;
 using System.Xml.Serialization;
 using System.ComponentModel;
-using core.IO.EndianIO;
+using static core.IO.EndianIO;
 using core.H1;
-using core.H1.CacheFiles;
-using core.H1.AnalysisAgent;
-using core.H2.AnalysisAgent;
 using core.H2;
 
 namespace core.TagInterface

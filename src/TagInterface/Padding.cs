@@ -1,6 +1,6 @@
 using System;
-using core.IO.EndianIO;
-using MetaInterface;
+using static core.IO.EndianIO;
+using static core.MetaInterface;
 
 namespace core.TagInterface
 {

@@ -1,7 +1,6 @@
 using System;
-using core.IO.EndianIO;
-using Halo1_Map;
-using MetaInterface;
+using static core.IO.EndianIO;
+using static core.MetaInterface;
 
 namespace core.TagInterface
 {

@@ -4,7 +4,7 @@ namespace core.TagInterface
     using System.ComponentModel;
     using System.Drawing;
     using System.IO;
-    using core.IO.EndianIO;
+    using static core.IO.EndianIO;
 
     /// <summary>
     /// A 4-byte colour with one byte per channel, stored in r, g, b, a order.

@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 
-using core.IO.EndianIO;
+using static core.IO.EndianIO;
 
 namespace core.TagInterface
 {

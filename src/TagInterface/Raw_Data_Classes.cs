@@ -1,6 +1,6 @@
 using System;
 using System.IO;
-using core.IO.EndianIO;
+using static core.IO.EndianIO;
 using System.ComponentModel;
 
 namespace core.TagInterface

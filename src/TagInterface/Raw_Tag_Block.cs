@@ -2,9 +2,8 @@ using System;
 using System.ComponentModel;
 
 using core.IO;
-using core.IO.EndianIO;
-using core.Strings;
-using MetaInterface;
+using static core.IO.EndianIO;
+using static core.MetaInterface;
 
 namespace core.TagInterface
 {
@@ -293,10 +292,10 @@ namespace core.TagInterface
         /// </summary>
         public class Rsrc_Block : TagBlockLayout
         {
-            public Enumerator child_type = new Enumerator("Child Type", Enumerator.EnumeratorIndexType.Byte);
+            public core.TagInterface.Enumerator child_type = new core.TagInterface.Enumerator("Child Type", core.TagInterface.Enumerator.EnumeratorIndexType.Byte);
             public ByteInteger unknown = new ByteInteger("Unknown");
-            public Enumerator chunk_type = new Enumerator("Chunk Type", Enumerator.EnumeratorIndexType.Word);
-            public Enumerator chunk_type2 = new Enumerator("Chunk Type", Enumerator.EnumeratorIndexType.Word);
+            public core.TagInterface.Enumerator chunk_type = new core.TagInterface.Enumerator("Chunk Type", core.TagInterface.Enumerator.EnumeratorIndexType.Word);
+            public core.TagInterface.Enumerator chunk_type2 = new core.TagInterface.Enumerator("Chunk Type", core.TagInterface.Enumerator.EnumeratorIndexType.Word);
             public ShortInteger chunk_size = new ShortInteger("Chunk Size");
             public LongInteger block_size = new LongInteger("Block Size");
             public LongInteger block_offset = new LongInteger("Block Offset");
@@ -476,7 +475,7 @@ namespace core.TagInterface
         public class Vertex_Declaration : TagBlockLayout
         {
             //Fields
-            public Enumerator chunktype = new Enumerator("chunktype", Enumerator.EnumeratorIndexType.Byte);
+            public core.TagInterface.Enumerator chunktype = new core.TagInterface.Enumerator("chunktype", core.TagInterface.Enumerator.EnumeratorIndexType.Byte);
             public ByteInteger chunksize = new ByteInteger("chunk size");
             public Padding nulled = new Padding(30);
 

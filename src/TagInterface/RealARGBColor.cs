@@ -3,7 +3,7 @@ namespace core.TagInterface
     using System;
     using System.ComponentModel;
     using System.Drawing;
-    using core.IO.EndianIO;
+    using static core.IO.EndianIO;
 
     /// <summary>
     /// A 16-byte colour stored in a, r, g, b order, unlike RealRGBAColor, which stores alpha last.

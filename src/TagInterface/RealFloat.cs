@@ -2,7 +2,7 @@ namespace core.TagInterface
 {
     using System;
     using System.ComponentModel;
-    using core.IO.EndianIO;
+    using static core.IO.EndianIO;
 
     /// <summary>
     /// A 4-byte single-precision field. The byte order comes from the EndianReader and

@@ -2,7 +2,7 @@ namespace core.TagInterface
 {
     using System;
     using System.ComponentModel;
-    using core.IO.EndianIO;
+    using static core.IO.EndianIO;
 
     /// <summary>
     /// A 4-byte float meant as a fraction. Nothing here clamps Value to any range.

@@ -2,7 +2,7 @@ namespace core.TagInterface
 {
     using System;
     using System.Drawing;
-    using core.IO.EndianIO;
+    using static core.IO.EndianIO;
     using System.ComponentModel;
 
     /// <summary>

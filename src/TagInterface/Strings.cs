@@ -1,5 +1,5 @@
 using System;
-using core.IO.EndianIO;
+using static core.IO.EndianIO;
 
 namespace core.TagInterface
 {

@@ -1,12 +1,9 @@
 using System;
 using System.ComponentModel;
-using core.IO.EndianIO;
-using core.TagInterface.Data;
+using static core.IO.EndianIO;
+using static core.TagInterface.Data;
 using core.GUI;
-using Elements = core.GUI.Controls.Elements;
 using core.H2;
-using core.GUI.Models;
-using core.GUI.Controls;
 
 
 namespace core.TagInterface

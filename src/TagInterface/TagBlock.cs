@@ -1,11 +1,7 @@
 using System;
 using System.Collections.Generic;
-using core.IO.EndianIO;
-using MetaInterface;
-using core.TagLayouts;
-using Binary_File;
-using Halo1_Map;
-using Halo2_Map;
+using static core.IO.EndianIO;
+using static core.MetaInterface;
 
 namespace core.TagInterface
 {
@@ -371,7 +367,7 @@ namespace core.TagInterface
                             i.TagName = tagpath.Substring(0, index);
                             string tagextension = tagpath.Substring(index + 1);
                            
-                            TagBlockDefinitionMapping definition = Tag_Layouts.GetTagCategory(haloversion).GetTagDefinitionByExtension(tagextension);
+                            TagDefinition definition = Tag_Layouts.GetTagCategory(haloversion).GetTagDefinitionByExtension(tagextension);
                             i.TagType = definition.TagType;
                         }
                     }

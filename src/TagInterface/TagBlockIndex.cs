@@ -1,6 +1,6 @@
 using System;
 using System.IO;
-using core.IO.EndianIO;
+using static core.IO.EndianIO;
 using System.ComponentModel;
 
 namespace core.TagInterface
@@ -18,7 +18,7 @@ namespace core.TagInterface
         #endregion
 
         #region Constructor
-        public TagBlockIndex(String name, TagBlockIndexType type)
+        public TagBlockIndex(string name, TagBlockIndexType type)
             : base(name)
         {
             this.IndexType = type;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using MetaInterface = core.TagInterface;
-using Halo_Map.Methods;
 using System.Reflection;
 
 namespace core.TagInterface
@@ -153,9 +152,9 @@ namespace core.TagInterface
                     case BaseObjectType.EnumerableIndex:
                         ((EnumerableIndex)o).Read(ref BR); break;
                     case BaseObjectType.Enumerator:
-                        ((MetaInterface.Enumerator)o).Read(ref BR); break;
+                        ((core.TagInterface.Enumerator)o).Read(ref BR); break;
                     case BaseObjectType.Flags:
-                        ((MetaInterface.Flags)o).Read(ref BR); break;
+                        ((core.TagInterface.Flags)o).Read(ref BR); break;
                     case BaseObjectType.RealRGBColor:
                         ((RealRGBColor)o).Read(ref BR); break;
                     case BaseObjectType.RGBAColor:
@@ -252,9 +251,9 @@ namespace core.TagInterface
                     case BaseObjectType.EnumerableIndex:
                         ((EnumerableIndex)o).Write(ref BW); break;
                     case BaseObjectType.Enumerator:
-                        ((MetaInterface.Enumerator)o).Write(ref BW); break;
+                        ((core.TagInterface.Enumerator)o).Write(ref BW); break;
                     case BaseObjectType.Flags:
-                        ((MetaInterface.Flags)o).Write(ref BW); break;
+                        ((core.TagInterface.Flags)o).Write(ref BW); break;
                     case BaseObjectType.RealRGBAColor:
                         ((RealRGBAColor)o).Write(ref BW); break;
                     case BaseObjectType.RGBAColor:

@@ -393,7 +393,7 @@ namespace core.Bitmaps.H2Bitmap
 			// A Bitmap built from a pointer reads that memory directly, so this unmanaged buffer
 			// must stay valid while the bitmap is in use.
 			rawdat = Marshal.AllocHGlobal(DecodedRaw.Length);
-			RtlMoveMemory(rawdat, DecodedRaw, DecodedRaw.Length);
+			Marshal.Copy(DecodedRaw, 0, rawdat, DecodedRaw.Length);
 			Bitmap bmp = new Bitmap(Width, Height, newWidth, Pxf, rawdat);
 			return bmp;
 		}
@@ -406,7 +406,7 @@ namespace core.Bitmaps.H2Bitmap
 			System.IntPtr rawdat = new IntPtr();
 			Marshal.FreeHGlobal(rawdat);
 			rawdat = Marshal.AllocHGlobal(DecodedRaw.Length);
-			RtlMoveMemory(rawdat, DecodedRaw, DecodedRaw.Length);
+			Marshal.Copy(DecodedRaw, 0, rawdat, DecodedRaw.Length);
 			// Lightmap pixels are always 4 bytes after palette expansion, hence a fixed stride of
 			// width times 4.
 			Bitmap bmp = new Bitmap(Width, Height, Width * 4, System.Drawing.Imaging.PixelFormat.Format32bppArgb, rawdat);

@@ -1,5 +1,5 @@
 using System;
-using core.IO.EndianIO;
+using static core.IO.EndianIO;
 using core.TagInterface;
 using core.H2;
 
@@ -11,11 +11,11 @@ namespace core.H1.tagconverter
     /// </summary>
     public class BSPConvert
     {
-        public static void Convert(H1.Map h1map, H2.Map h2map)
+        public static void Convert(Map h1map, Map h2map)
         {
             // Only the first structure BSP of each map, and only its first BSP chunk, takes part.
-            H1.CompiledTagInterface h1h = new H1.CompiledTagInterface(h1map.SBSP.sbsp[0].tagnumber, h1map);
-            H2.CompiledTagInterface h2h = new H2.CompiledTagInterface(h2map.SBSP.sbsp[0].tagnumber, h2map);
+            CompiledTagInterface h1h = new CompiledTagInterface(h1map.SBSP.sbsp[0].tagnumber, h1map);
+            CompiledTagInterface h2h = new CompiledTagInterface(h2map.SBSP.sbsp[0].tagnumber, h2map);
             H1.SBSP sbsp1 =(H1.SBSP)h1h.Header.GetChunk(0);
             H1.SBSP.BSP bsp1 = (H1.SBSP.BSP)sbsp1.bsp.GetChunk(0);
 

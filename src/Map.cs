@@ -1,0 +1,326 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+
+namespace core
+{
+    using IO;
+
+    /// <summary>
+    /// A second-generation map file: its header, index header, tag table, tag names, string ids
+    /// and BSP table. Tag data stays in the file and is read through io on demand; io is left
+    /// closed once the constructor returns.
+    /// </summary>
+    public class Map
+    {
+        public enum HaloVersionEnum
+        {
+            Halo1,
+            HaloCE,
+            Halo2
+        }
+
+        /// <summary>
+        /// One row of the tag table. offset and size locate the tag's data in the file.
+        /// </summary>
+        public class MetaInfo
+        {
+            internal int offset;
+            internal int size;
+            internal string tagType;
+            internal int ident;
+            internal int bitmap_index;
+
+            public int Offset { get { return offset; } }
+            public int Size { get { return size; } }
+            public string TagType { get { return tagType; } }
+            public int Ident { get { return ident; } }
+            /// <summary>
+            /// -1 when the tag is stored in this map, else its place in the shared bitmap archive.
+            /// </summary>
+            public int External_Bitmap_Index { get { return bitmap_index; } }
+        }
+
+        /// <summary>
+        /// One string of a packed string table: a string id or a tag name.
+        /// </summary>
+        public class StringID
+        {
+            public string Name;
+        }
+
+        /// <summary>
+        /// The tag table rows in table order; the row number is the tag number.
+        /// </summary>
+        public class MetaCollection : List<MetaInfo>
+        {
+            /// <summary>
+            /// Every tag type present, once each, in the order of its first row.
+            /// </summary>
+            public IEnumerable<string> TagTypes { get { return this.Select(m => m.TagType).Distinct(); } }
+        }
+
+        public class MapHeader
+        {
+            public int IndexOffset;
+            /// <summary>
+            /// Bytes from IndexOffset to the first tag's data: index header, tag class list and
+            /// tag table.
+            /// </summary>
+            public int Index_HeaderSize;
+            public int GeometryCacheOffset;
+            public int GeometryCacheSize;
+        }
+
+        public class IndexHeader
+        {
+            public int Constant;
+            /// <summary>
+            /// File offset of the tag table.
+            /// </summary>
+            public int Tags_Offset;
+            public int Meta_Count;
+        }
+
+        /// <summary>
+        /// The scenario's structure BSPs in Structure_BSPS order. Each BSP and its lightmap are
+        /// read with that BSP's own magic.
+        /// </summary>
+        public class BSPTable
+        {
+            public class BSPInfo
+            {
+                public int magic;
+                public int tagnumber;
+                public int ident;
+                public int lightmapident;
+            }
+
+            public List<BSPInfo> sbsp = new List<BSPInfo>();
+
+            public int FindBSPNumberByBSPIdent(int ident) { return sbsp.FindIndex(b => b.ident == ident); }
+            public int FindBSPNumberByLightMapIdent(int ident) { return sbsp.FindIndex(b => b.lightmapident == ident); }
+        }
+
+        public class BitmapArchive
+        {
+            public EndianIO io;
+        }
+
+        public EndianIO io;
+        public HaloVersionEnum HaloVersion = HaloVersionEnum.Halo2;
+        public string FilePath;
+        public MapHeader Map_Header = new MapHeader();
+        public IndexHeader Index_Header = new IndexHeader();
+        public MetaCollection Meta = new MetaCollection();
+        /// <summary>
+        /// Tag names by tag number: the path, '\'-separated, without extension.
+        /// </summary>
+        public List<StringID> FileName;
+        public List<StringID> StringIDs;
+        public IEnumerable<StringID> strings { get { return StringIDs; } }
+        public BSPTable SBSP = new BSPTable();
+        /// <summary>
+        /// The shared bitmap archive, used only for tags whose External_Bitmap_Index is not -1.
+        /// This reader keeps every tag in the map, so it stays null.
+        /// </summary>
+        public BitmapArchive BitmapLibary;
+        public int PrimaryMagic;
+        /// <summary>
+        /// Address minus file offset for every tag but sbsp and ltmp.
+        /// </summary>
+        public int SecondaryMagic;
+        public core.Meta matg_Meta;
+        public core.Meta ugh_Meta;
+        /// <summary>
+        /// The sound tables of ugh_Meta: the same object as its first chunk, so edits made here
+        /// are compiled with ugh_Meta.Interface.
+        /// </summary>
+        public H2.ugh_ ugh_Interface;
+
+        /// <summary>
+        /// Reads the map at filePath and opens the shared maps lying beside it. Throws
+        /// InvalidDataException when the header is not that of a second-generation map.
+        /// </summary>
+        public Map(string filePath)
+        {
+            FilePath = filePath;
+            io = new EndianIO(filePath, EndianType.LittleEndian);
+            io.Open();
+            EndianIO.EndianReader r = io.In;
+
+            r.SeekTo(0x7FC);
+            string foot = Encoding.ASCII.GetString(r.ReadBytes(4));
+            r.SeekTo(0);
+            if (Encoding.ASCII.GetString(r.ReadBytes(4)) != "daeh" || r.ReadInt32() != 8 || foot != "toof")
+            {
+                io.Close();
+                throw new InvalidDataException(filePath + " is not a second-generation map file.");
+            }
+
+            r.SeekTo(0x10);
+            Map_Header.IndexOffset = r.ReadInt32();
+            Map_Header.Index_HeaderSize = r.ReadInt32();
+            r.SeekTo(0x158);
+            Map_Header.GeometryCacheOffset = r.ReadInt32();
+            Map_Header.GeometryCacheSize = r.ReadInt32();
+            r.SeekTo(0x164);
+            int stringCount = r.ReadInt32();
+            r.ReadInt32();
+            int stringIndex = r.ReadInt32();
+            int stringTable = r.ReadInt32();
+            r.SeekTo(0x2C4);
+            int nameTable = r.ReadInt32();
+            r.ReadInt32();
+            int nameIndex = r.ReadInt32();
+
+            // The index header: the constant is the address of the tag class list at +32, so
+            // PrimaryMagic turns the tag table's address at +8 into its file offset.
+            r.SeekTo(Map_Header.IndexOffset);
+            Index_Header.Constant = r.ReadInt32();
+            r.ReadInt32();
+            int tagsAddress = r.ReadInt32();
+            r.SeekTo(Map_Header.IndexOffset + 24);
+            Index_Header.Meta_Count = r.ReadInt32();
+            PrimaryMagic = Index_Header.Constant - (Map_Header.IndexOffset + 32);
+            Index_Header.Tags_Offset = tagsAddress - PrimaryMagic;
+
+            StringIDs = ReadStrings(r, stringCount, stringIndex, stringTable);
+            FileName = ReadStrings(r, Index_Header.Meta_Count, nameIndex, nameTable);
+
+            // Rows of 16 bytes: type (stored reversed), ident, address, size.
+            int[] address = new int[Index_Header.Meta_Count];
+            r.SeekTo(Index_Header.Tags_Offset);
+            for (int i = 0; i < Index_Header.Meta_Count; i++)
+            {
+                MetaInfo m = new MetaInfo();
+                char[] type = Encoding.ASCII.GetChars(r.ReadBytes(4));
+                Array.Reverse(type);
+                m.tagType = new string(type);
+                m.ident = r.ReadInt32();
+                address[i] = r.ReadInt32();
+                m.size = r.ReadInt32();
+                m.bitmap_index = -1;
+                Meta.Add(m);
+            }
+
+            // matg (row 0) holds the first byte after the index, which fixes the magic of every
+            // tag but sbsp and ltmp. A null tag (address and size 0) keeps offset 0.
+            SecondaryMagic = address[0] - (Map_Header.IndexOffset + Map_Header.Index_HeaderSize);
+            for (int i = 0; i < Meta.Count; i++)
+            {
+                if (address[i] != 0 || Meta[i].size != 0)
+                    Meta[i].offset = address[i] - SecondaryMagic;
+            }
+
+            // The scenario (row 3) lists the BSPs in its Structure_BSPS block at +528, 68 bytes an
+            // entry. Each BSP meta holds the sbsp data, then the ltmp data from the address at +8.
+            r.SeekTo(Meta[3].offset + 528);
+            int bspCount = r.ReadInt32();
+            int bspEntries = r.ReadInt32() - SecondaryMagic;
+            for (int i = 0; i < bspCount; i++)
+            {
+                r.SeekTo(bspEntries + i * 68);
+                int bspOffset = r.ReadInt32();
+                int bspSize = r.ReadInt32();
+                int bspAddress = r.ReadInt32();
+                r.SeekTo(bspEntries + i * 68 + 20);
+                BSPTable.BSPInfo bsp = new BSPTable.BSPInfo();
+                bsp.ident = r.ReadInt32();
+                r.ReadInt32();
+                bsp.lightmapident = r.ReadInt32();
+                bsp.magic = bspAddress - bspOffset;
+                bsp.tagnumber = FindMetaByID(bsp.ident);
+                SBSP.sbsp.Add(bsp);
+
+                r.SeekTo(bspOffset + 8);
+                int lightmapOffset = r.ReadInt32() - bsp.magic;
+                MetaInfo structure = Meta[bsp.tagnumber];
+                structure.offset = bspOffset;
+                structure.size = lightmapOffset - bspOffset;
+                MetaInfo lightmap = Meta[FindMetaByID(bsp.lightmapident)];
+                lightmap.offset = lightmapOffset;
+                lightmap.size = bspOffset + bspSize - lightmapOffset;
+            }
+            io.Close();
+
+            string folder = Path.GetDirectoryName(Path.GetFullPath(filePath));
+            OpenSharedMap(ref ProgramSettings.Main_Menu_IO, Path.Combine(folder, "mainmenu.map"));
+            OpenSharedMap(ref ProgramSettings.MP_Shared_IO, Path.Combine(folder, "shared.map"));
+            OpenSharedMap(ref ProgramSettings.SP_Shared_IO, Path.Combine(folder, "single_player_shared.map"));
+
+            // ugh! (the last row) comes before any snd! is read, as a sound copies its tables
+            // from ugh_Interface.
+            Map map = this;
+            ugh_Meta = new core.Meta(Meta.Count - 1, ref map);
+            ugh_Interface = (H2.ugh_)ugh_Meta.Interface.Header.GetChunk(0);
+            matg_Meta = new core.Meta(0, ref map);
+        }
+
+        /// <summary>
+        /// Reads count zero-terminated strings; the int at index + 4i is string i's offset from
+        /// table.
+        /// </summary>
+        private static List<StringID> ReadStrings(EndianIO.EndianReader r, int count, int index, int table)
+        {
+            List<StringID> list = new List<StringID>();
+            for (int i = 0; i < count; i++)
+            {
+                r.SeekTo(index + i * 4);
+                r.SeekTo(table + r.ReadInt32());
+                StringBuilder s = new StringBuilder();
+                for (byte b = r.ReadByte(); b != 0; b = r.ReadByte())
+                    s.Append((char)b);
+                list.Add(new StringID { Name = s.ToString() });
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// Closes the previous shared map and opens the one at path, or leaves null when there is
+        /// none.
+        /// </summary>
+        private static void OpenSharedMap(ref EndianIO shared, string path)
+        {
+            if (shared != null)
+                shared.Close();
+            shared = null;
+            if (File.Exists(path))
+            {
+                shared = new EndianIO(path, EndianType.LittleEndian);
+                shared.Open();
+            }
+        }
+
+        /// <summary>
+        /// The tag number whose ident is ident, or -1.
+        /// </summary>
+        public int FindMetaByID(int ident)
+        {
+            return Meta.FindIndex(m => m.ident == ident);
+        }
+
+        /// <summary>
+        /// The tag number whose data holds the file offset, or -1.
+        /// </summary>
+        public int FindMetaByOffset(int offset)
+        {
+            return Meta.FindIndex(m => offset >= m.offset && offset < m.offset + m.size);
+        }
+
+        /// <summary>
+        /// The tag number with this type and name, or -1.
+        /// </summary>
+        public int FindByNameAndTagType(string tagtype, string name)
+        {
+            for (int i = 0; i < Meta.Count; i++)
+            {
+                if (Meta[i].tagType == tagtype && FileName[i].Name == name)
+                    return i;
+            }
+            return -1;
+        }
+    }
+}
