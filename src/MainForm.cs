@@ -46,6 +46,8 @@ namespace core
             this.tagMenu.DropDownItems.Add("Decompile with &References", null, delegate { if (this.RequireTag()) this.Run("Decompiled " + this.meta.Name + " and its references", delegate { TagDecompiler.DecompileRecursive(this.meta, this.map, this.overwriteItem.Checked); }); });
             this.tagMenu.DropDownItems.Add("Decompile &Map", null, delegate { if (this.map != null) this.Run("Decompiled the map", delegate { TagDecompiler.DecompileMap(this.map, this.overwriteItem.Checked); }); });
             this.tagMenu.DropDownItems.Add("&Save Meta...", null, new EventHandler(this.saveMeta_Click));
+            this.tagMenu.DropDownItems.Add("&Bitmap...", null, delegate { if (this.RequireTag() && (this.meta.TagType == "bitm" || this.meta.TagType == "ltmp")) this.ShowOnMap(new core.GUI.BitmapForm(this.map, this.meta)); });
+            this.tagMenu.DropDownItems.Add("S&ound...", null, delegate { if (this.RequireTag() && this.meta.TagType == "snd!") this.ShowOnMap(new core.GUI.SoundForm(this.map, this.meta)); });
             this.overwriteItem = new ToolStripMenuItem("&Overwrite Existing Files");
             this.overwriteItem.CheckOnClick = true;
             this.tagMenu.DropDownItems.Add(this.overwriteItem);

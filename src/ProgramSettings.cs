@@ -15,7 +15,7 @@ namespace core
         /// Root folder of the decompiled tags: the appSettings key "DecompiledTagsPath" of the
         /// program's .config, or a "Decompiled Tags" folder beside the program when it is missing.
         /// </summary>
-        public static string DecompiledTagsPath = ConfigurationManager.AppSettings["DecompiledTagsPath"] ?? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Decompiled Tags");
+        public static string DecompiledTagsPath = Path.GetFullPath(ConfigurationManager.AppSettings["DecompiledTagsPath"] ?? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Decompiled Tags"));
 
         /// <summary>
         /// The shared maps beside the open map (shared.map, single_player_shared.map,

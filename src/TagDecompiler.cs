@@ -145,7 +145,7 @@ namespace core
         private static void EnsureInsideFolder(string basePath, string path)
         {
             string root = Path.GetFullPath(basePath);
-            if (root[root.Length - 1] != '\\') root += '\\';
+            if (root[root.Length - 1] != Path.DirectorySeparatorChar) root += Path.DirectorySeparatorChar;
             string full = Path.GetFullPath(path);
             if (!full.StartsWith(root, StringComparison.OrdinalIgnoreCase))
                 throw new IOException("Tag path lies outside the decompiled tags folder: " + path);

@@ -78,12 +78,6 @@ namespace core.Builder {
                 tempident += 0x10001;
                 overwritten.Add(false);
             }
-            // These casts require globals at position 0 and the scenario at position 3 of the
-            // map's tag order.
-            H2.matg matg = (H2.matg)metas[0].Header.Chunks[0];
-            H2.ugh_ ugh_Interface = map.ugh_Interface;
-            H2.scnr s = (H2.scnr)metas[3].Header.Chunks[0];
-
             //Add the new scenario to the end of the list
             {
                 // A scenario not yet in the map is appended with the next ident. It is marked
@@ -102,6 +96,11 @@ namespace core.Builder {
 
             }
             RecursivelyLoadDecompiledMetas(scenario.Header, overwrite);
+            // These casts require globals at position 0 and the scenario at position 3 of the
+            // map's tag order.
+            H2.matg matg = (H2.matg)metas[0].Header.Chunks[0];
+            H2.ugh_ ugh_Interface = map.ugh_Interface;
+            H2.scnr s = (H2.scnr)metas[3].Header.Chunks[0];
             Application.DoEvents();
             // Appended after the recursive load, so the ugh meta ends up last in metas and in the
             // tag index.

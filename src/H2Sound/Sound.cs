@@ -109,7 +109,7 @@ namespace core.H2Sound
         }
 
         /// <summary>
-        /// Builds a 60-byte header. With Format 2 and 1000 bytes of data, the RIFF size is 1040,
+        /// Builds a 48-byte header. With Format 2 and 1000 bytes of data, the RIFF size is 1040,
         /// the bytes per second are 44100 and the block size is 72.
         /// </summary>
         byte[] writeHeader(Int32 Size, byte Format)
@@ -203,9 +203,12 @@ namespace core.H2Sound
             Int32 totalSize = (Int32)binReader.BaseStream.Length;
             if (oldSoundFormat != 2) //if it isn't fake stmp (not interleaved)
             {
-                // The first 60 bytes are the header, so only the audio after it is split into
-                // chunks.
-                getNeededRawCount(totalSize - 60, out neededChunkCount, out remainderSize);
+                // The first 48 bytes are the header writeHeader makes, so only the audio after it
+                // is split into chunks.
+                getNeededRawCount(totalSize - 48, out neededChunkCount, out remainderSize);
+                // Audio of one step or less is one full step plus a negative remainder, so the
+                // fold below still gives it one chunk.
+                if (neededChunkCount == 1) { neededChunkCount = 2; remainderSize -= 32760; }
 
                 ugh_.Sound_Permutations35_Layout spl = (ugh_.Sound_Permutations35_Layout)srl.Sound_Permutations.GetChunk(0);
                 // This loop runs over as many choices as the first permutation counts and moves
@@ -230,7 +233,7 @@ namespace core.H2Sound
                 }
                 sc.chunkCount.Value = (Int16)(neededChunkCount - 1);
                 if(oldSoundFormat != 2)
-                    binReader.BaseStream.Position = 60;
+                    binReader.BaseStream.Position = 48;
 
                 Int32 chunkAmount = 0;
                 // Every chunk is 32760 bytes except the last, which also takes the remainder. For

@@ -123,7 +123,7 @@ namespace core.Rebuilder
 
             // If no transfer box is ticked, the scenario's placement blocks stay exactly as they
             // were loaded.
-            if (sbspscenery.Checked || sbspmachine.Checked || sbspobstacle.Checked || sbspskies.Checked || sbspsoundscenery.Checked || sbsploopingsounds.Checked || transferdecr.Checked || sbspdecals.Checked || vehicles.Checked || deathzones.Checked || weapons.Checked)
+            if (sbspscenery.Checked || sbspmachine.Checked || sbspobstacle.Checked || sbspskies.Checked || sbspsoundscenery.Checked || sbsploopingsounds.Checked || sbsplights.Checked || transferdecr.Checked || sbspdecals.Checked || vehicles.Checked || deathzones.Checked || weapons.Checked)
             {
                 int totalsceneries = 0;
                 int totalmachines = 0;
@@ -410,10 +410,10 @@ namespace core.Rebuilder
                         for (int h = 0; h < pscs.kill_zones.ChunkCount; h++)
                         {
                             H2.scnr.Kill_Zone placement = (H2.scnr.Kill_Zone)pscs.kill_zones.Chunks[h];
-                            placement.triggerzone_index.Value += (short)totalvehicles;
+                            placement.triggerzone_index.Value += (short)totaldeatchzones;
                             scnr_Interface.Kill_Zones.AddChunk(placement);
                         }
-                        totaldeatchzones = pscs.death_zones.ChunkCount;
+                        totaldeatchzones += pscs.death_zones.ChunkCount;
                     }
 
                     if (vehicles.Checked)

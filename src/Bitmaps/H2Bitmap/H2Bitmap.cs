@@ -65,7 +65,7 @@ namespace core.Bitmaps.H2Bitmap
 		public int GetLODCount(int BitmapReflexiveIndex)
 		{
 			bitm.Bitmap_Data_Layout bml = (bitm.Bitmap_Data_Layout)bitmapInterface.Bitmap_Data.GetChunk(BitmapReflexiveIndex);
-			return bml.rawdata.LOD_MS.Length;
+			return Array.FindAll(bml.rawdata.LOD_MS, ms => ms != null).Length;
 		}
 
 		public void InjectImage(int Reflexive, int LOD)
@@ -283,10 +283,7 @@ namespace core.Bitmaps.H2Bitmap
 			}
 			else if (Format == bitm.Bitmap_Data_Layout.BitmapFormat.BITM_FORMAT_A4R4G4B4 || Format == bitm.Bitmap_Data_Layout.BitmapFormat.BITM_FORMAT_R5G6B5 || Format == bitm.Bitmap_Data_Layout.BitmapFormat.BITM_FORMAT_A1R5G5B5)
 			{
-				// The last swizzle argument differs between the 32-bit and 16-bit paths here and
-				// in EncodeBitmapForInject; keep each pairing as it is so extract and inject stay
-				// inverses.
-				ret = H2Swizzle.Swizzle(Raw, 16, (uint)Width, (uint)Height, (uint)Depth, true);
+				ret = H2Swizzle.Swizzle(Raw, 16, (uint)Width, (uint)Height, (uint)Depth, false);
 			}
 			else if (Format == bitm.Bitmap_Data_Layout.BitmapFormat.BITM_FORMAT_P8)
 			{
@@ -314,7 +311,7 @@ namespace core.Bitmaps.H2Bitmap
 			}
 			else if (Format == bitm.Bitmap_Data_Layout.BitmapFormat.BITM_FORMAT_A4R4G4B4 || Format == bitm.Bitmap_Data_Layout.BitmapFormat.BITM_FORMAT_R5G6B5 || Format == bitm.Bitmap_Data_Layout.BitmapFormat.BITM_FORMAT_A1R5G5B5)
 			{
-				ret = H2Swizzle.Swizzle(Raw, 16, (uint)Width, (uint)Height, (uint)Depth, false);
+				ret = H2Swizzle.Swizzle(Raw, 16, (uint)Width, (uint)Height, (uint)Depth, true);
 			}
 			else if (Format == bitm.Bitmap_Data_Layout.BitmapFormat.BITM_FORMAT_P8)
 			{
