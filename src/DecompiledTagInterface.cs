@@ -31,10 +31,11 @@ namespace core
             catch { }
             // The tag name is the path relative to the tag folder with its extension removed, e.g.
             // "<tagpath>a\b.snd!" gives "a\b". The file must sit under that folder and its name
-            // must contain a '.'.
+            // must contain a '.'. A path with '/' separators (a file dialog under Mono) gives the
+            // same '\'-separated name.
             string tmp_name = filename.Substring(Tag_Layouts.GetTagPath(haloversion).Length);
             tmp_name = tmp_name.Substring(0, tmp_name.LastIndexOf('.'));
-            tagname = tmp_name;
+            tagname = tmp_name.Replace('/', '\\');
             tagdef = Tag_Layouts.GetTagCategory(haloversion).GetTagDefinitionByTagType(tagtype);
 
             // An unknown tag type leaves Header unset and the file closed.

@@ -45,6 +45,9 @@ namespace core.Tests
             Assert.Equal(map.Meta[4].Offset, entry.Structure_BSP_Offset.Value);
             Assert.Equal(MapFixture.Names[4], entry.Structure_BSP_0.TagName);
             Assert.Equal("ltmp", entry.Light_Map_0.TagType);
+            // A file dialog under Mono gives '/'-separated paths; the tag keeps its '\' name.
+            string slashed = Tag_Layouts.GetFullTagPath(MapFixture.Names[3], "scnr", Map.HaloVersionEnum.Halo2).Replace('\\', '/');
+            Assert.Equal(MapFixture.Names[3], new DecompiledTagInterface(slashed, Map.HaloVersionEnum.Halo2, false).Tag_Name);
         }
 
         [Fact]
