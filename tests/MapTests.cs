@@ -119,7 +119,7 @@ namespace core.Tests
             using (FileStream file = File.OpenWrite(path))
             {
                 file.Position = 4;
-                file.WriteByte(7);
+                file.WriteByte(9);
             }
             Assert.Throws<InvalidDataException>(() => new Map(path));
             File.WriteAllBytes(path, new byte[0x800]);
