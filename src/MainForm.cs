@@ -54,6 +54,8 @@ namespace core
             this.toolsMenu = new ToolStripMenuItem("T&ools");
             this.toolsMenu.DropDownItems.Add("&Rebuilder...", null, delegate { if (this.map != null) this.ShowOnMap(new Rebuilder.Rebuilder(this.map)); });
             this.toolsMenu.DropDownItems.Add("&Builder...", null, delegate { if (this.map != null) this.ShowOnMap(new Builder.Builder(this.map)); });
+            this.toolsMenu.DropDownItems.Add("Convert First-Generation &BSP...", null, delegate { if (this.map != null) this.ShowOnMap(new core.GUI.ConvertForm(this.map, false)); });
+            this.toolsMenu.DropDownItems.Add("Convert First-Generation &Collision...", null, delegate { if (this.map != null) this.ShowOnMap(new core.GUI.ConvertForm(this.map, true)); });
             this.toolsMenu.DropDownItems.Add("Tag &Layouts...", null, delegate { Tag_Layout_Manager.Display(); });
             this.menu.Items.AddRange(new ToolStripItem[] { fileMenu, viewMenu, this.tagMenu, this.toolsMenu });
 

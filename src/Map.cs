@@ -10,8 +10,9 @@ namespace core
 
     /// <summary>
     /// A second-generation map file: its header, index header, tag table, tag names, string ids
-    /// and BSP table. Tag data stays in the file and is read through io on demand; io is left
-    /// closed once the constructor returns.
+    /// and BSP table; of a first-generation map (read for the converters), its tags, names and
+    /// BSPs. Tag data stays in the file and is read through io on demand; io is left closed once
+    /// the constructor returns.
     /// </summary>
     public class Map
     {
@@ -141,8 +142,9 @@ namespace core
         public H2.ugh_ ugh_Interface;
 
         /// <summary>
-        /// Reads the map at filePath and opens the shared maps lying beside it. Throws
-        /// InvalidDataException when the header is not that of a second-generation map.
+        /// Reads the map at filePath and opens the shared maps lying beside it. A first-generation
+        /// map (version 7, or 609) is read by ReadFirstGeneration and opens no shared maps. Throws
+        /// InvalidDataException when the header is not that of a map file.
         /// </summary>
         public Map(string filePath)
         {
@@ -154,10 +156,18 @@ namespace core
             r.SeekTo(0x7FC);
             string foot = Encoding.ASCII.GetString(r.ReadBytes(4));
             r.SeekTo(0);
-            if (Encoding.ASCII.GetString(r.ReadBytes(4)) != "daeh" || r.ReadInt32() != 8 || foot != "toof")
+            string head = Encoding.ASCII.GetString(r.ReadBytes(4));
+            int version = r.ReadInt32();
+            if (head != "daeh" || (version != 8 && version != 7 && version != 609) || foot != "toof")
             {
                 io.Close();
-                throw new InvalidDataException(filePath + " is not a second-generation map file.");
+                throw new InvalidDataException(filePath + " is not a map file.");
+            }
+            if (version != 8)
+            {
+                ReadFirstGeneration(r);
+                io.Close();
+                return;
             }
 
             r.SeekTo(0x10);
@@ -257,6 +267,87 @@ namespace core
             ugh_Meta = new core.Meta(Meta.Count - 1, ref map);
             ugh_Interface = (H2.ugh_)ugh_Meta.Interface.Header.GetChunk(0);
             matg_Meta = new core.Meta(0, ref map);
+        }
+
+        /// <summary>
+        /// Reads a first-generation map (map-format.md §8): the tag array, the names and the
+        /// scenario's structure BSPs. Both editions (7 and 609) take the first-generation version
+        /// that has a tag category. There are no string ids, matg or ugh! to read.
+        /// </summary>
+        private void ReadFirstGeneration(EndianIO.EndianReader r)
+        {
+            HaloVersion = HaloVersionEnum.Halo1;
+            r.SeekTo(0x10);
+            Map_Header.IndexOffset = r.ReadInt32();
+            int metaSize = r.ReadInt32();
+            r.SeekTo(Map_Header.IndexOffset + 36);
+            if (Encoding.ASCII.GetString(r.ReadBytes(4)) != "sgat")
+            {
+                io.Close();
+                throw new InvalidDataException(FilePath + " is not a first-generation map file.");
+            }
+
+            // The 40-byte index header: tag array address, scenario ident, map id, tag count.
+            r.SeekTo(Map_Header.IndexOffset);
+            Index_Header.Constant = r.ReadInt32();
+            int scenarioIdent = r.ReadInt32();
+            r.ReadInt32();
+            Index_Header.Meta_Count = r.ReadInt32();
+            PrimaryMagic = Index_Header.Constant - (Map_Header.IndexOffset + 40);
+            Index_Header.Tags_Offset = Index_Header.Constant - PrimaryMagic;
+
+            // Rows of 32 bytes: type (stored reversed), parent and grandparent types, ident, name
+            // address, meta address, external flag, unused.
+            FileName = new List<StringID>();
+            for (int i = 0; i < Index_Header.Meta_Count; i++)
+            {
+                r.SeekTo(Index_Header.Tags_Offset + i * 32);
+                MetaInfo m = new MetaInfo();
+                char[] type = Encoding.ASCII.GetChars(r.ReadBytes(4));
+                Array.Reverse(type);
+                m.tagType = new string(type);
+                r.SeekTo(Index_Header.Tags_Offset + i * 32 + 12);
+                m.ident = r.ReadInt32();
+                int name = r.ReadInt32() - PrimaryMagic;
+                m.offset = r.ReadInt32() - PrimaryMagic;
+                m.bitmap_index = -1;
+                Meta.Add(m);
+                r.SeekTo(name);
+                StringBuilder s = new StringBuilder();
+                for (byte b = r.ReadByte(); b != 0; b = r.ReadByte())
+                    s.Append((char)b);
+                FileName.Add(new StringID { Name = s.ToString() });
+            }
+
+            // The rows hold no sizes: a tag's data runs to the next tag's, the last one's to the
+            // end of the meta region (IndexOffset + meta size).
+            int end = Map_Header.IndexOffset + metaSize;
+            foreach (MetaInfo m in Meta)
+                m.size = Meta.Select(n => n.offset).Where(o => o > m.offset).DefaultIfEmpty(end).Min() - m.offset;
+
+            // The scenario lists its structure BSPs in the block at +0x5A4, 32 bytes an entry: BSP
+            // file offset, size, address, 0, then the sbsp reference with its ident at +28. The
+            // BSP's data starts at the address stored at its file offset.
+            r.SeekTo(Meta[FindMetaByID(scenarioIdent)].offset + 0x5A4);
+            int bspCount = r.ReadInt32();
+            int bspEntries = r.ReadInt32() - PrimaryMagic;
+            for (int i = 0; i < bspCount; i++)
+            {
+                r.SeekTo(bspEntries + i * 32);
+                int bspOffset = r.ReadInt32();
+                int bspSize = r.ReadInt32();
+                BSPTable.BSPInfo bsp = new BSPTable.BSPInfo();
+                bsp.magic = r.ReadInt32() - bspOffset;
+                r.SeekTo(bspEntries + i * 32 + 28);
+                bsp.ident = r.ReadInt32();
+                bsp.tagnumber = FindMetaByID(bsp.ident);
+                SBSP.sbsp.Add(bsp);
+
+                r.SeekTo(bspOffset);
+                MetaInfo structure = Meta[bsp.tagnumber];
+                structure.offset = r.ReadInt32() - bsp.magic;
+                structure.size = bspOffset + bspSize - structure.offset;
+            }
         }
 
         /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using static core.IO.EndianIO;
 using core.TagInterface;
 using core.H2;
@@ -7,7 +8,7 @@ namespace core.H1.tagconverter
 {
     /// <summary>
     /// Copies first-generation collision BSP data into a second-generation map's structure BSP,
-    /// overwriting that block in the map file.
+    /// then builds that tag back into the map file.
     /// </summary>
     public class BSPConvert
     {
@@ -21,7 +22,22 @@ namespace core.H1.tagconverter
 
             H2.SBSP modsbsp = (H2.SBSP)h2h.Header.GetChunk(0);
             H2.SBSP.BSP bsp2 = (H2.SBSP.BSP)modsbsp.bsp.GetChunk(0);
+            ConvertBSP(bsp1, bsp2);
 
+            // store vehicle groupings
+            modsbsp.vehicle_ceiling = sbsp1.vehicle_ceiling;
+            modsbsp.vehicle_floor = sbsp1.vehicle_floor;
+
+            // The converted blocks change size, so the whole tag is built back into the map.
+            new Builder.Builder(h2map).Build(new List<MetaInterface> { h2h }, true);
+        }
+
+        /// <summary>
+        /// Converts one first-generation collision BSP into a second-generation one; coll_converter
+        /// uses it for the BSPs of each permutation.
+        /// </summary>
+        public static void ConvertBSP(H1.SBSP.BSP bsp1, H2.SBSP.BSP bsp2)
+        {
             // Each target block is resized to the source count so chunk i maps to chunk i. Indices
             // stored inside chunks (planes, edges, surfaces, children) stay valid only because of
             // this one-to-one order.
@@ -53,7 +69,8 @@ namespace core.H1.tagconverter
                 H1.SBSP.BSP.Leaf leaf = (H1.SBSP.BSP.Leaf)bsp1.bsp_leaves.GetChunk(i);
                 H2.SBSP.BSP.Leaf newleaf = (H2.SBSP.BSP.Leaf)bsp2.bsp_leaves.GetChunk(i);
 
-                newleaf.flags.Value = (byte)leaf.flags.Value;
+                // Flags are written from their Bits, not from Value.
+                newleaf.flags.Bits = leaf.flags.Bits;
                 newleaf.bsp2drefcount.Value = (byte)leaf.bsp2drefcount.Value;
                 newleaf.bsp2drefindex.Value = (short)leaf.bsp2drefindex.Value;
             }
@@ -116,7 +133,7 @@ namespace core.H1.tagconverter
 
                 newsurface.plane_index.Value = (short)surface.plane_index.Value;
                 newsurface.first_edge.Value = (short)surface.first_edge.Value;
-                newsurface.flags.Value = surface.flags.Value;
+                newsurface.flags.Bits = surface.flags.Bits;
                 newsurface.breakablesurface_index.Value = surface.breakablesurface_index.Value;
                 newsurface.collision_material_index.Value = surface.collision_material_index.Value;
             }
@@ -144,23 +161,6 @@ namespace core.H1.tagconverter
                 newvertice.vertice = (RealPoint3D)vertice.vertice.Clone();
                 newvertice.firstedge.Value = vertice.firstedge.Value;
             }
-
-            // The stream must be open before writing; it stays open for both the BSP chunks and
-            // the vehicle groupings and is closed once at the end.
-            h2map.io.Open();
-            modsbsp.bsp.WriteChunks(ref h2map.io.Out, h2h.Mode);
-
-            // store vehicle groupings
-            modsbsp.vehicle_ceiling = sbsp1.vehicle_ceiling;
-            modsbsp.vehicle_floor = sbsp1.vehicle_floor;
-
-            // write vehicle groupings
-            modsbsp.vehicle_ceiling.SeekToObjectMapOffset(ref h2map.io.Out);
-            modsbsp.vehicle_ceiling.Write(ref h2map.io.Out);
-            modsbsp.vehicle_floor.Write(ref h2map.io.Out);
-            
-
-            h2map.io.Close();
         }
     }
 }
