@@ -10,7 +10,9 @@ namespace core
 {
     public sealed class EntIO
     {
-        private static Map.HaloVersionEnum MapType;
+        // Plugin files and the generated classes (namespace core.H2) hold second-generation
+        // layouts, so fields whose size depends on the version are made for that one.
+        private static Map.HaloVersionEnum MapType = Map.HaloVersionEnum.Halo2;
         /// <summary>
         /// Both type fields are static, so values read from one plugin file stay set for the next
         /// call unless that file supplies its own.
@@ -44,11 +46,10 @@ namespace core
 
         }
         /// <summary>
-        /// Reads child elements into one layout until the end tag of "struct" or "plugin". A
-        /// "tagblock" recurses here with the same reader, so its child elements go into the nested
-        /// layout and reading resumes in the parent after the nested end tag. Start tags match in
-        /// any case, but the stopping end tags match only in exact lowercase. Unknown element names
-        /// are skipped without error.
+        /// Reads child elements into one layout until the end tag of "struct", "tagblock" or
+        /// "plugin". A "tagblock" recurses here with the same reader, so its child elements go into
+        /// the nested layout and reading resumes in the parent after the nested end tag. Start and
+        /// end tags match in any case. Unknown element names are skipped without error.
         /// </summary>
         private static core.TagInterface.TagBlockLayout EntReader(ref XmlTextReader xtr)
         {
@@ -311,6 +312,15 @@ namespace core
                                     TagInterface.Add(new core.TagInterface.TagReference(xtr.GetAttribute("name"), MapType));
                                     break;
                                 }
+                            case "realpoint2d":
+                                TagInterface.Add(new core.TagInterface.RealPoint2D(xtr.GetAttribute("name")));
+                                break;
+                            case "model_bounds":
+                                TagInterface.Add(new core.TagInterface.Model_Bounds(xtr.GetAttribute("name")));
+                                break;
+                            case "syntax_block":
+                                TagInterface.Add(new core.TagInterface.Syntax_Block(xtr.GetAttribute("name")));
+                                break;
                             case "wordflags":
                                 {
                                     TagInterface.Add(new core.TagInterface.Flags(xtr.GetAttribute("name"), core.TagInterface.Flags.BitmaskTypeEnum.Word));
@@ -453,10 +463,9 @@ namespace core
                         }
                         break;
                     case "EndElement":
-                        // End-tag names are not lowercased, so "Struct" or "Plugin" would not end
-                        // the current layout.
-                        switch (xtr.Name)
+                        switch (xtr.Name.ToLower())
                         {
+                            case "tagblock":
                             case "struct":
                                 breakings = true;
                                 break;
@@ -518,11 +527,14 @@ namespace core
         /// </summary>
         public static void WriteXMLEnt(string outputFilePath, core.TagInterface.TagBlockLayout TI)
         {
+            // A definition whose plugin file could not be read has no layout; like TagBlock, it is
+            // taken as an empty one.
+            TI = TI ?? new core.TagInterface.TagBlockLayout();
             XmlTextWriter xtw = new XmlTextWriter(outputFilePath, System.Text.Encoding.Default);
             xtw.Formatting = Formatting.Indented;
             xtw.WriteStartElement("Plugin");
-            // The class name comes from the layout's parent, so TI must have a Parent set.
-            xtw.WriteAttributeString("Class", TI.Parent.Name);
+            // A top layout has no parent block, so the class is taken from the file name.
+            xtw.WriteAttributeString("Class", Path.GetFileNameWithoutExtension(outputFilePath));
             xtw.WriteAttributeString("Header_Size", TI.Chunk_Size.ToString());
             RecursiveWriteXML(ref xtw, TI, true);
             xtw.WriteEndElement();
@@ -538,51 +550,44 @@ namespace core
             foreach (core.TagInterface.BaseObject TBO in BO)
             {
 
-                // Type.ToString names nested types with '+', so these cases match classes nested
-                // inside TagInterface.
                 switch (TBO.GetType().ToString())
                 {
-                    case "core.TagInterface+Angle":
+                    case "core.TagInterface.Angle":
                         {
                             xtw.WriteStartElement("Angle");
                             break;
                         }
-                    case "core.TagInterface+Raw_Tag_Block":
+                    case "core.TagInterface.Raw_Tag_Block":
                         {
                             xtw.WriteStartElement("Raw_Tag_Block");
                             xtw.WriteAttributeString("RawDataType", ((core.TagInterface.Raw_Tag_Block)TBO).Raw_Data_Type.ToString());
                             break;
                         }
-                    case "core.TagInterface+Unicode_Raw":
+                    case "core.TagInterface.Unicode_Raw":
                         {
                             xtw.WriteStartElement("Unicode_Raw");
                             break;
                         }
-                    case "core.TagInterface+Sound_Raw":
+                    case "core.TagInterface.Sound_Raw":
                         {
                             xtw.WriteStartElement("Sound_Raw");
                             break;
 
                         }
-                    case "core.TagInterface+Animation_Raw":
-                        {
-                            xtw.WriteStartElement("Animation_Raw");
-                            break;
-
-                        }
-                    case "core.TagInterface+Bitmap_Raw":
+                    case "core.TagInterface.Bitmap_Raw":
                         {
                             xtw.WriteStartElement("Bitmap_Raw");
                             break;
 
                         }
-                    case "core.TagInterface+Data":
+                    case "core.TagInterface.Animation_Raw":
+                    case "core.TagInterface.Data":
                         {
                             xtw.WriteStartElement("Data");
-                            xtw.WriteAttributeString("RawDataType", ((core.TagInterface.Raw_Tag_Block)TBO).Raw_Data_Type.ToString());
+                            xtw.WriteAttributeString("RawDataType", ((core.TagInterface.Data)TBO).Raw_Data_Type.ToString());
                             break;
                         }
-                    case "core.TagInterface+Flags":
+                    case "core.TagInterface.Flags":
                         {
                             switch (((core.TagInterface.Flags)TBO).BitmaskType)
                             {
@@ -599,149 +604,154 @@ namespace core
                             }
                             break;
                         }
-                    case "core.TagInterface+ByteInteger":
+                    case "core.TagInterface.ByteInteger":
                         {
                             xtw.WriteStartElement("ByteInteger");
                             break;
                         }
-                    case "core.TagInterface+EnumerableIndex":
+                    case "core.TagInterface.EnumerableIndex":
                         {
                             xtw.WriteStartElement("EnumerableIndex");
                             break;
                         }
-                    case "core.TagInterface+Enumerator":
+                    case "core.TagInterface.Enumerator":
                         {
-                            xtw.WriteStartElement("Enumerator");
+                            xtw.WriteStartElement("Enum" + TBO.Size * 8);
                             break;
                         }
-                    case "core.TagInterface+HaloTagType":
+                    case "core.TagInterface.HaloTagType":
                         {
                             xtw.WriteStartElement("HaloTagType");
                             break;
                         }
-                    case "core.TagInterface+LongInteger":
+                    case "core.TagInterface.LongInteger":
                         {
                             xtw.WriteStartElement("LongInteger");
                             break;
                         }
-                    case "core.TagInterface+Padding":
+                    case "core.TagInterface.Padding":
                         {
                             xtw.WriteStartElement("Padding");
                             xtw.WriteAttributeString("Size", ((core.TagInterface.Padding)TBO).Size.ToString());
                             break;
                         }
-                    case "core.TagInterface+Pointer":
+                    case "core.TagInterface.Pointer":
                         {
                             xtw.WriteStartElement("Pointer"); break;
 
                         }
-                    case "core.TagInterface+RealARGBColor":
+                    case "core.TagInterface.RealARGBColor":
                         {
                             xtw.WriteStartElement("RealARGBColor");
                             break;
                         }
-                    case "core.TagInterface+RealBounds":
+                    case "core.TagInterface.RealBounds":
                         {
                             xtw.WriteStartElement("RealBounds"); break;
 
                         }
-                    case "core.TagInterface+RealEulerAngles3D":
+                    case "core.TagInterface.RealEulerAngles3D":
                         {
                             xtw.WriteStartElement("RealEulerAngles3D"); break;
 
                         }
-                    case "core.TagInterface+RealFloat":
+                    case "core.TagInterface.RealFloat":
                         {
                             xtw.WriteStartElement("RealFloat"); break;
 
                         }
-                    case "core.TagInterface+RealFraction":
+                    case "core.TagInterface.RealFraction":
                         {
                             xtw.WriteStartElement("RealFraction"); break;
 
                         }
-                    case "core.TagInterface+RealPlane2D":
+                    case "core.TagInterface.RealPlane2D":
                         {
                             xtw.WriteStartElement("RealPlane2D"); break;
 
                         }
-                    case "core.TagInterface+RealPlane3D":
+                    case "core.TagInterface.RealPlane3D":
                         {
                             xtw.WriteStartElement("RealPlane3D"); break;
 
                         }
-                    case "core.TagInterface+RealPoint3D":
+                    case "core.TagInterface.RealPoint3D":
                         {
                             xtw.WriteStartElement("RealPoint3D"); break;
 
                         }
-                    case "core.TagInterface+RealQuaternion":
+                    case "core.TagInterface.RealQuaternion":
                         {
                             xtw.WriteStartElement("RealQuaternion"); break;
 
                         }
-                    case "core.TagInterface+RGBAColor":
+                    case "core.TagInterface.RGBAColor":
                         {
                             xtw.WriteStartElement("RGBAColor");
                             break;
                         }
-                    case "core.TagInterface+RealRGBColor":
+                    case "core.TagInterface.RealRGBColor":
                         {
                             xtw.WriteStartElement("RealRGBColor");
                             break;
                         }
-                    case "core.TagInterface+RealVector3D":
+                    case "core.TagInterface.RealVector3D":
                         {
                             xtw.WriteStartElement("RealVector3D");
                             break;
                         }
-                    case "core.TagInterface+ShortInteger":
+                    case "core.TagInterface.ShortInteger":
                         {
                             xtw.WriteStartElement("ShortInteger");
                             break;
                         }
-                    case "core.TagInterface+String":
+                    case "core.TagInterface.String":
                         {
                             xtw.WriteStartElement("String");
                             xtw.WriteAttributeString("Length", ((core.TagInterface.String)TBO).stringlength.ToString());
                             break;
                         }
-                    case "core.TagInterface+StringID":
+                    case "core.TagInterface.StringID":
                         {
                             xtw.WriteStartElement("StringID");
                             break;
                         }
-                    case "core.TagInterface+TagBlock":
+                    case "core.TagInterface.TagBlock":
                         {
                             xtw.WriteStartElement("TagBlock");
-                            xtw.WriteAttributeString("Name", TBO.Name); 
+                            xtw.WriteAttributeString("name", TBO.Name); 
                             if (writeOffset)
                                 xtw.WriteAttributeString("Offset", TBO.Offset.ToString());
                             if (((core.TagInterface.TagBlock)TBO).Padding_Interval != 0)
-                                xtw.WriteAttributeString("Padding_Interval", ((core.TagInterface.TagBlock)TBO).Padding_Interval.ToString());
+                                xtw.WriteAttributeString("padding_interval", ((core.TagInterface.TagBlock)TBO).Padding_Interval.ToString());
                             RecursiveWriteXML(ref xtw, ((core.TagInterface.TagBlock)TBO).Layout, writeOffset);
-                            xtw.WriteEndElement();
+                            xtw.WriteFullEndElement();
                             // A block writes its own Name, Offset and end tag around its children.
                             // Skipping the common tail below keeps it from getting a second end
                             // tag.
                             continue;
                         }
-                    case "core.TagInterface+TagBlockIndex":
+                    case "core.TagInterface.TagBlockIndex":
                         {
                             xtw.WriteStartElement("TagBlockIndex");
                             xtw.WriteAttributeString("type", ((core.TagInterface.TagBlockIndex)TBO).IndexType.ToString());
                             break;
                         }
-                    case "core.TagInterface+TagIdent":
+                    case "core.TagInterface.TagIdent":
                         {
                             xtw.WriteStartElement("TagIdent");
                             break;
                         }
-                    case "core.TagInterface+TagReference":
+                    case "core.TagInterface.TagReference":
                         {
                             xtw.WriteStartElement("TagReference");
                             break;
                         }
+                    case "core.TagInterface.RealPoint2D":
+                    case "core.TagInterface.Model_Bounds":
+                    case "core.TagInterface.Syntax_Block":
+                        xtw.WriteStartElement(TBO.GetType().Name);
+                        break;
                     default:
                         {
                             MessageBox.Show("you missed type \"" + TBO.GetType().ToString() + "\"");
@@ -750,9 +760,7 @@ namespace core
                         }
                 }
 
-                // Entries named exactly "Padding" get no Name attribute.
-                if(TBO.Name != "Padding")
-                    xtw.WriteAttributeString("Name", TBO.Name);
+                xtw.WriteAttributeString("name", TBO.Name);
                 if (writeOffset)
                     xtw.WriteAttributeString("Offset", TBO.Offset.ToString());
                 xtw.WriteEndElement();
@@ -774,10 +782,20 @@ namespace core
             sw.WriteLine();
             sw.WriteLine("namespace core.H2");
             sw.WriteLine("{");
-            sw.Write(RecursiveWriteCSClass(TI, 4, tagtype));
+            sw.Write(RecursiveWriteCSClass(TI ?? new core.TagInterface.TagBlockLayout(), 4, tagtype));
             sw.Write("}");
             sw.Flush();
             sw.Close();
+        }
+
+        /// <summary>
+        /// Characters that cannot appear in a C# identifier become '_', and a name that is still
+        /// not one (a leading digit, a keyword) gets a leading '_'.
+        /// </summary>
+        private static string Identifier(string name)
+        {
+            name = System.Text.RegularExpressions.Regex.Replace(name, @"\W", "_");
+            return new Microsoft.CSharp.CSharpCodeProvider().IsValidIdentifier(name) ? name : "_" + name;
         }
 
         /// <summary>
@@ -798,8 +816,10 @@ namespace core
 
             
 
-            // These characters cannot appear in a C# identifier, so each one becomes '_'.
-            className = className.Replace('!', '_').Replace('[', '_').Replace(']', '_');
+            className = Identifier(className);
+            // Field names must differ from the class's own name and from its static Layout.
+            names.Add(className);
+            names.Add("Layout");
 
             tmpLayouts += ("public class " + className + " : TagInterface.TagBlockLayout\r\n").Insert(0,"".PadLeft(linePadding));
             tmpLayouts += ("{\r\n").Insert(0, "".PadLeft(linePadding));
@@ -819,8 +839,8 @@ namespace core
                     newname = "unknown-" + i.ToString();
                     i++;
                 }
-                // Maps characters that cannot appear in an identifier. Other punctuation passes
-                // through unchanged.
+                // Maps characters that cannot appear in an identifier. Other punctuation becomes
+                // '_' in Identifier.
                 newname = newname.Replace(' ', '_');
                 newname = newname.Replace("\"", "Qoute");
                 newname = newname.Replace("?", "_Question_Mark_"); ;
@@ -832,22 +852,17 @@ namespace core
                 newname = newname.Replace("-", "_");
                 newname = newname.Replace("[", "_");
                 newname = newname.Replace("]", "_");
-                newname = newname.Replace(".", "_");
+                newname = Identifier(newname.Replace(".", "_"));
                 // Repeated names get the first free numeric suffix. For three entries named
                 // "speed", the fields become speed, speed_0 and speed_1. The check is against the
                 // names after suffixing, so a suffixed name cannot collide with one already taken.
-                if (names.IndexOf(newname) == -1)
-                    names.Add(newname);
-                else
-                {
-                    int j = 0;
-                    for (; names.IndexOf(newname + "_" + j.ToString()) != -1; j++) ;
-                    newname = newname + "_" + j.ToString();
-                    names.Add(newname);
-                }
+                // The name + "_Layout" of a block's nested class is kept free the same way.
+                string basename = newname;
+                for (int j = 0; names.Contains(newname) || names.Contains(newname + "_Layout"); j++)
+                    newname = basename + "_" + j.ToString();
+                names.Add(newname);
+                names.Add(newname + "_Layout");
                 
-                // Unlike the XML writer, these cases compare against names with '.' before the
-                // type name.
                 switch(ThBO.GetType().ToString())
                 {
                     
@@ -929,7 +944,7 @@ namespace core
                         }
                     case "core.TagInterface.Sound_Raw":
                         {
-                            tmpLayouts += ("public TagInterface.Sound_Raw " + newname + " = new TagInterface.Sound_Raw(\"" + newname.Replace("\"", "\\\"") + "\", Map.HaloVersionEnum." + ((core.TagInterface.Data)ThBO).Halo_Version.ToString() + ", TagInterface.Data.RawDataTypes." + ((core.TagInterface.Data)ThBO).Raw_Data_Type.ToString() + ");\r\n").Insert(0, "".PadLeft(linePadding + 4));
+                            tmpLayouts += ("public TagInterface.Sound_Raw " + newname + " = new TagInterface.Sound_Raw(\"" + newname.Replace("\"", "\\\"") + "\", Map.HaloVersionEnum." + ((core.TagInterface.Data)ThBO).Halo_Version.ToString() + ");\r\n").Insert(0, "".PadLeft(linePadding + 4));
                             tmpLayout += "Add(".Insert(0, "".PadLeft(linePadding + 8)) + newname + ");\r\n";
                             break;
                         }
@@ -968,7 +983,7 @@ namespace core
                         }
                     case "core.TagInterface.RGBAColor":
                         {
-                            tmpLayouts += ("public TagInterface.RGBAColor " + newname + " = new TagInterface.RealARGBColor(\"" + newname.Replace("\"", "\\\"") + "\");\r\n").Insert(0, "".PadLeft(linePadding + 4));
+                            tmpLayouts += ("public TagInterface.RGBAColor " + newname + " = new TagInterface.RGBAColor(\"" + newname.Replace("\"", "\\\"") + "\");\r\n").Insert(0, "".PadLeft(linePadding + 4));
                             tmpLayout += "Add(".Insert(0, "".PadLeft(linePadding + 8)) + newname + ");\r\n";
                             break;
                         }
@@ -1104,6 +1119,14 @@ namespace core
                             tmpLayout += "Add(".Insert(0, "".PadLeft(linePadding + 8)) + newname + ");\r\n";
                             break;
                         }
+                    case "core.TagInterface.Bitmap_Raw":
+                    case "core.TagInterface.Unicode_Raw":
+                    case "core.TagInterface.RealPoint2D":
+                    case "core.TagInterface.Model_Bounds":
+                    case "core.TagInterface.Syntax_Block":
+                        tmpLayouts += ("public TagInterface." + ThBO.GetType().Name + " " + newname + " = new TagInterface." + ThBO.GetType().Name + "(\"" + newname.Replace("\"", "\\\"") + "\");\r\n").Insert(0, "".PadLeft(linePadding + 4));
+                        tmpLayout += "Add(".Insert(0, "".PadLeft(linePadding + 8)) + newname + ");\r\n";
+                        break;
                     default:
                         {
                             // Entries of an unhandled type get a message box but no field and no
