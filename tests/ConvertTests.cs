@@ -184,29 +184,9 @@ namespace core.Tests
             return new Meta(row, ref map).Interface.Header.GetChunk(0);
         }
 
-        /// <summary>
-        /// Runs action, closing each message box it shows and keeping its text in messages.
-        /// </summary>
         private void Run(Action action)
         {
-            Timer timer = new Timer { Interval = 20 };
-            timer.Tick += delegate
-            {
-                foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToArray())
-                {
-                    messages.Add((string)open.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(open));
-                    open.Close();
-                }
-            };
-            timer.Start();
-            try
-            {
-                action();
-            }
-            finally
-            {
-                timer.Stop();
-            }
+            messages.AddRange(MessageBoxes.Closing(action));
         }
     }
 }

@@ -44,11 +44,11 @@ namespace core.Tests
             w.SeekTo(BSPOffset);
 
             // The BSP: the address of its data, then the data, compiled with the BSP's magic.
-            MetaInterface sbspTag = NewTag(1);
+            MetaInterface sbspTag = MapFixture.NewTag(Map.HaloVersionEnum.Halo1, Types[1], Names[1]);
             H1.SBSP sbsp = (H1.SBSP)sbspTag.Header.GetChunk(0);
             sbsp.vehicle_floor.Value = VehicleFloor;
             sbsp.vehicle_ceiling.Value = VehicleCeiling;
-            FillBSP((H1.SBSP.BSP)AddChunk(sbsp.bsp), 1);
+            FillBSP((H1.SBSP.BSP)MapFixture.AddChunk(sbsp.bsp), 1);
             int bspMagic = BSPAddress - BSPOffset;
             Meta bsp = TagCompiler.CompileMetaFromTagInterface(sbspTag, BSPOffset + 16, bspMagic);
             w.Write(BSPOffset + 16 + bspMagic);
@@ -84,28 +84,28 @@ namespace core.Tests
             w.Write(0);
             w.Write(Ident(1));
 
-            MetaInterface collTag = NewTag(2);
+            MetaInterface collTag = MapFixture.NewTag(Map.HaloVersionEnum.Halo1, Types[2], Names[2]);
             H1.coll coll = (H1.coll)collTag.Header.GetChunk(0);
             for (int r = 0; r < 2; r++)
             {
-                H1.coll.Region region = (H1.coll.Region)AddChunk(coll.regions);
+                H1.coll.Region region = (H1.coll.Region)MapFixture.AddChunk(coll.regions);
                 region.name.Value = RegionNames[r];
                 foreach (string permutation in PermutationNames[r])
-                    ((H1.coll.Region.Permutation)AddChunk(region.permutations)).name.Value = permutation;
+                    ((H1.coll.Region.Permutation)MapFixture.AddChunk(region.permutations)).name.Value = permutation;
             }
             for (int n = 0; n < 2; n++)
             {
-                H1.coll.Node node = (H1.coll.Node)AddChunk(coll.nodes);
+                H1.coll.Node node = (H1.coll.Node)MapFixture.AddChunk(coll.nodes);
                 node.name.Value = NodeNames[n];
                 node.region.Value = 1 - n;
                 for (int p = 0; p < PermutationNames[1 - n].Length; p++)
-                    FillBSP((H1.SBSP.BSP)AddChunk(node.bsp), 10 * n + p + 2);
+                    FillBSP((H1.SBSP.BSP)MapFixture.AddChunk(node.bsp), 10 * n + p + 2);
             }
 
-            MetaInterface modelTag = NewTag(3);
+            MetaInterface modelTag = MapFixture.NewTag(Map.HaloVersionEnum.Halo1, Types[3], Names[3]);
             H1.mod2 model = (H1.mod2)modelTag.Header.GetChunk(0);
             model.base_map_u_scale.Value = 2f;
-            ((H1.mod2.Region)AddChunk(model.regions)).name.Value = "base";
+            ((H1.mod2.Region)MapFixture.AddChunk(model.regions)).name.Value = "base";
 
             foreach (MetaInterface tag in new[] { collTag, modelTag })
             {
@@ -156,76 +156,49 @@ namespace core.Tests
             for (int k = 0; k < 2; k++)
             {
                 int v = seed * 100 + k * 10;
-                H1.SBSP.BSP.BSP3DNode node = (H1.SBSP.BSP.BSP3DNode)AddChunk(bsp.bsp_3d_nodes);
+                H1.SBSP.BSP.BSP3DNode node = (H1.SBSP.BSP.BSP3DNode)MapFixture.AddChunk(bsp.bsp_3d_nodes);
                 node.plane_index.Value = v + 1;
                 node.backchild.Value = (short)(v + 2);
                 node.unknown1.Value = (short)k;
                 node.frontchild.Value = (short)(v + 3);
                 node.unknown2.Value = (byte)(k + 1);
-                H1.SBSP.BSP.BSP_Plane plane = (H1.SBSP.BSP.BSP_Plane)AddChunk(bsp.bsp_planes);
+                H1.SBSP.BSP.BSP_Plane plane = (H1.SBSP.BSP.BSP_Plane)MapFixture.AddChunk(bsp.bsp_planes);
                 plane.plane.I = v + 0.5f;
                 plane.plane.J = -v;
                 plane.plane.K = 0.25f;
                 plane.plane.D = v * 2;
-                H1.SBSP.BSP.Leaf leaf = (H1.SBSP.BSP.Leaf)AddChunk(bsp.bsp_leaves);
+                H1.SBSP.BSP.Leaf leaf = (H1.SBSP.BSP.Leaf)MapFixture.AddChunk(bsp.bsp_leaves);
                 leaf.flags.Bits[k].BitEnabled = true;
                 leaf.bsp2drefcount.Value = (short)(k + 1);
                 leaf.bsp2drefindex.Value = v + 4;
-                H1.SBSP.BSP.BSP_2D_Reference reference = (H1.SBSP.BSP.BSP_2D_Reference)AddChunk(bsp.bsp_2d_references);
+                H1.SBSP.BSP.BSP_2D_Reference reference = (H1.SBSP.BSP.BSP_2D_Reference)MapFixture.AddChunk(bsp.bsp_2d_references);
                 reference.plane_index.Value = v + 5;
                 reference.bsp_2d_node_index.Value = k == 0 ? v + 6 : unchecked((int)0x80000000) | (v + 6);
-                H1.SBSP.BSP.BSP_2D_Node node2d = (H1.SBSP.BSP.BSP_2D_Node)AddChunk(bsp.bsp_2d_nodes);
+                H1.SBSP.BSP.BSP_2D_Node node2d = (H1.SBSP.BSP.BSP_2D_Node)MapFixture.AddChunk(bsp.bsp_2d_nodes);
                 node2d.plane.I = v + 0.75f;
                 node2d.plane.J = 1f;
                 node2d.plane.D = -v;
                 node2d.leftchild.Value = k == 0 ? unchecked((int)0x80000000) | (v + 7) : v + 7;
                 node2d.rightchild.Value = v + 8;
-                H1.SBSP.BSP.BSP_Surface surface = (H1.SBSP.BSP.BSP_Surface)AddChunk(bsp.bsp_surfaces);
+                H1.SBSP.BSP.BSP_Surface surface = (H1.SBSP.BSP.BSP_Surface)MapFixture.AddChunk(bsp.bsp_surfaces);
                 surface.plane_index.Value = v + 9;
                 surface.first_edge.Value = v + 10;
                 surface.flags.Bits[k + 2].BitEnabled = true;
                 surface.breakablesurface_index.Value = (byte)(k + 3);
                 surface.collision_material_index.Value = (short)(k + 4);
-                H1.SBSP.BSP.Edge edge = (H1.SBSP.BSP.Edge)AddChunk(bsp.bsp_edges);
+                H1.SBSP.BSP.Edge edge = (H1.SBSP.BSP.Edge)MapFixture.AddChunk(bsp.bsp_edges);
                 edge.StartVertex.Value = v + 11;
                 edge.EndVertex.Value = v + 12;
                 edge.ForwardEdge.Value = v + 13;
                 edge.ReverseEdge.Value = v + 14;
                 edge.LeftSurface.Value = v + 15;
                 edge.RightSurface.Value = v + 16;
-                H1.SBSP.BSP.Vertice vertex = (H1.SBSP.BSP.Vertice)AddChunk(bsp.bsp_vertices);
+                H1.SBSP.BSP.Vertice vertex = (H1.SBSP.BSP.Vertice)MapFixture.AddChunk(bsp.bsp_vertices);
                 vertex.vertice.X = v;
                 vertex.vertice.Y = v + 1.5f;
                 vertex.vertice.Z = -1f;
                 vertex.firstedge.Value = v + 17;
             }
-        }
-
-        private static MetaInterface NewTag(int row)
-        {
-            TagDefinition definition = Tag_Layouts.GetTagCategory(Map.HaloVersionEnum.Halo1).GetTagDefinitionByTagType(Types[row]);
-            CompiledTagInterface tag = new CompiledTagInterface(Map.HaloVersionEnum.Halo1);
-            tag.Header = new TagBlock(definition.TagType, definition.Layout, 1, Map.HaloVersionEnum.Halo1);
-            Zeroed(tag.Header.GetChunk(0));
-            tag.Tag_Type = Types[row];
-            tag.Tag_Name = Names[row];
-            return tag;
-        }
-
-        private static TagBlockLayout AddChunk(TagBlock block)
-        {
-            block.AddNewChunk();
-            return Zeroed(block.GetChunk(block.ChunkCount - 1));
-        }
-
-        /// <summary>
-        /// Reads a new chunk from zero bytes, so every field holds what a read tag would hold.
-        /// </summary>
-        private static TagBlockLayout Zeroed(TagBlockLayout chunk)
-        {
-            EndianIO.EndianReader zeros = new EndianIO.EndianReader(new MemoryStream(new byte[chunk.Chunk_Size]), EndianType.LittleEndian);
-            chunk.ReadFields(ref zeros, MetaInterface.InterfaceMode.CompiledTagMode);
-            return chunk;
         }
 
         private static int Position(EndianIO.EndianWriter w) { return (int)w.BaseStream.Position; }

@@ -43,7 +43,7 @@ namespace core.Tests
             SharedLod1.CopyTo(shared, SharedLod1Offset);
             File.WriteAllBytes(Path.Combine(Path.GetDirectoryName(Path.GetFullPath(path)), "shared.map"), shared);
 
-            MetaInterface[] tags = Enumerable.Range(0, Types.Length).Select(NewTag).ToArray();
+            MetaInterface[] tags = Enumerable.Range(0, Types.Length).Select(i => NewTag(Map.HaloVersionEnum.Halo2, Types[i], Names[i])).ToArray();
             string[] classes = Types.Distinct().ToArray();
             int indexHeaderSize = 32 + 12 * classes.Length + 16 * Types.Length;
 
@@ -198,18 +198,21 @@ namespace core.Tests
             io.Close();
         }
 
-        private static MetaInterface NewTag(int row)
+        /// <summary>
+        /// A new tag of the version's layout for the type, its first chunk read from zero bytes.
+        /// </summary>
+        internal static MetaInterface NewTag(Map.HaloVersionEnum version, string type, string name)
         {
-            TagDefinition definition = Tag_Layouts.GetTagCategory(Map.HaloVersionEnum.Halo2).GetTagDefinitionByTagType(Types[row]);
-            CompiledTagInterface tag = new CompiledTagInterface(Map.HaloVersionEnum.Halo2);
-            tag.Header = new TagBlock(definition.TagType, definition.Layout, 1, Map.HaloVersionEnum.Halo2);
+            TagDefinition definition = Tag_Layouts.GetTagCategory(version).GetTagDefinitionByTagType(type);
+            CompiledTagInterface tag = new CompiledTagInterface(version);
+            tag.Header = new TagBlock(definition.TagType, definition.Layout, 1, version);
             Zeroed(tag.Header.GetChunk(0));
-            tag.Tag_Type = Types[row];
-            tag.Tag_Name = Names[row];
+            tag.Tag_Type = type;
+            tag.Tag_Name = name;
             return tag;
         }
 
-        private static TagBlockLayout AddChunk(TagBlock block)
+        internal static TagBlockLayout AddChunk(TagBlock block)
         {
             block.AddNewChunk();
             return Zeroed(block.GetChunk(block.ChunkCount - 1));

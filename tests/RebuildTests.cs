@@ -344,10 +344,7 @@ namespace core.Tests
         /// </summary>
         private static TagBlockLayout AddChunk(TagBlock block)
         {
-            block.AddNewChunk();
-            TagBlockLayout chunk = block.GetChunk(block.ChunkCount - 1);
-            EndianIO.EndianReader zeros = new EndianIO.EndianReader(new MemoryStream(new byte[chunk.Chunk_Size]), EndianType.LittleEndian);
-            chunk.ReadFields(ref zeros, MetaInterface.InterfaceMode.CompiledTagMode);
+            TagBlockLayout chunk = MapFixture.AddChunk(block);
             foreach (StringID id in chunk.OfType<StringID>())
                 id.Text = "";
             return chunk;
@@ -375,29 +372,9 @@ namespace core.Tests
             Run(() => form.GetType().GetMethod("RebuildButton_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty }));
         }
 
-        /// <summary>
-        /// Runs action, closing each message box it shows and keeping its text in messages.
-        /// </summary>
         private void Run(Action action)
         {
-            Timer timer = new Timer { Interval = 20 };
-            timer.Tick += delegate
-            {
-                foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToArray())
-                {
-                    messages.Add((string)open.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(open));
-                    open.Close();
-                }
-            };
-            timer.Start();
-            try
-            {
-                action();
-            }
-            finally
-            {
-                timer.Stop();
-            }
+            messages.AddRange(MessageBoxes.Closing(action));
         }
     }
 }

@@ -66,27 +66,6 @@ namespace core.Tests
             return file;
         }
 
-        /// <summary>
-        /// Runs the action while a timer closes every message box it opens; returns how many it
-        /// closed.
-        /// </summary>
-        private static int ClosingMessageBoxes(Action action)
-        {
-            int closed = 0;
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += delegate
-            {
-                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
-                {
-                    form.Close();
-                    closed++;
-                }
-            };
-            timer.Start();
-            try { action(); }
-            finally { timer.Dispose(); }
-            return closed;
-        }
 
         private static byte[] RawOf(Sound_Resource_Layout srl, int choice)
         {
@@ -139,11 +118,11 @@ namespace core.Tests
             GUI.SoundForm form = OpenForm();
             bool injected = true;
             // Two channels are the tag's format; one channel and a headerless file are not.
-            Assert.Equal(1, ClosingMessageBoxes(() => injected = form.Inject(SoundFile("mono.wav", 1, new byte[100]), 0)));
+            Assert.Single(MessageBoxes.Closing(() => injected = form.Inject(SoundFile("mono.wav", 1, new byte[100]), 0)));
             Assert.False(injected);
             string headerless = Path.Combine(folder, "other.wma");
             File.WriteAllBytes(headerless, new byte[100]);
-            Assert.Equal(1, ClosingMessageBoxes(() => injected = form.Inject(headerless, 0)));
+            Assert.Single(MessageBoxes.Closing(() => injected = form.Inject(headerless, 0)));
             Assert.False(injected);
             Assert.Equal(before, File.ReadAllBytes(path));
         }
@@ -155,7 +134,7 @@ namespace core.Tests
             byte[] audio = Enumerable.Range(0, 70000).Select(i => (byte)(i * 7)).ToArray();
             GUI.SoundForm form = OpenForm();
             bool injected = false;
-            ClosingMessageBoxes(() => injected = form.Inject(SoundFile("new.wav", 2, audio), 0));
+            MessageBoxes.Closing(() => injected = form.Inject(SoundFile("new.wav", 2, audio), 0));
             Assert.True(injected);
             ProgramSettings.MP_Shared_IO?.Close();
 
