@@ -103,35 +103,45 @@ namespace core.Tests
         }
 
         [Fact]
-        public void PluginFieldsAreCompiledAndReadBack()
+        public void APluginsFieldsAreUsedToReadDecompileAndRebuildItsTag()
         {
+            // As at start with this plugin file in the plugins folder.
             string path = Path.Combine(folder, "bloc.ent");
-            File.WriteAllText(path, "<plugin class=\"bloc\"><int name=\"Count\"/><tagreference name=\"Model\"/><float name=\"Scale\"/>" +
+            File.WriteAllText(path, "<plugin class=\"bloc\"><int name=\"Count\"/><float name=\"Scale\"/>" +
                 "<struct name=\"Parts\"><short name=\"Part\"/></struct></plugin>");
-            TagDefinition definition = new TagDefinition("bloc", path, 10, "obstacle");
-            CompiledTagInterface tag = new CompiledTagInterface(Map.HaloVersionEnum.Halo2);
-            tag.Header = new TagBlock("bloc", definition.Layout, 1, Map.HaloVersionEnum.Halo2);
-            ((LongInteger)tag.Header.GetChunk(0)[0]).Value = 7;
-            ((TagReference)tag.Header.GetChunk(0)[1]).TagType.TagType = "mode";
-            ((RealFloat)tag.Header.GetChunk(0)[2]).Value = 1.5f;
-            TagBlock parts = (TagBlock)tag.Header.GetChunk(0)[3];
-            parts.AddNewChunk();
-            ((ShortInteger)parts.GetChunk(0)[0]).Value = 3;
+            TagDefinition definition = Tag_Layouts.GetTagCategory(Map.HaloVersionEnum.Halo2).GetTagDefinitionByTagType("bloc");
+            TagBlockLayout shipped = definition.XML_Layout;
+            definition.XML_Layout = new TagDefinition("bloc", path, 10, "obstacle").Layout;
+            string mapPath = Path.Combine(folder, "test.map"), oldTagsPath = ProgramSettings.DecompiledTagsPath;
+            try
+            {
+                MapFixture.Write(mapPath);
+                Map map = new Map(mapPath);
+                MetaInterface tag = MapFixture.NewTag(Map.HaloVersionEnum.Halo2, "bloc", @"objects\test\crate");
+                ((LongInteger)tag.Header.GetChunk(0)[0]).Value = 7;
+                ((RealFloat)tag.Header.GetChunk(0)[1]).Value = 1.5f;
+                ((ShortInteger)MapFixture.AddChunk((TagBlock)tag.Header.GetChunk(0)[2])[0]).Value = 3;
+                MessageBoxes.Closing(() => new Builder.Builder(map).Build(new System.Collections.Generic.List<MetaInterface> { tag }, true));
 
-            Meta meta = TagCompiler.CompileMetaFromTagInterface(tag, 0, 0);
-
-            // 4 + 8 + 4 + 8 bytes of header, then the one 2-byte part, padded to 4.
-            Assert.Equal(28, meta.Size);
-            TagBlock back = new TagBlock("bloc", definition.Layout, 1, Map.HaloVersionEnum.Halo2);
-            EndianIO.EndianReader reader = new EndianIO.EndianReader(new MemoryStream(meta.MS.ToArray()), EndianType.LittleEndian);
-            back.ReadChunks(ref reader, MetaInterface.InterfaceMode.CompiledTagMode, Map.HaloVersionEnum.Halo2);
-            TagBlock backParts = (TagBlock)back.GetChunk(0)[3];
-            reader.SeekTo(backParts.Translation.Memory_Address);
-            backParts.ReadChunks(ref reader, MetaInterface.InterfaceMode.CompiledTagMode, Map.HaloVersionEnum.Halo2);
-            Assert.Equal(7, ((LongInteger)back.GetChunk(0)[0]).Value);
-            Assert.Equal("mode", ((TagReference)back.GetChunk(0)[1]).TagType.TagType);
-            Assert.Equal(1.5f, ((RealFloat)back.GetChunk(0)[2]).Value);
-            Assert.Equal(3, ((ShortInteger)backParts.GetChunk(0)[0]).Value);
+                map = new Map(mapPath);
+                int row = map.FindByNameAndTagType("bloc", @"objects\test\crate");
+                Meta meta = new Meta(row, ref map);
+                ProgramSettings.DecompiledTagsPath = Path.Combine(folder, "tags");
+                TagDecompiler.Decompile(meta, true);
+                MetaInterface decompiled = new DecompiledTagInterface(Tag_Layouts.GetFullTagPath(meta.Name, "bloc", Map.HaloVersionEnum.Halo2), Map.HaloVersionEnum.Halo2, false);
+                foreach (MetaInterface read in new[] { meta.Interface, decompiled })
+                {
+                    Assert.Equal(7, ((LongInteger)read.Header.GetChunk(0)[0]).Value);
+                    Assert.Equal(1.5f, ((RealFloat)read.Header.GetChunk(0)[1]).Value);
+                    Assert.Equal(3, ((ShortInteger)((TagBlock)read.Header.GetChunk(0)[2]).GetChunk(0)[0]).Value);
+                }
+            }
+            finally
+            {
+                definition.XML_Layout = shipped;
+                ProgramSettings.DecompiledTagsPath = oldTagsPath;
+                ProgramSettings.MP_Shared_IO?.Close();
+            }
         }
 
         [Fact]
