@@ -145,6 +145,22 @@ namespace core
         }
 
         /// <summary>
+        /// Adds a button to a tool window's panel whose errors go to the log as Run's do.
+        /// </summary>
+        internal static void AddButton(FlowLayoutPanel panel, string text, EventHandler click)
+        {
+            Button button = new Button();
+            button.Text = text;
+            button.AutoSize = true;
+            button.Click += delegate(object sender, EventArgs e)
+            {
+                try { click(sender, e); }
+                catch (Exception ex) { OutputHelper.OutputText("Failed: " + ex.Message); }
+            };
+            panel.Controls.Add(button);
+        }
+
+        /// <summary>
         /// Shows a form that rewrites the open map, then opens the map again so the tree is not
         /// stale.
         /// </summary>

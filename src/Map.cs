@@ -313,10 +313,7 @@ namespace core
                 m.bitmap_index = -1;
                 Meta.Add(m);
                 r.SeekTo(name);
-                StringBuilder s = new StringBuilder();
-                for (byte b = r.ReadByte(); b != 0; b = r.ReadByte())
-                    s.Append((char)b);
-                FileName.Add(new StringID { Name = s.ToString() });
+                FileName.Add(ReadString(r));
             }
 
             // The rows hold no sizes: a tag's data runs to the next tag's, the last one's to the
@@ -361,12 +358,20 @@ namespace core
             {
                 r.SeekTo(index + i * 4);
                 r.SeekTo(table + r.ReadInt32());
-                StringBuilder s = new StringBuilder();
-                for (byte b = r.ReadByte(); b != 0; b = r.ReadByte())
-                    s.Append((char)b);
-                list.Add(new StringID { Name = s.ToString() });
+                list.Add(ReadString(r));
             }
             return list;
+        }
+
+        /// <summary>
+        /// Reads a zero-terminated string, one byte a character, from the reader's position.
+        /// </summary>
+        private static StringID ReadString(EndianIO.EndianReader r)
+        {
+            StringBuilder s = new StringBuilder();
+            for (byte b = r.ReadByte(); b != 0; b = r.ReadByte())
+                s.Append((char)b);
+            return new StringID { Name = s.ToString() };
         }
 
         /// <summary>

@@ -38,7 +38,7 @@ namespace core.GUI
             this.pathBox.ReadOnly = true;
             this.pathBox.Width = 300;
             top.Controls.Add(this.pathBox);
-            AddButton(top, "Browse...", delegate
+            MainForm.AddButton(top, "Browse...", delegate
             {
                 OpenFileDialog dialog = new OpenFileDialog();
                 dialog.Filter = "Map files (*.map)|*.map|All files (*.*)|*.*";
@@ -49,7 +49,7 @@ namespace core.GUI
             FlowLayoutPanel bottom = new FlowLayoutPanel();
             bottom.Dock = DockStyle.Bottom;
             bottom.AutoSize = true;
-            AddButton(bottom, "Convert", delegate
+            MainForm.AddButton(bottom, "Convert", delegate
             {
                 if (this.source == null)
                     OutputHelper.OutputText("Choose a first-generation map first.");
@@ -79,19 +79,6 @@ namespace core.GUI
             }
             this.Controls.Add(top);
             this.Controls.Add(bottom);
-        }
-
-        private static void AddButton(FlowLayoutPanel panel, string text, EventHandler click)
-        {
-            Button button = new Button();
-            button.Text = text;
-            button.AutoSize = true;
-            button.Click += delegate(object sender, EventArgs e)
-            {
-                try { click(sender, e); }
-                catch (Exception ex) { OutputHelper.OutputText("Failed: " + ex.Message); }
-            };
-            panel.Controls.Add(button);
         }
 
         /// <summary>

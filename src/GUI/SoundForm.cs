@@ -41,9 +41,9 @@ namespace core.GUI
             FlowLayoutPanel buttons = new FlowLayoutPanel();
             buttons.Dock = DockStyle.Bottom;
             buttons.AutoSize = true;
-            AddButton(buttons, "Extract All...", delegate { string folder = PickFolder(); if (folder != null) this.ExtractAll(folder); });
-            AddButton(buttons, "Extract...", delegate { string folder = PickFolder(); if (folder != null) this.Extract(this.choiceList.SelectedIndex, folder); });
-            AddButton(buttons, "Inject...", delegate
+            MainForm.AddButton(buttons, "Extract All...", delegate { string folder = PickFolder(); if (folder != null) this.ExtractAll(folder); });
+            MainForm.AddButton(buttons, "Extract...", delegate { string folder = PickFolder(); if (folder != null) this.Extract(this.choiceList.SelectedIndex, folder); });
+            MainForm.AddButton(buttons, "Inject...", delegate
             {
                 OpenFileDialog dialog = new OpenFileDialog();
                 dialog.Filter = "Sound files (*.wav;*.wma)|*.wav;*.wma|All files (*.*)|*.*";
@@ -52,19 +52,6 @@ namespace core.GUI
             });
             this.Controls.Add(this.choiceList);
             this.Controls.Add(buttons);
-        }
-
-        private static void AddButton(FlowLayoutPanel panel, string text, EventHandler click)
-        {
-            Button button = new Button();
-            button.Text = text;
-            button.AutoSize = true;
-            button.Click += delegate(object sender, EventArgs e)
-            {
-                try { click(sender, e); }
-                catch (Exception ex) { OutputHelper.OutputText("Failed: " + ex.Message); }
-            };
-            panel.Controls.Add(button);
         }
 
         private string PickFolder()
