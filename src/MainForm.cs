@@ -152,12 +152,20 @@ namespace core
             Button button = new Button();
             button.Text = text;
             button.AutoSize = true;
-            button.Click += delegate(object sender, EventArgs e)
+            button.Click += Logged(click);
+            panel.Controls.Add(button);
+        }
+
+        /// <summary>
+        /// A button's click handler whose errors go to the log as Run's do.
+        /// </summary>
+        internal static EventHandler Logged(EventHandler click)
+        {
+            return delegate(object sender, EventArgs e)
             {
                 try { click(sender, e); }
                 catch (Exception ex) { OutputHelper.OutputText("Failed: " + ex.Message); }
             };
-            panel.Controls.Add(button);
         }
 
         /// <summary>
@@ -184,6 +192,8 @@ namespace core
         {
             if (this.map == null)
                 return;
+            this.fieldTree.Nodes.Clear();
+            this.propertyGrid.SelectedObject = null;
             if (this.view == FormFunctions.MetaView.FolderView)
                 this.formFunctions.AddMetaByFolderToTreeView(ref this.map, ref this.tagTree, false);
             else

@@ -256,17 +256,25 @@ namespace core
             }
             io.Close();
 
+            // The shared maps beside this one replace the previous map's only once its reads
+            // have succeeded, so a map that can't be read leaves the one still open working.
             string folder = Path.GetDirectoryName(Path.GetFullPath(filePath));
-            OpenSharedMap(ref ProgramSettings.Main_Menu_IO, Path.Combine(folder, "mainmenu.map"));
-            OpenSharedMap(ref ProgramSettings.MP_Shared_IO, Path.Combine(folder, "shared.map"));
-            OpenSharedMap(ref ProgramSettings.SP_Shared_IO, Path.Combine(folder, "single_player_shared.map"));
-
-            // ugh! (the last row) comes before any snd! is read, as a sound copies its tables
-            // from ugh_Interface.
-            Map map = this;
-            ugh_Meta = new core.Meta(Meta.Count - 1, ref map);
-            ugh_Interface = (H2.ugh_)ugh_Meta.Interface.Header.GetChunk(0);
-            matg_Meta = new core.Meta(0, ref map);
+            EndianIO[] previous = SetSharedMaps(OpenSharedMap(Path.Combine(folder, "mainmenu.map")), OpenSharedMap(Path.Combine(folder, "shared.map")), OpenSharedMap(Path.Combine(folder, "single_player_shared.map")));
+            try
+            {
+                // ugh! (the last row) comes before any snd! is read, as a sound copies its tables
+                // from ugh_Interface.
+                Map map = this;
+                ugh_Meta = new core.Meta(Meta.Count - 1, ref map);
+                ugh_Interface = (H2.ugh_)ugh_Meta.Interface.Header.GetChunk(0);
+                matg_Meta = new core.Meta(0, ref map);
+            }
+            catch
+            {
+                CloseSharedMaps(SetSharedMaps(previous));
+                throw;
+            }
+            CloseSharedMaps(previous);
         }
 
         /// <summary>
@@ -375,19 +383,35 @@ namespace core
         }
 
         /// <summary>
-        /// Closes the previous shared map and opens the one at path, or leaves null when there is
-        /// none.
+        /// Opens the shared map at path, or gives null when there is none.
         /// </summary>
-        private static void OpenSharedMap(ref EndianIO shared, string path)
+        private static EndianIO OpenSharedMap(string path)
         {
-            if (shared != null)
-                shared.Close();
-            shared = null;
-            if (File.Exists(path))
-            {
-                shared = new EndianIO(path, EndianType.LittleEndian);
-                shared.Open();
-            }
+            if (!File.Exists(path))
+                return null;
+            EndianIO shared = new EndianIO(path, EndianType.LittleEndian);
+            shared.Open();
+            return shared;
+        }
+
+        /// <summary>
+        /// Puts main menu, multiplayer and single player shared maps into ProgramSettings and gives
+        /// the ones they replace, in the same order.
+        /// </summary>
+        private static EndianIO[] SetSharedMaps(params EndianIO[] shared)
+        {
+            EndianIO[] previous = { ProgramSettings.Main_Menu_IO, ProgramSettings.MP_Shared_IO, ProgramSettings.SP_Shared_IO };
+            ProgramSettings.Main_Menu_IO = shared[0];
+            ProgramSettings.MP_Shared_IO = shared[1];
+            ProgramSettings.SP_Shared_IO = shared[2];
+            return previous;
+        }
+
+        private static void CloseSharedMaps(EndianIO[] shared)
+        {
+            foreach (EndianIO io in shared)
+                if (io != null)
+                    io.Close();
         }
 
         /// <summary>

@@ -279,13 +279,13 @@ namespace core
         /// <summary>
         /// Writes a big-endian header, then the tag data. The field order and sizes here make up
         /// the file format, so any change breaks files that are read back. Sound tags also get
-        /// their resource layout side file after the tag is closed.
+        /// their resource layout side file beside it after the tag is closed.
         /// </summary>
         private static void DecompileRoutine(string tagpath, Meta m, bool overwrite)
         {
             io = new EndianIO(tagpath, EndianType.BigEndian);
             io.Open();
-            io.Out.SeekTo(0);
+            io.Out.BaseStream.SetLength(0);
             io.Out.Write((int)m.HaloVersion);
 
             Padding.Write(ref io.Out, 32);
@@ -304,7 +304,7 @@ namespace core
             RecursivelyWriteElements(m.Interface.Header, ref io.Out);
             io.Close();
 
-            if (m.tagType == "snd!") SaveSoundResourceLayout(SRLTagPath(ref m), ref m);
+            if (m.tagType == "snd!") SaveSoundResourceLayout(tagpath.Substring(0, tagpath.LastIndexOf('.')) + ".srl", ref m);
         }
         /// <summary>
         /// Writes each block's chunks, then the raw data found in those chunks. Blocks are popped
@@ -383,7 +383,7 @@ namespace core
             H2.snd_ ct = (H2.snd_)meta.Interface.Header.GetChunk(0);
             EndianIO io = new EndianIO(tagpath, EndianType.BigEndian);
             io.Open();
-            io.Out.SeekTo(0);
+            io.Out.BaseStream.SetLength(0);
 
             TagBlock tagblk = new TagBlock("Temp", H2.Sound_Resource_Layout.Layout, Map.HaloVersionEnum.Halo2);
             tagblk.AddChunk(ct.Sound_Resource);
@@ -413,7 +413,7 @@ namespace core
 
             EndianIO io = new EndianIO(tagpath, EndianType.BigEndian);
             io.Open();
-            io.Out.SeekTo(0);
+            io.Out.BaseStream.SetLength(0);
             H2.Predicted_Scenario_Resources scenr = new H2.Predicted_Scenario_Resources();
 
             List<int> dump = new List<int>();

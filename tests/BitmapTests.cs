@@ -231,7 +231,7 @@ namespace core.Tests
         /// Runs action while a timer answers its dialogs: a file dialog gets file and its
         /// open/save button, a message box is closed.
         /// </summary>
-        private static void Answering(string file, Action action)
+        internal static void Answering(string file, Action action)
         {
             BindingFlags hidden = BindingFlags.NonPublic | BindingFlags.Instance;
             Timer timer = new Timer { Interval = 100 };

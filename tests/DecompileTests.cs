@@ -92,16 +92,28 @@ namespace core.Tests
         }
 
         [Fact]
-        public void AnExistingFileIsReplacedOnlyWithOverwrite()
+        public void AnExistingFileIsReplacedOnlyWithOverwriteByTheFreshTagAlone()
         {
+            TagDecompiler.Decompile(new Meta(3, ref map), false);
             string file = Tag_Layouts.GetFullTagPath(MapFixture.Names[3], "scnr", Map.HaloVersionEnum.Halo2);
-            Directory.CreateDirectory(Path.GetDirectoryName(file.Replace('\\', '/')));
-            File.WriteAllText(file, "kept");
+            byte[] fresh = File.ReadAllBytes(file), older = Enumerable.Repeat((byte)7, fresh.Length + 100).ToArray();
+            File.WriteAllBytes(file, older);
             TagDecompiler.Decompile(new Meta(3, ref map), false);
             TagDecompiler.DecompileMap(map, false);
-            Assert.Equal("kept", File.ReadAllText(file));
+            Assert.Equal(older, File.ReadAllBytes(file));
             TagDecompiler.Decompile(new Meta(3, ref map), true);
-            ReadsBack(3);
+            Assert.Equal(fresh, File.ReadAllBytes(file));
+        }
+
+        [Fact]
+        public void DecompileAsPutsASoundsResourceFileBesideTheSavedTag()
+        {
+            string file = Path.Combine(tags, "H2", "other", "snd_as.sound");
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            BitmapTests.Answering(file, () => TagDecompiler.DecompileAs(new Meta(7, ref map)));
+            Assert.Equal(new[] { "snd_as.sound", "snd_as.srl" }, Directory.GetFiles(Path.GetDirectoryName(file)).Select(Path.GetFileName).OrderBy(f => f));
+            H2.Sound_Resource_Layout resource = ((H2.snd_)new DecompiledTagInterface(file, Map.HaloVersionEnum.Halo2, false).Header.GetChunk(0)).Sound_Resource;
+            Assert.Equal(MapFixture.SoundRaw, ((H2.ugh_.Sound_Raw_Data68_Layout)resource.Sound_Raw_Data.GetChunk(0)).Sound_Raw.MS.ToArray());
         }
 
         [Fact]

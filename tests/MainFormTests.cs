@@ -55,6 +55,10 @@ namespace core.Tests
             tags.SelectedNode = tags.Nodes.Cast<TreeNode>().Single(n => n.Text == "bitm").Nodes[0];
             Assert.Equal(6, form.meta.Tag_Number);
             Assert.Contains(fields.Nodes.Cast<TreeNode>(), n => n.Text.StartsWith("Bitmap Data [1]"));
+
+            // Opened again, the map shows no tag's fields until one is selected.
+            form.OpenMap(Path.Combine(folder, "test.map"));
+            Assert.True(fields.Nodes.Count == 0 && Controls<PropertyGrid>(form).Single().SelectedObject == null);
         }
 
         [Fact]
@@ -66,6 +70,17 @@ namespace core.Tests
             form.OpenMap(notAMap);
             Assert.Contains("Could not open " + notAMap, OutputHelper.outputBox.Text);
             Assert.Equal(Path.Combine(folder, "test.map"), form.map.FilePath);
+
+            // A map cut short inside its last tag, with no shared.map beside it, is refused too;
+            // the open map still reads its bitmap's level of detail from its own shared.map.
+            string cut = Path.Combine(folder, "cut", "test.map");
+            Directory.CreateDirectory(Path.GetDirectoryName(cut));
+            File.WriteAllBytes(cut, File.ReadAllBytes(form.map.FilePath).Take(form.map.Meta.Last().Offset + form.map.Meta.Last().Size / 2).ToArray());
+            form.OpenMap(cut);
+            Assert.Contains("Could not open " + cut, OutputHelper.outputBox.Text);
+            TreeView tags = Controls<TreeView>(form).Single(t => t.Nodes.Count > 0);
+            tags.SelectedNode = Leaves(tags.Nodes[0]).Single(n => n.Text == "test.bitm");
+            Assert.Equal(MapFixture.SharedLod1, ((H2.bitm.Bitmap_Data_Layout)((H2.bitm)form.meta.Interface.Header.GetChunk(0)).Bitmap_Data.GetChunk(0)).rawdata.LOD_MS[1].ToArray());
         }
 
         private static List<T> Controls<T>(Control parent) where T : Control

@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using core.GUI;
 using core.IO;
 using core.TagInterface;
 using Xunit;
@@ -149,14 +150,33 @@ namespace core.Tests
         [Fact]
         public void RebuilderMovesLightsWhenOnlyLightsAreTicked()
         {
+            // The scenario's own light stays first; the BSP's light points at its appended entry.
+            Edit(3, c =>
+            {
+                AddChunk(((H2.scnr)c).Light_Palette);
+                AddChunk(((H2.scnr)c).Light_Placement);
+            });
             WritePSR(psr =>
             {
                 AddChunk(psr.light_pallete);
                 AddChunk(psr.light_placement);
             });
-            H2.scnr scenario = RebuildWith(false, "sbsplights");
-            Assert.Equal(1, scenario.Light_Palette.ChunkCount);
-            Assert.Equal(1, scenario.Light_Placement.ChunkCount);
+            H2.scnr scenario = RebuildWith(true, "sbsplights");
+            Assert.Equal(2, scenario.Light_Palette.ChunkCount);
+            Assert.Equal(new short[] { 0, 1 }, scenario.Light_Placement.Chunks.Cast<H2.scnr.Light_Placement_Layout>().Select(p => p.Light_Chunk__Number_.Value));
+        }
+
+        [Fact]
+        public void AnErrorOfTheRebuilderGoesToTheLogAndItsWindowStays()
+        {
+            OutputHelper.outputBox = new RichTextBox();
+            Rebuilder.Rebuilder form = new Rebuilder.Rebuilder(new Map(path));
+            form.Show();
+            Run(((Button)form.GetType().GetField("RebuildButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).PerformClick);
+            Assert.Equal(new[] { "Error" }, messages);
+            Assert.Contains("Failed: ", OutputHelper.outputBox.Text);
+            Assert.True(form.Visible);
+            form.Close();
         }
 
         [Fact]

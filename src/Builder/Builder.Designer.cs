@@ -62,7 +62,7 @@ namespace core.Builder {
             this.RebuildButton.TabIndex = 3;
             this.RebuildButton.Text = "Rebuild";
             this.RebuildButton.UseVisualStyleBackColor = true;
-            this.RebuildButton.Click += new System.EventHandler(this.RebuildButton_Click);
+            this.RebuildButton.Click += MainForm.Logged(this.RebuildButton_Click);
             // 
             // debugbox
             // 

@@ -88,7 +88,7 @@ namespace core.Rebuilder
             this.RebuildButton.TabIndex = 3;
             this.RebuildButton.Text = "Rebuild";
             this.RebuildButton.UseVisualStyleBackColor = true;
-            this.RebuildButton.Click += new System.EventHandler(this.RebuildButton_Click);
+            this.RebuildButton.Click += MainForm.Logged(this.RebuildButton_Click);
             // 
             // debugbox
             // 

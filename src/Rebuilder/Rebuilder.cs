@@ -202,7 +202,7 @@ namespace core.Rebuilder
                     totalmachines = scnr_Interface.Machine_Palette.ChunkCount;
                     totalobstacles = scnr_Interface.Obstacle_Palette.ChunkCount;
                     totalskies = scnr_Interface.Skies.ChunkCount;
-                    totallights = scnr_Interface.Ambient_Sounds.ChunkCount;
+                    totallights = scnr_Interface.Light_Palette.ChunkCount;
                     totalsoundscenery = scnr_Interface.Sound_Scenery_Palette.ChunkCount;
                     totaldevicegroups = scnr_Interface.Device_Groups.ChunkCount;
                     totalcontrols = scnr_Interface.Control_Palette.ChunkCount;
@@ -301,16 +301,18 @@ namespace core.Rebuilder
 
                     if (sbsplights.Checked)
                     {
-                        // Lights are appended as they are, with no index shift and no BSP index
-                        // change.
+                        // Light placements are shifted past the palette entries already there, as
+                        // the other kinds are; their BSP index is kept.
                         foreach (H2.scnr.Light_Palette_Layout lightpalette in pscs.light_pallete.Chunks)
                         {
                             scnr_Interface.Light_Palette.AddChunk(lightpalette);
                         }
                         foreach (H2.scnr.Light_Placement_Layout lightplacement in pscs.light_placement.Chunks)
                         {
+                            lightplacement.Light_Chunk__Number_.Value += (short)totallights;
                             scnr_Interface.Light_Placement.AddChunk(lightplacement);
                         }
+                        totallights += pscs.light_pallete.ChunkCount;
                     }
 
                     if (sbspobstacle.Checked)
