@@ -84,13 +84,6 @@ namespace core.Tests
         [Fact]
         public void ConvertsTheCollisionBSPIntoTheOpenMapsStructureBSP()
         {
-            // The fixture's structure BSP has no collision BSP chunk yet; give it one, as the
-            // game's maps have.
-            Map h2 = new Map(h2path);
-            CompiledTagInterface target = new CompiledTagInterface(4, h2);
-            ((H2.SBSP)target.Header.GetChunk(0)).bsp.AddNewChunk();
-            Run(() => new Builder.Builder(h2).Build(new List<MetaInterface> { target }, true));
-
             ConvertForm form = new ConvertForm(new Map(h2path), false);
             form.OpenSource(h1path);
             Run(form.ConvertBSP);
@@ -105,7 +98,12 @@ namespace core.Tests
             // A flagged index keeps its low 15 bits and moves the flag from bit 31 to bit 15.
             Assert.Equal(unchecked((short)0x8074), ((H2.SBSP.BSP.BSP_2D_Reference)result.bsp_2d_references.GetChunk(1)).bsp_2d_node_index.Value);
             Assert.Equal(unchecked((short)0x806B), ((H2.SBSP.BSP.BSP_2D_Node)result.bsp_2d_nodes.GetChunk(0)).leftchild.Value);
-            Assert.Equal(new[] { "Done", "Done" }, messages);
+            Assert.Equal(unchecked((short)0x8073), ((H2.SBSP.BSP.BSP_2D_Reference)result.bsp_2d_references.GetChunk(1)).plane_index.Value);
+            Assert.Equal(unchecked((short)0x806D), ((H2.SBSP.BSP.BSP_Surface)result.bsp_surfaces.GetChunk(0)).plane_index.Value);
+            // A flagged 3D child (a leaf) moves the flag from bit 31 to bit 23, the top of its byte.
+            Assert.Equal(0x80, ((H2.SBSP.BSP.BSP3DNode)result.bsp_3d_nodes.GetChunk(1)).unknown1.Value);
+            Assert.Equal(0x80, ((H2.SBSP.BSP.BSP3DNode)result.bsp_3d_nodes.GetChunk(0)).unknown2.Value);
+            Assert.Equal(new[] { "Done" }, messages);
         }
 
         [Fact]
@@ -139,7 +137,8 @@ namespace core.Tests
 
         /// <summary>
         /// Every block's count, then the numbers of its records in field order. A negative 32-bit
-        /// source index is flagged: it compares as the 16-bit flagged index it converts to.
+        /// source index is flagged: it compares as the 16-bit flagged index it converts to; the top
+        /// short of a source 3D child, as the byte it converts to, its flag from bit 15 to bit 7.
         /// </summary>
         private static IEnumerable<double> Values(TagBlockLayout bsp)
         {
@@ -152,7 +151,7 @@ namespace core.Tests
                         if (field is LongInteger l)
                             yield return l.Value < 0 ? (short)((l.Value & 0x7FFF) | 0x8000) : l.Value;
                         else if (field is ShortInteger s)
-                            yield return s.Value;
+                            yield return s.Name.StartsWith("Unknown") ? (byte)(s.Value < 0 ? s.Value & 0x7F | 0x80 : s.Value) : s.Value;
                         else if (field is ByteInteger b)
                             yield return b.Value;
                         else if (field is Flags f)

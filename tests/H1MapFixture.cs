@@ -148,8 +148,10 @@ namespace core.Tests
         }
 
         /// <summary>
-        /// Two records in each block of bsp, their values drawn from seed. The second 2D reference
-        /// and the first 2D node's left child carry the flag in bit 31.
+        /// Two records in each block of bsp, their values drawn from seed. Flagged in bit 31: the
+        /// second 3D node's back child and the first's front child (leaves), the second 2D
+        /// reference's plane and node indices, the first 2D node's left child, the first
+        /// surface's plane index.
         /// </summary>
         private static void FillBSP(H1.SBSP.BSP bsp, int seed)
         {
@@ -159,9 +161,9 @@ namespace core.Tests
                 H1.SBSP.BSP.BSP3DNode node = (H1.SBSP.BSP.BSP3DNode)MapFixture.AddChunk(bsp.bsp_3d_nodes);
                 node.plane_index.Value = v + 1;
                 node.backchild.Value = (short)(v + 2);
-                node.unknown1.Value = (short)k;
+                node.unknown1.Value = (short)(k == 0 ? 0 : -0x8000);
                 node.frontchild.Value = (short)(v + 3);
-                node.unknown2.Value = (byte)(k + 1);
+                node.unknown2.Value = (short)(k == 0 ? -0x8000 : 2);
                 H1.SBSP.BSP.BSP_Plane plane = (H1.SBSP.BSP.BSP_Plane)MapFixture.AddChunk(bsp.bsp_planes);
                 plane.plane.I = v + 0.5f;
                 plane.plane.J = -v;
@@ -172,7 +174,7 @@ namespace core.Tests
                 leaf.bsp2drefcount.Value = (short)(k + 1);
                 leaf.bsp2drefindex.Value = v + 4;
                 H1.SBSP.BSP.BSP_2D_Reference reference = (H1.SBSP.BSP.BSP_2D_Reference)MapFixture.AddChunk(bsp.bsp_2d_references);
-                reference.plane_index.Value = v + 5;
+                reference.plane_index.Value = k == 0 ? v + 5 : unchecked((int)0x80000000) | (v + 5);
                 reference.bsp_2d_node_index.Value = k == 0 ? v + 6 : unchecked((int)0x80000000) | (v + 6);
                 H1.SBSP.BSP.BSP_2D_Node node2d = (H1.SBSP.BSP.BSP_2D_Node)MapFixture.AddChunk(bsp.bsp_2d_nodes);
                 node2d.plane.I = v + 0.75f;
@@ -181,7 +183,7 @@ namespace core.Tests
                 node2d.leftchild.Value = k == 0 ? unchecked((int)0x80000000) | (v + 7) : v + 7;
                 node2d.rightchild.Value = v + 8;
                 H1.SBSP.BSP.BSP_Surface surface = (H1.SBSP.BSP.BSP_Surface)MapFixture.AddChunk(bsp.bsp_surfaces);
-                surface.plane_index.Value = v + 9;
+                surface.plane_index.Value = k == 0 ? unchecked((int)0x80000000) | (v + 9) : v + 9;
                 surface.first_edge.Value = v + 10;
                 surface.flags.Bits[k + 2].BitEnabled = true;
                 surface.breakablesurface_index.Value = (byte)(k + 3);

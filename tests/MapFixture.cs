@@ -67,6 +67,7 @@ namespace core.Tests
             sbsp.vehicle_ceiling.Value = 12.5f;
             sbsp.vehicle_floor.Value = -3f;
             ((H2.SBSP.Collision_Material)AddChunk(sbsp.collision_materials)).unknown.Value = 3;
+            AddChunk(sbsp.bsp);
             H2.ltmp ltmp = (H2.ltmp)tags[5].Header.GetChunk(0);
             H2.ltmp.Unknown17_Layout lightmap = (H2.ltmp.Unknown17_Layout)AddChunk(ltmp.Unknown17);
             lightmap.Unknown.Value = 5;

@@ -63,8 +63,7 @@ namespace core.H1
 
             /// <summary>
             /// 12 bytes: a 32-bit plane index and two 32-bit children. Each child is read as its
-            /// low short plus the bytes above it, matching the second-generation short-and-byte
-            /// children they are copied into.
+            /// low short plus the short above it, whose top bit is the child's flag (a leaf).
             /// </summary>
             public class BSP3DNode : TagBlockLayout
             {
@@ -75,7 +74,6 @@ namespace core.H1
                     Add(unknown1);
                     Add(frontchild);
                     Add(unknown2);
-                    Add(padding);
                 }
                 public static readonly BSP3DNode Layout = new BSP3DNode();
 
@@ -83,8 +81,7 @@ namespace core.H1
                 public ShortInteger backchild = new ShortInteger("Back Child");
                 public ShortInteger unknown1 = new ShortInteger("Unknown 1");
                 public ShortInteger frontchild = new ShortInteger("Front Child");
-                public ByteInteger unknown2 = new ByteInteger("Unknown 2");
-                public Padding padding = new Padding("Padding", 1);
+                public ShortInteger unknown2 = new ShortInteger("Unknown 2");
             }
 
             /// <summary>

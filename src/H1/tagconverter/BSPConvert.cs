@@ -48,10 +48,12 @@ namespace core.H1.tagconverter
                 H2.SBSP.BSP.BSP3DNode newnode = (H2.SBSP.BSP.BSP3DNode)bsp2.bsp_3d_nodes.GetChunk(i);
 
                 newnode.plane_index.Value = (short)node.plane_index.Value;
+                // Each child is a short and the byte above it. A child's flag (a leaf) moves from
+                // bit 31 of the source's 32-bit child to the top bit of that byte.
                 newnode.backchild.Value = node.backchild.Value;
-                newnode.unknown1.Value = (byte)node.unknown1.Value;
+                newnode.unknown1.Value = (byte)(node.unknown1.Value < 0 ? node.unknown1.Value & 0x7F | 0x80 : node.unknown1.Value);
                 newnode.frontchild.Value = node.frontchild.Value;
-                newnode.unknown2.Value = node.unknown2.Value;
+                newnode.unknown2.Value = (byte)(node.unknown2.Value < 0 ? node.unknown2.Value & 0x7F | 0x80 : node.unknown2.Value);
             }
 
             bsp2.bsp_planes.CreateChunks(bsp1.bsp_planes.ChunkCount);
@@ -81,10 +83,10 @@ namespace core.H1.tagconverter
                 H1.SBSP.BSP.BSP_2D_Reference reference = (H1.SBSP.BSP.BSP_2D_Reference)bsp1.bsp_2d_references.GetChunk(i);
                 H2.SBSP.BSP.BSP_2D_Reference newreference = (H2.SBSP.BSP.BSP_2D_Reference)bsp2.bsp_2d_references.GetChunk(i);
 
-                newreference.plane_index.Value = (short)reference.plane_index.Value;
-                // Child and node indices carry a flag in the top bit. The source uses bit 31 of a
-                // 32-bit value, the target bit 15 of a 16-bit value. For example, 0x80000005
+                // Plane, child and node indices carry a flag in the top bit. The source uses bit 31
+                // of a 32-bit value, the target bit 15 of a 16-bit value. For example, 0x80000005
                 // becomes 0x8005, stored as the short -32763.
+                newreference.plane_index.Value = (short)(reference.plane_index.Value < 0 ? reference.plane_index.Value & 0x7FFF | 0x8000 : reference.plane_index.Value);
                 uint bspvalue = (uint)reference.bsp_2d_node_index.Value;
                 //convly to have bit 16 on and updatng bitmask
                 if ((bspvalue & 0x80000000) != 0)
@@ -131,7 +133,8 @@ namespace core.H1.tagconverter
                 H1.SBSP.BSP.BSP_Surface surface = (H1.SBSP.BSP.BSP_Surface)bsp1.bsp_surfaces.GetChunk(i);
                 H2.SBSP.BSP.BSP_Surface newsurface = (H2.SBSP.BSP.BSP_Surface)bsp2.bsp_surfaces.GetChunk(i);
 
-                newsurface.plane_index.Value = (short)surface.plane_index.Value;
+                // A flagged plane index becomes the 16-bit flagged index, as the 2D children do.
+                newsurface.plane_index.Value = (short)(surface.plane_index.Value < 0 ? surface.plane_index.Value & 0x7FFF | 0x8000 : surface.plane_index.Value);
                 newsurface.first_edge.Value = (short)surface.first_edge.Value;
                 newsurface.flags.Bits = surface.flags.Bits;
                 newsurface.breakablesurface_index.Value = surface.breakablesurface_index.Value;
