@@ -114,6 +114,9 @@ namespace core.Tests
             yield return new object[] { BitmapFormat.BITM_FORMAT_P8, Linear, 2, p8,
                 Argb(new uint[] { 0xFFFF0000, 0xFF00FF00, 0xFF484855, 0xFF000000, 0xFF000000, 0xFF000000, 0xFF000000, 0xFF000000,
                     0xFF0000FF, 0xFFFFFFFF, 0xFF000000, 0xFF000000, 0xFF000000, 0xFF000000, 0xFF000000, 0xFF000000 }) };
+            // AY8, 8x8: each sample is all four bytes of its own pixel.
+            byte[] ay8 = Enumerable.Range(0, 64).Select(i => (byte)(i * 4)).ToArray();
+            yield return new object[] { BitmapFormat.BITM_FORMAT_AY8, Linear, 8, ay8, ay8.SelectMany(b => new[] { b, b, b, b }).ToArray() };
         }
 
         [Theory]
@@ -121,6 +124,17 @@ namespace core.Tests
         public void APreviewShowsTheStoredPixels(BitmapFormat format, int flags, int height, byte[] raw, byte[] expected)
         {
             Assert.Equal(expected, Pixels(NewBitmap(format, flags, 8, height, raw).GeneratePreview(0, 0)));
+        }
+
+        [Fact]
+        public void ALevelOfDetailPreviewsAtItsOwnSize()
+        {
+            H2Bitmap bitmap = NewBitmap(BitmapFormat.BITM_FORMAT_A8R8G8B8, Linear, 8, 2, new byte[64]);
+            byte[] lod1 = Enumerable.Range(1, 16).Select(i => (byte)(i * 9)).ToArray();
+            ((bitm.Bitmap_Data_Layout)bitmap.bitmapInterface.Bitmap_Data.GetChunk(0)).rawdata.LOD_MS[1] = new MemoryStream(lod1);
+            Bitmap preview = bitmap.GeneratePreview(0, 1);
+            Assert.Equal(new Size(4, 1), preview.Size);
+            Assert.Equal(lod1, Pixels(preview));
         }
 
         [Fact]
@@ -142,19 +156,21 @@ namespace core.Tests
             p8[0] = 0xE0;
             p8[2] = 0x1C;
             yield return new object[] { BitmapFormat.BITM_FORMAT_P8, p8, Argb(new uint[] { 0xFFFF0000 }.Concat(Enumerable.Repeat(0xFF000000u, 7)).Concat(new uint[] { 0xFF00FF00 }).Concat(Enumerable.Repeat(0xFF000000u, 7))), 32, 0xFF0000u };
-            // DXT1 blocks are written as they are.
+            // DXT1 blocks are written as they are, and so are the pixels of a bitmap stored linear.
             yield return new object[] { BitmapFormat.BITM_FORMAT_DXT1, pixels.Take(8).ToArray(), pixels.Take(8).ToArray(), 32, 0u };
+            yield return new object[] { BitmapFormat.BITM_FORMAT_A8R8G8B8, pixels, pixels, 32, 0xFF0000u, Linear };
         }
 
         /// <summary>
-        /// An 8x2 bitmap stored swizzled is extracted through the save dialog as a DDS of its
-        /// linear pixels, and injecting that file through the open dialog stores the same bytes.
+        /// An 8x2 bitmap stored swizzled (or linear) is extracted through the save dialog as a DDS
+        /// of its linear pixels, and injecting that file through the open dialog stores the same
+        /// bytes.
         /// </summary>
         [Theory]
         [MemberData(nameof(Extracted))]
-        public void ExtractThenInjectLeavesTheBitmapUnchanged(BitmapFormat format, byte[] raw, byte[] linear, int bits, uint redMask)
+        public void ExtractThenInjectLeavesTheBitmapUnchanged(BitmapFormat format, byte[] raw, byte[] linear, int bits, uint redMask, int flags = 0)
         {
-            H2Bitmap bitmap = NewBitmap(format, 0, 8, 2, raw);
+            H2Bitmap bitmap = NewBitmap(format, flags, 8, 2, raw);
             string dds = Path.Combine(folder, "out.dds");
             Answering(dds, delegate { bitmap.ExtractImage(0, 0); });
             byte[] file = File.ReadAllBytes(dds);

@@ -98,6 +98,8 @@ namespace core.Tests
             bitmap.Tag.TagType = "bitm";
             bitmap.Width.Value = 4;
             bitmap.Height.Value = 2;
+            // DXT1, which the preview decodes: two 4x4 blocks cover the width, padded to 8.
+            bitmap.Format.Value = (short)H2.bitm.Bitmap_Data_Layout.BitmapFormat.BITM_FORMAT_DXT1;
             bitmap.ID.Ident = Ident(6);
             for (int i = 0; i < 6; i++)
                 bitmap.rawdata.lod_offset[i] = new RawDataOffset("", -1, MapTypes.Internal);

@@ -29,16 +29,17 @@ namespace core.Bitmaps.H2Bitmap
 		public Bitmap GeneratePreview(int Reflexive, int LOD)
 		{
 			bitm.Bitmap_Data_Layout bml = (bitm.Bitmap_Data_Layout)bitmapInterface.Bitmap_Data.GetChunk(Reflexive);
-			int height = bml.Height.Value;
-			int width = bml.Width.Value;
+			// Each level is half the size of the one before it, down to 1.
+			int height = Math.Max(1, bml.Height.Value >> LOD);
+			int width = Math.Max(1, bml.Width.Value >> LOD);
 			int depth = bml.Depth.Value;
 
 			// Flag bit 3 set means the data is stored linear; clear means it must be unswizzled
 			// before display.
 			bool swizzled = !IsBitSet2(bml.Flags.Value, 3);
 
-			// Only the requested LOD level is decoded; LOD must be below GetLODCount for this
-			// reflexive.
+			// Only the requested LOD level is decoded, at its own size; LOD must be below
+			// GetLODCount for this reflexive.
 			byte[] decod_raw = DecodeBitmap(bml.Bitmap_Format, swizzled, bml.rawdata.LOD_MS[LOD].ToArray(), height, width, depth);
 
 			Bitmap ret = GenerateBitmap(bml.Bitmap_Format, decod_raw, height, width, depth);
@@ -225,8 +226,8 @@ namespace core.Bitmaps.H2Bitmap
 				case bitm.Bitmap_Data_Layout.BitmapFormat.BITM_FORMAT_AY8:
 					if (Swizzled) ret = H2Swizzle.Swizzle(Raw, 8, (uint)Width, (uint)Height, (uint)Depth, false);
 					else ret = Raw;
-					// Each 1-byte sample is repeated into three channels of a 4-byte pixel, so the
-					// output is four times the input.
+					// Each 1-byte sample is repeated into all four bytes of its pixel, alpha too, so
+					// the output is four times the input.
 					TempRET = new byte[ret.Length * 4];
 					for (int z = 0; z < ret.Length; z++)
 					{
@@ -234,7 +235,7 @@ namespace core.Bitmaps.H2Bitmap
 						TempRET[pixel] = ret[z];
 						TempRET[pixel + 1] = ret[z];
 						TempRET[pixel + 2] = ret[z];
-						TempRET[pixel + 3] = ret[255];
+						TempRET[pixel + 3] = ret[z];
 					}
 					ret = TempRET;
 					break;
@@ -279,11 +280,13 @@ namespace core.Bitmaps.H2Bitmap
 
 			if (Format == bitm.Bitmap_Data_Layout.BitmapFormat.BITM_FORMAT_A8R8G8B8 || Format == bitm.Bitmap_Data_Layout.BitmapFormat.BITM_FORMAT_X8R8G8B8)
 			{
-				ret = H2Swizzle.Swizzle(Raw, 32, (uint)Width, (uint)Height, (uint)Depth, false);
+				if (Swizzled) ret = H2Swizzle.Swizzle(Raw, 32, (uint)Width, (uint)Height, (uint)Depth, false);
+				else ret = Raw;
 			}
 			else if (Format == bitm.Bitmap_Data_Layout.BitmapFormat.BITM_FORMAT_A4R4G4B4 || Format == bitm.Bitmap_Data_Layout.BitmapFormat.BITM_FORMAT_R5G6B5 || Format == bitm.Bitmap_Data_Layout.BitmapFormat.BITM_FORMAT_A1R5G5B5)
 			{
-				ret = H2Swizzle.Swizzle(Raw, 16, (uint)Width, (uint)Height, (uint)Depth, false);
+				if (Swizzled) ret = H2Swizzle.Swizzle(Raw, 16, (uint)Width, (uint)Height, (uint)Depth, false);
+				else ret = Raw;
 			}
 			else if (Format == bitm.Bitmap_Data_Layout.BitmapFormat.BITM_FORMAT_P8)
 			{
@@ -307,11 +310,13 @@ namespace core.Bitmaps.H2Bitmap
 
 			if (Format == bitm.Bitmap_Data_Layout.BitmapFormat.BITM_FORMAT_A8R8G8B8 || Format == bitm.Bitmap_Data_Layout.BitmapFormat.BITM_FORMAT_X8R8G8B8)
 			{
-				ret = H2Swizzle.Swizzle(Raw, 32, (uint)Width, (uint)Height, (uint)Depth, true);
+				if (Swizzled) ret = H2Swizzle.Swizzle(Raw, 32, (uint)Width, (uint)Height, (uint)Depth, true);
+				else ret = Raw;
 			}
 			else if (Format == bitm.Bitmap_Data_Layout.BitmapFormat.BITM_FORMAT_A4R4G4B4 || Format == bitm.Bitmap_Data_Layout.BitmapFormat.BITM_FORMAT_R5G6B5 || Format == bitm.Bitmap_Data_Layout.BitmapFormat.BITM_FORMAT_A1R5G5B5)
 			{
-				ret = H2Swizzle.Swizzle(Raw, 16, (uint)Width, (uint)Height, (uint)Depth, true);
+				if (Swizzled) ret = H2Swizzle.Swizzle(Raw, 16, (uint)Width, (uint)Height, (uint)Depth, true);
+				else ret = Raw;
 			}
 			else if (Format == bitm.Bitmap_Data_Layout.BitmapFormat.BITM_FORMAT_P8)
 			{
@@ -385,13 +390,15 @@ namespace core.Bitmaps.H2Bitmap
 					return noPrev;
 			}
 
+			// The picture reads stride times height bytes, so a shorter level is padded with zeros.
+			Array.Resize(ref DecodedRaw, Math.Max(DecodedRaw.Length, newWidth * Height));
 			System.IntPtr rawdat = new IntPtr();
 			Marshal.FreeHGlobal(rawdat);
 			// A Bitmap built from a pointer reads that memory directly, so this unmanaged buffer
 			// must stay valid while the bitmap is in use.
 			rawdat = Marshal.AllocHGlobal(DecodedRaw.Length);
 			Marshal.Copy(DecodedRaw, 0, rawdat, DecodedRaw.Length);
-			Bitmap bmp = new Bitmap(Width, Height, newWidth, Pxf, rawdat);
+			Bitmap bmp = new Bitmap(origWidth, Height, newWidth, Pxf, rawdat);
 			return bmp;
 		}
 
