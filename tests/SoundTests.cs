@@ -145,5 +145,15 @@ namespace core.Tests
             Assert.Equal(audio, RawOf(srl, 0));
             Assert.Equal("test_sound", ((ugh_.Sound_Names25_Layout)srl.Sound_Names.GetChunk(0)).Name.Value);
         }
+
+        [Fact]
+        public void TheWindowOpenedAgainAfterAnInjectExtractsTheInjectedSound()
+        {
+            byte[] audio = Enumerable.Range(0, 5000).Select(i => (byte)(i * 3)).ToArray();
+            MessageBoxes.Closing(() => OpenForm().Inject(SoundFile("new.wav", 2, audio), 0));
+            ProgramSettings.MP_Shared_IO?.Close();
+            map = new Map(path);
+            Assert.Equal(audio, File.ReadAllBytes(OpenForm().Extract(0, folder)).Skip(48));
+        }
     }
 }

@@ -9,7 +9,8 @@ namespace core.GUI
 {
     /// <summary>
     /// Extracts the choices of one snd! tag and injects a sound file into a choice, then builds
-    /// the changed tag into the open map. Works on the decompiled tag and its .srl.
+    /// the changed tag into the open map. Works on the tag and its .srl as decompiled from the map
+    /// each time the window opens.
     /// </summary>
     public class SoundForm : Form
     {
@@ -22,8 +23,7 @@ namespace core.GUI
         {
             this.map = map;
             string path = Tag_Layouts.GetFullTagPath(meta.Name, meta.TagType, Map.HaloVersionEnum.Halo2);
-            if (!File.Exists(path))
-                TagDecompiler.Decompile(meta, false);
+            TagDecompiler.Decompile(meta, true);
             this.tag = new DecompiledTagInterface(path, Map.HaloVersionEnum.Halo2, false);
             this.sound = new Sound(this.tag, path);
 
