@@ -10,8 +10,8 @@ namespace core
 {
     public sealed class EntIO
     {
-        // Plugin files and the generated classes (namespace core.H2) hold second-generation
-        // layouts, so fields whose size depends on the version are made for that one.
+        // Plugin files hold second-generation layouts, so fields read from them whose size
+        // depends on the version are made for that one.
         private static Map.HaloVersionEnum MapType = Map.HaloVersionEnum.Halo2;
         /// <summary>
         /// Both type fields are static, so values read from one plugin file stay set for the next
@@ -771,9 +771,10 @@ namespace core
         }
         /// <summary>
         /// Overwrites any existing file. The generated classes are placed in namespace core.H2, and
-        /// the top class is named after tagtype.
+        /// the top class is named after tagtype. Blocks and tag references are made for version,
+        /// the game version the layout belongs to, so each class has the layout's size.
         /// </summary>
-        public static void WriteCSClassEnt(string outputFilePath,core.TagInterface.TagBlockLayout TI, string tagtype)
+        public static void WriteCSClassEnt(string outputFilePath,core.TagInterface.TagBlockLayout TI, string tagtype, Map.HaloVersionEnum version)
         {
             StreamWriter sw = new StreamWriter(outputFilePath,false);
             sw.WriteLine("using System;");
@@ -782,7 +783,7 @@ namespace core
             sw.WriteLine();
             sw.WriteLine("namespace core.H2");
             sw.WriteLine("{");
-            sw.Write(RecursiveWriteCSClass(TI ?? new core.TagInterface.TagBlockLayout(), 4, tagtype));
+            sw.Write(RecursiveWriteCSClass(TI ?? new core.TagInterface.TagBlockLayout(), 4, tagtype, version));
             sw.Write("}");
             sw.Flush();
             sw.Close();
@@ -805,7 +806,7 @@ namespace core
         /// linePadding for the class line, +4 for members and +8 for constructor statements. Nested
         /// classes are built with linePadding + 4.
         /// </summary>
-        private static string RecursiveWriteCSClass(core.TagInterface.TagBlockLayout BO,int linePadding,string className)
+        private static string RecursiveWriteCSClass(core.TagInterface.TagBlockLayout BO,int linePadding,string className, Map.HaloVersionEnum version)
         {
             string tmpLayout = "";
             string tmpLayouts = "";
@@ -1080,12 +1081,12 @@ namespace core
                         {
                             // The field points to the nested class's static Layout, so the
                             // generated nested class is named newname + "_Layout".
-                            tmpLayouts += ("public TagInterface.TagBlock " + newname + " = new TagInterface.TagBlock(\"" + newname.Replace("\"", "\\\"") + "\", " + newname + "_Layout.Layout, Map.HaloVersionEnum." + MapType.ToString() + ");\r\n").Insert(0, "".PadLeft(linePadding + 4));
+                            tmpLayouts += ("public TagInterface.TagBlock " + newname + " = new TagInterface.TagBlock(\"" + newname.Replace("\"", "\\\"") + "\", " + newname + "_Layout.Layout, Map.HaloVersionEnum." + version.ToString() + ");\r\n").Insert(0, "".PadLeft(linePadding + 4));
                            
                             tmpLayout += ("Add(" + newname + ");\r\n").Insert(0, "".PadLeft(linePadding + 8));
                             // Nested classes are gathered separately and written after the
                             // constructor, inside this class.
-                            rawDefinitions += RecursiveWriteCSClass(((core.TagInterface.TagBlock)ThBO).Layout, linePadding + 4, newname + "_Layout");
+                            rawDefinitions += RecursiveWriteCSClass(((core.TagInterface.TagBlock)ThBO).Layout, linePadding + 4, newname + "_Layout", version);
 
                             break;
                         }
@@ -1114,7 +1115,7 @@ namespace core
                         }
                     case "core.TagInterface.TagReference":
                         {
-                            tmpLayouts += ("public TagInterface.TagReference " + newname + " = new TagInterface.TagReference(\"" + newname.Replace("\"", "\\\"") + "\", Map.HaloVersionEnum." + MapType.ToString() + ");\r\n").Insert(0, "".PadLeft(linePadding + 4));
+                            tmpLayouts += ("public TagInterface.TagReference " + newname + " = new TagInterface.TagReference(\"" + newname.Replace("\"", "\\\"") + "\", Map.HaloVersionEnum." + version.ToString() + ");\r\n").Insert(0, "".PadLeft(linePadding + 4));
                            
                             tmpLayout += "Add(".Insert(0, "".PadLeft(linePadding + 8)) + newname + ");\r\n";
                             break;

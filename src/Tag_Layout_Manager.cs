@@ -186,7 +186,7 @@ namespace core
                     // The file name uses the cleaned type, but the raw TagType is passed in for
                     // the class contents. Two types that clean to the same name overwrite one
                     // another.
-                    EntIO.WriteCSClassEnt(dialog.SelectedPath + tag_type + ".cs", d.Layout, d.TagType);
+                    EntIO.WriteCSClassEnt(dialog.SelectedPath + tag_type + ".cs", d.Layout, d.TagType, category.HaloVersion);
                   }
                 }
               }

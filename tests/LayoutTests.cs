@@ -51,15 +51,13 @@ namespace core.Tests
                 string dir = Directory.CreateDirectory(Path.Combine(folder, category.HaloVersion.ToString())).FullName;
                 TagDefinition[] definitions = Definitions(category);
                 foreach (TagDefinition d in definitions)
-                    EntIO.WriteCSClassEnt(Path.Combine(dir, FileName(d) + ".cs"), d.Layout, d.TagType);
+                    EntIO.WriteCSClassEnt(Path.Combine(dir, FileName(d) + ".cs"), d.Layout, d.TagType, category.HaloVersion);
 
                 CompilerParameters parameters = new CompilerParameters(new[] { "System.dll", typeof(EntIO).Assembly.Location });
                 CompilerResults results = new CSharpCodeProvider().CompileAssemblyFromFile(parameters, Directory.GetFiles(dir));
                 Assert.Empty(results.Errors.Cast<CompilerError>().Where(e => !e.IsWarning).Select(e => e.ToString()));
-                if (category.HaloVersion != Map.HaloVersionEnum.Halo2)
-                    continue;
-                // The generated layouts are second-generation ones: their fields have the sizes of
-                // the layouts they were written from.
+                // Each generated layout has the size of the one it was written from, first
+                // generation's blocks and references included.
                 foreach (TagDefinition d in definitions)
                 {
                     string name = "core.H2." + Regex.Replace(d.TagType, @"\W", "_");
