@@ -172,7 +172,7 @@ namespace core.Tests
         {
             H2Bitmap bitmap = NewBitmap(format, flags, 8, 2, raw);
             string dds = Path.Combine(folder, "out.dds");
-            Answering(dds, delegate { bitmap.ExtractImage(0, 0); });
+            MessageBoxes.Answering(dds, delegate { bitmap.ExtractImage(0, 0); });
             byte[] file = File.ReadAllBytes(dds);
             Assert.Equal(bitmap.ExtractImageMS(0, 0).ToArray(), file);
             Assert.Equal("DDS ", System.Text.Encoding.ASCII.GetString(file, 0, 4));
@@ -181,7 +181,7 @@ namespace core.Tests
             Assert.Equal(linear, file.Skip(128));
 
             ((bitm.Bitmap_Data_Layout)bitmap.bitmapInterface.Bitmap_Data.GetChunk(0)).rawdata.LOD_MS[0] = new MemoryStream(new byte[raw.Length]);
-            Answering(dds, delegate { bitmap.InjectImage(0, 0); });
+            MessageBoxes.Answering(dds, delegate { bitmap.InjectImage(0, 0); });
             Assert.Equal(raw, ((bitm.Bitmap_Data_Layout)bitmap.bitmapInterface.Bitmap_Data.GetChunk(0)).rawdata.LOD_MS[0].ToArray());
         }
 
@@ -195,7 +195,7 @@ namespace core.Tests
             using (BitmapForm form = new BitmapForm(map, new Meta(6, ref map)))
             {
                 form.Show();
-                Answering(dds, delegate { Find<Button>(form).Single(b => b.Text == "Inject DDS...").PerformClick(); });
+                MessageBoxes.Answering(dds, delegate { Find<Button>(form).Single(b => b.Text == "Inject DDS...").PerformClick(); });
             }
 
             map = new Map(path);
@@ -241,39 +241,6 @@ namespace core.Tests
         private static T[] Find<T>(Control parent) where T : Control
         {
             return parent.Controls.Cast<Control>().SelectMany(c => c is T ? new[] { (T)c } : Find<T>(c)).ToArray();
-        }
-
-        /// <summary>
-        /// Runs action while a timer answers its dialogs: a file dialog gets file and its
-        /// open/save button, a message box is closed.
-        /// </summary>
-        internal static void Answering(string file, Action action)
-        {
-            BindingFlags hidden = BindingFlags.NonPublic | BindingFlags.Instance;
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += delegate
-            {
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
-                {
-                    FileDialog dialog = form.GetType().GetField("owner", hidden)?.GetValue(form) as FileDialog;
-                    if (dialog != null)
-                    {
-                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", hidden).GetValue(dialog)).Text = file;
-                        ((Button)typeof(FileDialog).GetField("openSaveButton", hidden).GetValue(dialog)).PerformClick();
-                    }
-                    else if (form.GetType().Name == "MessageBoxForm")
-                        form.Close();
-                }
-            };
-            timer.Start();
-            try
-            {
-                action();
-            }
-            finally
-            {
-                timer.Dispose();
-            }
         }
     }
 }

@@ -110,7 +110,7 @@ namespace core.Tests
         {
             string file = Path.Combine(tags, "H2", "other", "snd_as.sound");
             Directory.CreateDirectory(Path.GetDirectoryName(file));
-            BitmapTests.Answering(file, () => TagDecompiler.DecompileAs(new Meta(7, ref map)));
+            MessageBoxes.Answering(file, () => TagDecompiler.DecompileAs(new Meta(7, ref map)));
             Assert.Equal(new[] { "snd_as.sound", "snd_as.srl" }, Directory.GetFiles(Path.GetDirectoryName(file)).Select(Path.GetFileName).OrderBy(f => f));
             H2.Sound_Resource_Layout resource = ((H2.snd_)new DecompiledTagInterface(file, Map.HaloVersionEnum.Halo2, false).Header.GetChunk(0)).Sound_Resource;
             Assert.Equal(MapFixture.SoundRaw, ((H2.ugh_.Sound_Raw_Data68_Layout)resource.Sound_Raw_Data.GetChunk(0)).Sound_Raw.MS.ToArray());
