@@ -138,6 +138,26 @@ namespace core.Tests
         }
 
         [Fact]
+        public void ALevelOfDetailExtractsAndInjectsAtItsOwnSize()
+        {
+            H2Bitmap bitmap = NewBitmap(BitmapFormat.BITM_FORMAT_A8R8G8B8, 0, 16, 16, new byte[1024]);
+            byte[] lod1 = Enumerable.Range(0, 256).Select(i => (byte)i).ToArray();
+            bitm.Bitmap_Data_Layout data = (bitm.Bitmap_Data_Layout)bitmap.bitmapInterface.Bitmap_Data.GetChunk(0);
+            data.rawdata.LOD_MS[1] = new MemoryStream((byte[])lod1.Clone());
+            byte[] file = bitmap.ExtractImageMS(0, 1).ToArray();
+            Assert.Equal(new[] { 8, 8, 32 }, new[] { 12, 16, 20 }.Select(o => BitConverter.ToInt32(file, o)));
+            // Pixel (x, y) of the 8x8 level is stored at x and y bits interleaved, x bit first.
+            Func<int, int> spread = v => (v & 1) | (v & 2) << 1 | (v & 4) << 2;
+            Assert.Equal(Enumerable.Range(0, 64).SelectMany(p => lod1.Skip((spread(p % 8) | spread(p / 8) << 1) * 4).Take(4)), file.Skip(128));
+
+            string dds = Path.Combine(folder, "lod1.dds");
+            File.WriteAllBytes(dds, file);
+            data.rawdata.LOD_MS[1] = new MemoryStream(new byte[256]);
+            MessageBoxes.Answering(dds, delegate { bitmap.InjectImage(0, 1); });
+            Assert.Equal(lod1, data.rawdata.LOD_MS[1].ToArray());
+        }
+
+        [Fact]
         public void SwizzleThenUnswizzleGivesTheInput()
         {
             byte[] raw = Enumerable.Range(0, 8 * 4 * 2 * 2).Select(i => (byte)i).ToArray();

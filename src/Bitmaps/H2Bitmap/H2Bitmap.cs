@@ -85,8 +85,8 @@ namespace core.Bitmaps.H2Bitmap
 
 				//go to appropriate bitmap & LOD
 				bitm.Bitmap_Data_Layout bml = (bitm.Bitmap_Data_Layout)bitmapInterface.Bitmap_Data.GetChunk(Reflexive);
-				int height = bml.Height.Value;
-				int width = bml.Width.Value;
+				int height = Math.Max(1, bml.Height.Value >> LOD);
+				int width = Math.Max(1, bml.Width.Value >> LOD);
 				int depth = bml.Depth.Value;
 
 				bool swizzled = !IsBitSet2(bml.Flags.Value, 3);
@@ -94,8 +94,8 @@ namespace core.Bitmaps.H2Bitmap
 				//inject image data into correct LOD level by Reflexive Index
 				BinaryWriter mapBW = new BinaryWriter(bml.rawdata.LOD_MS[LOD]);
 				mapBW.BaseStream.Position = 0;
-				// The new data takes the tag's height, width, depth and format, not the DDS
-				// header's, so the file must already match them.
+				// The new data takes the level's height and width and the tag's depth and format,
+				// not the DDS header's, so the file must already match them.
 				mapBW.Write(EncodeBitmapForInject(bml.Bitmap_Format, swizzled, ddsBR.ReadBytes((int)ddsBR.BaseStream.Length - 128), height, width, depth));
 				ddsBR.Close();
 				ddsFS.Close();
@@ -110,8 +110,8 @@ namespace core.Bitmaps.H2Bitmap
 
 			if (sfd.ShowDialog() == DialogResult.OK) {
 				bitm.Bitmap_Data_Layout bml = (bitm.Bitmap_Data_Layout)bitmapInterface.Bitmap_Data.GetChunk(Reflexive);
-				int height = bml.Height.Value;
-				int width = bml.Width.Value;
+				int height = Math.Max(1, bml.Height.Value >> LOD);
+				int width = Math.Max(1, bml.Width.Value >> LOD);
 				int depth = bml.Depth.Value;
 
 				bool swizzled = !IsBitSet2(bml.Flags.Value, 3);
@@ -131,8 +131,8 @@ namespace core.Bitmaps.H2Bitmap
         public MemoryStream ExtractImageMS(int Reflexive, int LOD)
         {
             bitm.Bitmap_Data_Layout bml = (bitm.Bitmap_Data_Layout)bitmapInterface.Bitmap_Data.GetChunk(Reflexive);
-            int height = bml.Height.Value;
-            int width = bml.Width.Value;
+            int height = Math.Max(1, bml.Height.Value >> LOD);
+            int width = Math.Max(1, bml.Width.Value >> LOD);
             int depth = bml.Depth.Value;
 
             bool swizzled = !IsBitSet2(bml.Flags.Value, 3);

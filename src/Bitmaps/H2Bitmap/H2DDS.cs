@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using BitmapFormat = core.H2.bitm.Bitmap_Data_Layout.BitmapFormat;
 
@@ -81,8 +82,11 @@ namespace core.Bitmaps.H2Bitmap
                     break;
             }
 
+            // Each level is half the size of the one before it, down to 1.
+            int height = Math.Max(1, dataLayout.Height.Value >> LOD);
+            int width = Math.Max(1, dataLayout.Width.Value >> LOD);
             if ((flags & (uint)DdsEnum.DDSD_PITCH) != 0)
-                pitchOrLinearSize = dataLayout.Width.Value * (bitsPerPixel / 8);
+                pitchOrLinearSize = width * (bitsPerPixel / 8);
             else if ((flags & (uint)DdsEnum.DDSD_LINEARSIZE) != 0)
                 pitchOrLinearSize = dataLayout.rawdata.lod_size[LOD];
 
@@ -90,7 +94,6 @@ namespace core.Bitmaps.H2Bitmap
                 flags |= (uint)DdsEnum.DDSD_MIPMAPCOUNT;
 
             // width is padded up to a multiple of 8
-            int width = dataLayout.Width.Value;
             // For example 100 becomes 104; a multiple of 8 is left unchanged.
             if (width % 8 != 0)
                 width = (ushort)(width + (8 - width % 8));
@@ -99,7 +102,7 @@ namespace core.Bitmaps.H2Bitmap
             // Header size field; it counts everything after the magic.
             bw.Write(124);
             bw.Write(flags);
-            bw.Write((uint)dataLayout.Height.Value);
+            bw.Write((uint)height);
             bw.Write((uint)width);
             bw.Write(pitchOrLinearSize);
             bw.Write(0); // depth
