@@ -62,6 +62,7 @@ namespace core.Bitmaps.H2Bitmap
             switch (format)
             {
                 case BitmapFormat.BITM_FORMAT_Y8:
+                case BitmapFormat.BITM_FORMAT_A8:
                 case BitmapFormat.BITM_TYPE_LIGHTMAP:
                     bitsPerPixel = 8;
                     break;
@@ -172,6 +173,13 @@ namespace core.Bitmaps.H2Bitmap
                 greenMask = 0x0000FF00;
                 blueMask = 0x000000FF;
                 alphaMask = 0xFF000000;
+            }
+            else if (format == BitmapFormat.BITM_FORMAT_A8)
+            {
+                redMask = 0;
+                greenMask = 0;
+                blueMask = 0;
+                alphaMask = 0xFF;
             }
             else if (format == BitmapFormat.BITM_FORMAT_P8)
             {
