@@ -47,14 +47,20 @@ namespace core
 
 					if(enumObjType != null)
 					{
-						// If the collection field was copied by reference, this list is the same
-						// object as the original's and its items are replaced in place for both.
+						// If the collection field was copied by reference, the clone gets a new list of
+						// the same type holding the same items, where that type allows it.
 						System.Collections.IList iListCopy = (System.Collections.IList)iArr[i].GetValue(nObj);
-						for(int j = 0; j < iListCopy.Count; j++)
+						if(iListCopy != null && ReferenceEquals(iListCopy, enumObj) && !iListCopy.IsReadOnly && !iListCopy.IsFixedSize && iListCopy.GetType().GetConstructor(Type.EmptyTypes) != null)
+						{
+							iListCopy = (System.Collections.IList)Activator.CreateInstance(iListCopy.GetType());
+							foreach(object item in enumObj) iListCopy.Add(item);
+							iArr[i].SetValue(nObj, iListCopy);
+						}
+						for(int j = 0; iListCopy != null && j < iListCopy.Count; j++)
 						{
 							object o = iListCopy[j];
 
-							iFace = o.GetType().GetInterface("ICloneable", true);
+							iFace = o == null ? null : o.GetType().GetInterface("ICloneable", true);
 							if(iFace != null)
 							{
 								ICloneable q = (ICloneable)o;
@@ -66,17 +72,17 @@ namespace core
 							z++;
 						}
 					}
-					else if(enumObjType2 != null)
+					else if(enumObjType2 != null && enumObj != null && !ReferenceEquals(iArr[i].GetValue(nObj), enumObj))
 					{
 						System.Collections.IDictionary iDictCopy = (System.Collections.IDictionary)iArr[i].GetValue(nObj);
 
 						z = 0;
 
-						// Entries are read from the original while writes go to the copy; if both
-						// are the same dictionary, writing during enumeration throws.
+						// Entries are read from the original while writes go to the copy; a
+						// dictionary shared with the original is left as it is.
 						foreach(DictionaryEntry o in enumObj)
 						{
-							iFace = o.Value.GetType().GetInterface("ICloneable", true);
+							iFace = o.Value == null ? null : o.Value.GetType().GetInterface("ICloneable", true);
 							if(iFace != null)
 							{
 								ICloneable q = (ICloneable)o.Value;
