@@ -231,8 +231,13 @@ namespace core
                         {
                             Animation_Raw animation = (Animation_Raw)b;
 
-                            // Unlike raw tag blocks there is no -1 check here, so a -1 offset
-                            // would be passed to SeekTo as it stands.
+                            // As with raw tag blocks, -1 marks an entry with no data and is
+                            // skipped before any seek.
+                            if (animation.Raw_Offset.Data_Offset == -1)
+                            {
+                                continue;
+                            }
+
                             switch (animation.Raw_Offset.Map_Location)
                             {
                                 case MapTypes.Internal:
