@@ -12,8 +12,8 @@ namespace core.H1
     public class mod2 : TagBlockLayout
     {
         /// <summary>
-        /// Fixed-size fields come first, then the child blocks; the shaders block is declared below
-        /// but not added here, so it is not part of this layout.
+        /// Fixed-size fields come first, then the child blocks, with the shaders block added
+        /// last.
         /// </summary>
         public mod2()
         {
@@ -42,6 +42,7 @@ namespace core.H1
             Add(nodes);
             Add(regions);
             Add(geometries);            
+            Add(shaders);
         }
 
         /// <summary>
