@@ -65,7 +65,7 @@ namespace core.Tests
 
             H1.coll coll = (H1.coll)Chunk(map, 2);
             Assert.Equal(H1MapFixture.NodeNames, coll.nodes.Chunks.Select(n => ((H1.coll.Node)n).name.Value.TrimEnd('\0')));
-            Assert.Equal(new[] { 1, 2 }, coll.nodes.Chunks.Select(n => ((H1.coll.Node)n).bsp.ChunkCount));
+            Assert.Equal(new[] { 1, 2, 0 }, coll.nodes.Chunks.Select(n => ((H1.coll.Node)n).bsp.ChunkCount));
             Assert.Equal("damaged", ((H1.coll.Region.Permutation)((H1.coll.Region)coll.regions.GetChunk(0)).permutations.GetChunk(1)).name.Value.TrimEnd('\0'));
             H1.mod2 model = (H1.mod2)new CompiledTagInterface(3, map).Header.GetChunk(0);
             Assert.Equal(2f, model.base_map_u_scale.Value);
@@ -118,8 +118,9 @@ namespace core.Tests
             H2.coll coll = (H2.coll)Chunk(map, 8);
             H1.coll source = (H1.coll)Chunk(new Map(h1path), 2);
             // One region per node, named after it, holding the permutations of the node's region,
-            // each with the node's BSP of the same place.
+            // each with the node's BSP of the same place; a node with no region gets none.
             Assert.Equal(H1MapFixture.NodeNames, coll.regions.Chunks.Select(r => ((H2.coll.Region)r).name.Value));
+            Assert.Equal(0, ((H2.coll.Region)coll.regions.GetChunk(2)).permutation.ChunkCount);
             for (int n = 0; n < 2; n++)
             {
                 H1.coll.Node node = (H1.coll.Node)source.nodes.GetChunk(n);

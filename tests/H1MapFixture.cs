@@ -9,13 +9,14 @@ namespace core.Tests
     /// Writes a small first-generation map (map-format.md §8) from the program's own H1 layouts
     /// compiled by TagCompiler. Rows: scnr (one structure BSP, written by hand: there is no H1
     /// scenario layout), sbsp (a collision BSP with two records in each block), coll (two nodes,
-    /// each pointing at the other's region, with one BSP per permutation), mod2.
+    /// each pointing at the other's region, with one BSP per permutation, and a third node with
+    /// no region), mod2.
     /// </summary>
     public static class H1MapFixture
     {
         public static readonly string[] Types = { "scnr", "sbsp", "coll", "mod2" };
         public static readonly string[] Names = { @"levels\test\test", @"levels\test\test_bsp", @"objects\test\test_coll", @"objects\test\test_model" };
-        public static readonly string[] NodeNames = { "head", "body" };
+        public static readonly string[] NodeNames = { "head", "body", "hand" };
         public static readonly string[] RegionNames = { "torso", "skull" };
         public static readonly string[][] PermutationNames = { new[] { "base", "damaged" }, new[] { "base" } };
         /// <summary>
@@ -93,12 +94,12 @@ namespace core.Tests
                 foreach (string permutation in PermutationNames[r])
                     ((H1.coll.Region.Permutation)MapFixture.AddChunk(region.permutations)).name.Value = permutation;
             }
-            for (int n = 0; n < 2; n++)
+            for (int n = 0; n < NodeNames.Length; n++)
             {
                 H1.coll.Node node = (H1.coll.Node)MapFixture.AddChunk(coll.nodes);
                 node.name.Value = NodeNames[n];
-                node.region.Value = 1 - n;
-                for (int p = 0; p < PermutationNames[1 - n].Length; p++)
+                node.region.Value = n < 2 ? 1 - n : -1;
+                for (int p = 0; n < 2 && p < PermutationNames[1 - n].Length; p++)
                     FillBSP((H1.SBSP.BSP)MapFixture.AddChunk(node.bsp), 10 * n + p + 2);
             }
 

@@ -30,6 +30,11 @@ namespace core.H1.tagconverter
             {
                 //get our node
                 H1.coll.Node _inNode = (H1.coll.Node)inColl.nodes.chunks[nodecount];
+                if (_inNode.region.Value < 0)
+                {
+                    ((H2.coll.Region)outColl.regions.chunks[nodecount]).name.Value = _inNode.name.Value.Split('\0')[0];
+                    continue;
+                }
                 //now we have to get the region that the node points to
                 H1.coll.Region _inRegion = (H1.coll.Region)inColl.regions.chunks[_inNode.region.Value];
 
