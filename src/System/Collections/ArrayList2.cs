@@ -41,10 +41,13 @@ namespace System.Collections
 			if((destinationIndex + count) > base.Count)
 				base.AddRange(new object[(destinationIndex + count) - base.Count + 1]);
 
-			// Copies front to back, one entry at a time. The destination only receives the
-			// references held at the source slots.
+			// Copies one entry at a time, back to front when the destination lies after the
+			// source. The destination only receives the references held at the source slots.
 			for(int x = 0; x < count; x++)
-				base[destinationIndex + x] = base[sourceIndex + x];
+			{
+				int i = destinationIndex > sourceIndex ? count - 1 - x : x;
+				base[destinationIndex + i] = base[sourceIndex + i];
+			}
 		}
 	}
 }
