@@ -191,6 +191,8 @@ namespace core
 
                         if(block.ChunkCount != 0)
                             block.Translation.Write(meta.magic,meta.offset,ref io.Out);
+
+                        RecursivelyFixTagBlocks(block);
                     }
                     else if (baseobject is TagBlock)
                     {
@@ -200,8 +202,7 @@ namespace core
                         if (block.ChunkCount != 0)
                             block.Translation.Write(meta.magic,meta.offset,ref io.Out);
 
-                        // Only ordinary tag blocks are descended into here; the children of a raw
-                        // tag block's resource block are not patched.
+                        // Nested blocks are descended into so their references are patched too.
                         RecursivelyFixTagBlocks(block);
                     }
                 }
