@@ -140,11 +140,11 @@ namespace core.TagInterface
 		public override BaseObject Clone()
 		{
 			Data D = new Data(name, HaloVersion, rawdatatype);
-			// The copy gets an empty stream even when the source has none. Writing rawdatasize
-			// bytes assumes ms holds at least that many.
+			// The copy gets an empty stream even when the source has none. All bytes held by ms
+			// are copied, whatever rawdatasize says.
 			D.ms = new MemoryStream(rawdatasize);
 			if (ms != null)
-				D.ms.Write(ms.ToArray(), 0, rawdatasize);
+				D.ms.Write(ms.ToArray(), 0, (int)ms.Length);
 			D.rawdatasize = rawdatasize;
 			D.size = size;
 			D.SetMetaOffset(MetaOffset);
