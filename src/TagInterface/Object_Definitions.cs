@@ -137,7 +137,7 @@ namespace core.TagInterface
 
         public Model_Bounds(string name) : base(name)
         {
-            size = 8;
+            size = 40;
             type = BaseObjectType.Model_Bounds;
         }
 
