@@ -97,6 +97,7 @@ namespace core.TagInterface
 		public override BaseObject Clone()
 		{
 			Sound_Raw rd = new Sound_Raw(name, HaloVersion);
+			rd.unk1 = unk1;
 			rd.ms = new MemoryStream(rawdatasize);
 			if (ms != null)
 				rd.ms.Write(ms.ToArray(), 0, rawdatasize);
