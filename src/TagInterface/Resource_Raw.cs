@@ -27,17 +27,18 @@ namespace core.TagInterface
 		public override BaseObject Clone()
 		{
 			Bitmap_Raw br = new Bitmap_Raw(name);
-			// Only levels that hold loaded data are copied. Their size and offset go with them, so
-			// an unloaded level loses its size and offset in the copy.
+			// Only levels that hold loaded data have their data copied. Size and offset are copied
+			// for every level.
 			for (int i = 0; i < 6; i++)
 			{
 				if (lod_ms[i] != null)
 				{
 					br.lod_ms[i] = new MemoryStream(lod_size[i]);
 					br.lod_ms[i].Write(lod_ms[i].ToArray(), 0, lod_size[i]);
-					br.lod_size[i] = lod_size[i];
-					br.lod_offset[i] = (RawDataOffset)lod_offset[i].Clone();
 				}
+				br.lod_size[i] = lod_size[i];
+				if (lod_offset[i] != null)
+					br.lod_offset[i] = (RawDataOffset)lod_offset[i].Clone();
 			}
 			br.SetMetaOffset(MetaOffset);
 			br.SetOffset(Offset);
