@@ -138,6 +138,26 @@ namespace core.Tests
         }
 
         [Fact]
+        public void TextLongerThanItsFieldIsCutToTheFieldAndLeavesTheFieldsAfterIt()
+        {
+            // Text as the property grid sets it: a 32-byte name and a string id, 64 bytes in a file.
+            Meta bitmap = new Meta(6, ref map), coll = new Meta(8, ref map);
+            H2.bitm.Squences_Layout sequence = (H2.bitm.Squences_Layout)MapFixture.AddChunk(((H2.bitm)bitmap.Interface.Header.GetChunk(0)).Squences);
+            sequence.Name.Text = new string('s', 40);
+            sequence.Bitmap_Count.Value = 5;
+            ((H2.coll.Region)((H2.coll)coll.Interface.Header.GetChunk(0)).regions.GetChunk(0)).name.Text = new string('r', 70);
+            TagDecompiler.Decompile(bitmap, true);
+            TagDecompiler.Decompile(coll, true);
+
+            sequence = (H2.bitm.Squences_Layout)((H2.bitm)Read(6).Header.GetChunk(0)).Squences.GetChunk(0);
+            Assert.Equal(new string('s', 32), sequence.Name.Value);
+            Assert.Equal(5, sequence.Bitmap_Count.Value);
+            H2.coll.Region region = (H2.coll.Region)((H2.coll)Read(8).Header.GetChunk(0)).regions.GetChunk(0);
+            Assert.Equal(new string('r', 64), region.name.Value);
+            Assert.Equal(0, region.permutation.ChunkCount);
+        }
+
+        [Fact]
         public void SaveMetaWritesTheMapsBytesOfTheTag()
         {
             string file = Path.Combine(folder, "test.meta");
@@ -165,11 +185,16 @@ namespace core.Tests
         /// </summary>
         private DecompiledTagInterface ReadsBack(int row)
         {
-            DecompiledTagInterface tag = new DecompiledTagInterface(Tag_Layouts.GetFullTagPath(MapFixture.Names[row], MapFixture.Types[row], Map.HaloVersionEnum.Halo2), Map.HaloVersionEnum.Halo2, false);
+            DecompiledTagInterface tag = Read(row);
             Assert.Equal(MapFixture.Types[row], tag.Tag_Type);
             Assert.Equal(MapFixture.Names[row], tag.Tag_Name);
             Assert.Equal(Decompiled(new Meta(row, ref map).Interface.Header), Decompiled(tag.Header));
             return tag;
+        }
+
+        private static DecompiledTagInterface Read(int row)
+        {
+            return new DecompiledTagInterface(Tag_Layouts.GetFullTagPath(MapFixture.Names[row], MapFixture.Types[row], Map.HaloVersionEnum.Halo2), Map.HaloVersionEnum.Halo2, false);
         }
 
         private static byte[] Decompiled(TagBlock header)

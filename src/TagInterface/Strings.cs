@@ -31,8 +31,8 @@ namespace core.TagInterface
 		/// characters above 255.
 		/// </summary>
 		public void Write(ref EndianWriter BW) {
-			foreach (char character in Value) {
-				BW.Write(Convert.ToByte(character));
+			for (int c = 0; c < Value.Length && c < stringlength; c++) {
+				BW.Write(Convert.ToByte(Value[c]));
 			}
 			int paddingsize = stringlength - this.Value.Length;
 			byte turd = 0;
@@ -118,8 +118,8 @@ namespace core.TagInterface
 		/// Same layout as Write: raw bytes followed by zero fill to length.
 		/// </summary>
 		public static void WriteString(ref EndianWriter BW, string value, int length) {
-			foreach (char character in value) {
-				BW.Write(Convert.ToByte(character));
+			for (int c = 0; c < value.Length && c < length; c++) {
+				BW.Write(Convert.ToByte(value[c]));
 			}
 			int paddingsize = length - value.Length;
 			byte turd = 0;
