@@ -252,11 +252,12 @@ namespace core.TagInterface
         public void InsertChunk(TagBlockLayout chunk, int index)
         {
             // The chunk is cloned before insertion, so the caller's object is not placed in the
-            // block. Chunk_Number is set only on the inserted chunk; those after it keep their old
-            // numbers.
+            // block. Chunks after the inserted one shift up by one, so their numbers are rewritten.
             chunks.Insert(index, chunk.Clone());
             chunks[index].Chunk_Number = index;
             chunks[index].Parent = this;
+            for (int i = index + 1; i < chunks.Count; i++)
+                chunks[i].Chunk_Number = i;
             chunkCount++;
         }
         public void RemoveChunk(int index)
@@ -289,6 +290,8 @@ namespace core.TagInterface
             // ((5-1)/4+1)*4 = 8, so 3 copies are added; with 8 it stays 8. With 0 chunks the
             // result is 0. A count of 0 divides by zero.
             int total = ((chunkCount - 1) / count + 1) * count;
+            if (chunkCount == 0)
+                total = 0;
             for (int i = chunkCount; i < total; i++)
             {
                 // Each pad chunk is its own clone of the template, so the pad entries never share
