@@ -35,9 +35,9 @@ namespace core.TagInterface
 				BW.Write(Convert.ToByte(Value[c]));
 			}
 			int paddingsize = stringlength - this.Value.Length;
-			byte turd = 0;
+			byte zero = 0;
 			for (int i = 0; i < paddingsize; i++) {
-				BW.Write(turd);
+				BW.Write(zero);
 			}
 		}
 		
@@ -81,8 +81,8 @@ namespace core.TagInterface
                     break;
                 }
             }
-            int wtfbytes = stringlength - length;
-            BR.BaseStream.Position += wtfbytes;
+            int skipbytes = stringlength - length;
+            BR.BaseStream.Position += skipbytes;
             return ret;
         }
 		
@@ -109,8 +109,8 @@ namespace core.TagInterface
                     break;
                 }
             }
-            int wtfbytes = length - xlength;
-            BR.BaseStream.Position += wtfbytes;
+            int skipbytes = length - xlength;
+            BR.BaseStream.Position += skipbytes;
             return ret;
         }
 		
@@ -122,9 +122,9 @@ namespace core.TagInterface
 				BW.Write(Convert.ToByte(value[c]));
 			}
 			int paddingsize = length - value.Length;
-			byte turd = 0;
+			byte zero = 0;
 			for (int i = 0; i < paddingsize; i++) {
-				BW.Write(turd);
+				BW.Write(zero);
 			}
 		}
 		
