@@ -216,11 +216,11 @@ namespace core.Rebuilder
                     // Swaps the structure tag's extension for .psr. This relies on the path
                     // containing a dot, because LastIndexOf returns -1 otherwise and Substring
                     // then throws.
-                    string decom = ProgramSettings.DecompiledTagsPath + @"\H2\" + a.Structure_BSP_0.GetTagPath();
-                    int temp = decom.LastIndexOf(".");
-                    decom = decom.Substring(0, temp); decom += ".psr";
+                    string psrpath = ProgramSettings.DecompiledTagsPath + @"\H2\" + a.Structure_BSP_0.GetTagPath();
+                    int temp = psrpath.LastIndexOf(".");
+                    psrpath = psrpath.Substring(0, temp); psrpath += ".psr";
                     // The .psr file is read big-endian, starting from offset 0.
-                    EndianIO predictedresources = new EndianIO(decom, IO.EndianType.BigEndian);
+                    EndianIO predictedresources = new EndianIO(psrpath, IO.EndianType.BigEndian);
                     predictedresources.Open();
                     predictedresources.In.SeekTo(0);
 
@@ -1214,8 +1214,8 @@ namespace core.Rebuilder
                     {
                         if (x.Raw_Data.Raw_Offset.Map_Location == MapTypes.Internal)
                         {
-                            int rawr = modeholder1.IndexOf(x.Raw_Data.Raw_Offset.Data_Offset);
-                            if (rawr == -1)
+                            int return_it = modeholder1.IndexOf(x.Raw_Data.Raw_Offset.Data_Offset);
+                            if (return_it == -1)
                             {
                                 modeholder1.Add(x.Raw_Data.Raw_Offset.Data_Offset);
                                 x.Raw_Data.Raw_Offset.Data_Offset = (int)map.io.Out.BaseStream.Position;
@@ -1225,8 +1225,8 @@ namespace core.Rebuilder
                             }
                             else
                             {
-                                if (rawr != -1)
-                                    x.Raw_Data.Raw_Offset.Data_Offset = modeholder2[rawr];
+                                if (return_it != -1)
+                                    x.Raw_Data.Raw_Offset.Data_Offset = modeholder2[return_it];
                             }
                         }
                     }
@@ -1236,36 +1236,36 @@ namespace core.Rebuilder
 
             #region METAS
             // Writes one compiled BSP meta per structure tag, together with its lightmap when one
-            // was found. The BSPS entry then gets the file offset, the size and lmao1.
+            // was found. The BSPS entry then gets the file offset, the size and bspaddress.
             for (int i = 0; i < nametable2offsets.Count; i++)
             {
-                int h1_metadata_write_address = (int)map.io.Out.BaseStream.Position;
-                sbsp_raw_offset.Add(h1_metadata_write_address);
-                // lmao1 depends only on map.Index_Header.Constant and the index header size. lmao2
+                int bspoffset = (int)map.io.Out.BaseStream.Position;
+                sbsp_raw_offset.Add(bspoffset);
+                // bspaddress depends only on map.Index_Header.Constant and the index header size. bspmagic
                 // is that value minus the position where this BSP meta starts, so each BSP gets
                 // its own offset.
-                int lmao1 = map.Index_Header.Constant - 32 + map.Map_Header.Index_HeaderSize;
-                int lmao2 = lmao1 - h1_metadata_write_address;
+                int bspaddress = map.Index_Header.Constant - 32 + map.Map_Header.Index_HeaderSize;
+                int bspmagic = bspaddress - bspoffset;
                 int structuresize = 0;
 
                 if (Light_Map_0_indexes[i] == -1)
                 {
-                    Meta temp = TagCompiler.CompileSBSPMetaFromTagInterface(metas[nametable2offsets[i]], h1_metadata_write_address, lmao2, null);
+                    Meta temp = TagCompiler.CompileSBSPMetaFromTagInterface(metas[nametable2offsets[i]], bspoffset, bspmagic, null);
                     map.io.Out.Write(temp.MS.ToArray());
                     structuresize = temp.Size;
                 }
                 else
                 {
-                    Meta temp = TagCompiler.CompileSBSPMetaFromTagInterface(metas[nametable2offsets[i]], h1_metadata_write_address, lmao2, metas[Light_Map_0_indexes[i]]);
+                    Meta temp = TagCompiler.CompileSBSPMetaFromTagInterface(metas[nametable2offsets[i]], bspoffset, bspmagic, metas[Light_Map_0_indexes[i]]);
                     map.io.Out.Write(temp.MS.ToArray());
                     structuresize = temp.Size;
                 }
 
                 sbsp_raw_size.Add(structuresize);
                 H2.scnr.Structure_BSPS_Layout stb = (H2.scnr.Structure_BSPS_Layout)scnr_Interface.Structure_BSPS.Chunks[i];
-                stb.Structure_BSP_Offset.Value = h1_metadata_write_address;
+                stb.Structure_BSP_Offset.Value = bspoffset;
                 stb.Structure_BSP_Size.Value = structuresize;
-                stb.Primary_Magic_Meta_Offset.Value = lmao1;
+                stb.Primary_Magic_Meta_Offset.Value = bspaddress;
             }
             #endregion
 
@@ -1278,14 +1278,14 @@ namespace core.Rebuilder
             WritePadding();
 
             int offsets_for_table = (int)map.io.Out.BaseStream.Position;
-            int tempo1 = 0;
+            int stringtablesize = 0;
             // Each offset is the running total of the previous lengths plus one terminator byte
-            // each. For "a" and "bc" the offsets are 0 and 2, and tempo1 ends at 5, which is the
+            // each. For "a" and "bc" the offsets are 0 and 2, and stringtablesize ends at 5, which is the
             // packed table size written to the header at 352.
             for (int i = 0; i < amount_of_strings; i++)
             {
-                map.io.Out.Write(tempo1);
-                tempo1 += stringids[i].Length + 1;
+                map.io.Out.Write(stringtablesize);
+                stringtablesize += stringids[i].Length + 1;
             }
             WritePadding();
 
@@ -1297,7 +1297,7 @@ namespace core.Rebuilder
             WritePadding();
 
             // Tag names are written in metas order, so name i belongs to tag-table row i.
-            // nametable2 holds their offsets, built the same way as the string offsets, and tempo2
+            // nametable2 holds their offsets, built the same way as the string offsets, and nametablesize
             // is the total size.
             int nametable1 = (int)map.io.Out.BaseStream.Position;
             for (int i = 0; i < metas.Count; i++)
@@ -1305,11 +1305,11 @@ namespace core.Rebuilder
             WritePadding();
 
             int nametable2 = (int)map.io.Out.BaseStream.Position;
-            int tempo2 = 0;
+            int nametablesize = 0;
             for (int i = 0; i < metas.Count; i++)
             {
-                map.io.Out.Write(tempo2);
-                tempo2 += metas[i].Tag_Name.Length + 1;
+                map.io.Out.Write(nametablesize);
+                nametablesize += metas[i].Tag_Name.Length + 1;
             }
             WritePadding();
 
@@ -1367,46 +1367,46 @@ namespace core.Rebuilder
             // The index starts here: the old index header bytes are copied, then compiled metas
             // follow. majormetaoffset1 goes to the header at 0x10.
             int majormetaoffset1 = (int)map.io.Out.BaseStream.Position;
-            // temp2 is added to a file offset to get the address stored for a meta, both inside
+            // metamagic is added to a file offset to get the address stored for a meta, both inside
             // the compiled meta and in the tag table. It depends on the index position and the
             // first BSP's compiled size.
-            int temp1 = map.Index_Header.Constant - majormetaoffset1 - 32;           //bsp
-            int temp2 = temp1 + sbsp_raw_size[0];
+            int indexmagic = map.Index_Header.Constant - majormetaoffset1 - 32;           //bsp
+            int metamagic = indexmagic + sbsp_raw_size[0];
 
             map.io.Out.Write(Index_Header);
             List<int> metaoffsets = new List<int>();
             List<int> metasizes = new List<int>();
 
-            int neat3 = 0;
-            while (neat3 < metas.Count)
+            int metaindex = 0;
+            while (metaindex < metas.Count)
             {
                 // sbsp and ltmp were already written with the BSPs. Zero entries keep metaoffsets
                 // and metasizes at the same positions as metas.
-                if (metas[neat3].Tag_Type == "ltmp" || metas[neat3].Tag_Type == "sbsp")
+                if (metas[metaindex].Tag_Type == "ltmp" || metas[metaindex].Tag_Type == "sbsp")
                 {
                     metaoffsets.Add(0);
                     metasizes.Add(0);
                 }
                 else
                 {
-                    debugbox.Text = "Compiling " + metas[neat3].Tag_Name + "...\n";
+                    debugbox.Text = "Compiling " + metas[metaindex].Tag_Name + "...\n";
                     Application.DoEvents();
                     // A meta that fails to compile shows a message and the loop carries on with
                     // the next tag.
                     try
                     {
                         int writemetaoffset = (int)map.io.Out.BaseStream.Position;
-                        Meta temp3 = TagCompiler.CompileMetaFromTagInterface(metas[neat3], writemetaoffset, temp2);
-                        map.io.Out.Write(temp3.MS.ToArray());
+                        Meta compiledmeta = TagCompiler.CompileMetaFromTagInterface(metas[metaindex], writemetaoffset, metamagic);
+                        map.io.Out.Write(compiledmeta.MS.ToArray());
                         metaoffsets.Add(writemetaoffset);
-                        metasizes.Add(temp3.size);
+                        metasizes.Add(compiledmeta.size);
                     }
                     catch
                     {
                         MessageBox.Show("Error Compiling");
                     }
                 }
-                neat3++;
+                metaindex++;
             }
             WritePadding();
 
@@ -1424,7 +1424,7 @@ namespace core.Rebuilder
                 Array.Reverse(tag);
                 map.io.Out.Write(tag);
                 map.io.Out.Write(idents[i]);
-                int addroffset = metaoffsets[i] + temp2;
+                int addroffset = metaoffsets[i] + metamagic;
                 if (metas[i].Tag_Type == "ltmp" || metas[i].Tag_Type == "sbsp")
                 {
                     map.io.Out.Write(0);
@@ -1439,19 +1439,19 @@ namespace core.Rebuilder
 
             // The final length is read before any seek, because the header writes below only
             // overwrite bytes inside the first 2048.
-            int tb1 = (int)map.io.Out.BaseStream.Length;
+            int len = (int)map.io.Out.BaseStream.Length;
             map.io.Out.SeekTo(0x8);
-            map.io.Out.Write(tb1);
+            map.io.Out.Write(len);
             map.io.Out.SeekTo(0x10);
             map.io.Out.Write(majormetaoffset1);
-            // neat1 is the byte count from the end of the index header to the end of the file. For
+            // textsize1 is the byte count from the end of the index header to the end of the file. For
             // example, with a length of 100000, the index at 60000 and a 32-byte index header, it
-            // is 39968. neat2 adds back the header size and the first BSP's size.
-            int neat1 = tb1 - majormetaoffset1 - map.Map_Header.Index_HeaderSize;
-            int neat2 = neat1 + map.Map_Header.Index_HeaderSize + sbsp_raw_size[0];
+            // is 39968. textsize2 adds back the header size and the first BSP's size.
+            int textsize1 = len - majormetaoffset1 - map.Map_Header.Index_HeaderSize;
+            int textsize2 = textsize1 + map.Map_Header.Index_HeaderSize + sbsp_raw_size[0];
             map.io.Out.SeekTo(0x18);
-            map.io.Out.Write(neat1);
-            map.io.Out.Write(neat2);
+            map.io.Out.Write(textsize1);
+            map.io.Out.Write(textsize2);
 
             //unknown areas that serve no current purpose
             map.io.Out.SeekTo(320);
@@ -1465,7 +1465,7 @@ namespace core.Rebuilder
             // offset table position, and packed strings position.
             map.io.Out.Write(stringid_set_offset);
             map.io.Out.Write(amount_of_strings);
-            map.io.Out.Write(tempo1);
+            map.io.Out.Write(stringtablesize);
             map.io.Out.Write(offsets_for_table);
             map.io.Out.Write(actual_strings_for_table);
 
@@ -1475,7 +1475,7 @@ namespace core.Rebuilder
             map.io.Out.SeekTo(704);
             map.io.Out.Write(Index_item_count);
             map.io.Out.Write(nametable1);
-            map.io.Out.Write(tempo2);
+            map.io.Out.Write(nametablesize);
             map.io.Out.Write(nametable2);
 
             //physical header
@@ -1500,10 +1500,10 @@ namespace core.Rebuilder
         /// </summary>
         private void WritePadding()
         {
-            int tempor = 512 - ((int)(map.io.Out.BaseStream.Position) % 512);
-            if (tempor != 512)
+            int paddingsize = 512 - ((int)(map.io.Out.BaseStream.Position) % 512);
+            if (paddingsize != 512)
             {
-                TagInterface.Padding.Write(ref map.io.Out, tempor);
+                TagInterface.Padding.Write(ref map.io.Out, paddingsize);
             }
         }
         
