@@ -490,17 +490,17 @@ namespace core.Builder {
                 // after the raw data, at the current position.
                 int offset = (int)map.io.Out.BaseStream.Position;
                 sbsp_clusters_location.Add(offset);
-                // maxsize is the space left between this offset and maxoffset, and the compiler
-                // receives it as a limit.
-                int maxoffset = map.Index_Header.Constant - 32 + map.Map_Header.Index_HeaderSize;
-                int maxsize = maxoffset - offset;
+                // bspmagic is the distance from this offset to bspaddress, and the compiler
+                // receives it as the BSP's magic.
+                int bspaddress = map.Index_Header.Constant - 32 + map.Map_Header.Index_HeaderSize;
+                int bspmagic = bspaddress - offset;
                 int size=0;
                 Meta result;
                 if (sbsp_tagindex_light[i] == -1) {
-                    result = TagCompiler.CompileSBSPMetaFromTagInterface(metas[sbsp_tagindex_bsp[i]], offset, maxsize, null);
+                    result = TagCompiler.CompileSBSPMetaFromTagInterface(metas[sbsp_tagindex_bsp[i]], offset, bspmagic, null);
                 }
                 else {
-                    result = TagCompiler.CompileSBSPMetaFromTagInterface(metas[sbsp_tagindex_bsp[i]], offset, maxsize, metas[sbsp_tagindex_light[i]]);
+                    result = TagCompiler.CompileSBSPMetaFromTagInterface(metas[sbsp_tagindex_bsp[i]], offset, bspmagic, metas[sbsp_tagindex_light[i]]);
                 }
                 map.io.Out.Write(result.MS.ToArray());
                 size = result.Size;
@@ -508,9 +508,9 @@ namespace core.Builder {
                 H2.scnr.Structure_BSPS_Layout d = (H2.scnr.Structure_BSPS_Layout)s.Structure_BSPS.Chunks[i];
                 d.Structure_BSP_Offset.Value = offset;
                 d.Structure_BSP_Size.Value = size;
-                // The scenario's bsp entry gets the new file offset and size, and maxoffset as its
+                // The scenario's bsp entry gets the new file offset and size, and bspaddress as its
                 // Primary_Magic_Meta_Offset.
-                d.Primary_Magic_Meta_Offset.Value = maxoffset;
+                d.Primary_Magic_Meta_Offset.Value = bspaddress;
             }
 
             int strsize = stringids.Count;
@@ -1122,19 +1122,19 @@ namespace core.Builder {
 
             //Compile the sbsp meta and change the offsets and sizes
             for (int i = 0; i < sbsp_tagindex_bsp.Count; i++) {
-                // Compiled sbsp metas follow the raw data; see the file overload for the maxoffset
-                // and maxsize rules.
+                // Compiled sbsp metas follow the raw data; see the file overload for the bspaddress
+                // and bspmagic rules.
                 int offset = (int)map.io.Out.BaseStream.Position;
                 sbsp_clusters_location.Add(offset);
-                int maxoffset = map.Index_Header.Constant - 32 + map.Map_Header.Index_HeaderSize;
-                int maxsize = maxoffset - offset;
+                int bspaddress = map.Index_Header.Constant - 32 + map.Map_Header.Index_HeaderSize;
+                int bspmagic = bspaddress - offset;
                 int size = 0;
                 Meta result;
                 if (sbsp_tagindex_light[i] == -1) {
-                    result = TagCompiler.CompileSBSPMetaFromTagInterface(metas[sbsp_tagindex_bsp[i]], offset, maxsize, null);
+                    result = TagCompiler.CompileSBSPMetaFromTagInterface(metas[sbsp_tagindex_bsp[i]], offset, bspmagic, null);
                 }
                 else {
-                    result = TagCompiler.CompileSBSPMetaFromTagInterface(metas[sbsp_tagindex_bsp[i]], offset, maxsize, metas[sbsp_tagindex_light[i]]);
+                    result = TagCompiler.CompileSBSPMetaFromTagInterface(metas[sbsp_tagindex_bsp[i]], offset, bspmagic, metas[sbsp_tagindex_light[i]]);
                 }
                 map.io.Out.Write(result.MS.ToArray());
                 size = result.Size;
@@ -1142,7 +1142,7 @@ namespace core.Builder {
                 H2.scnr.Structure_BSPS_Layout d = (H2.scnr.Structure_BSPS_Layout)s.Structure_BSPS.Chunks[i];
                 d.Structure_BSP_Offset.Value = offset;
                 d.Structure_BSP_Size.Value = size;
-                d.Primary_Magic_Meta_Offset.Value = maxoffset;
+                d.Primary_Magic_Meta_Offset.Value = bspaddress;
             }
 
             int strsize = stringids.Count;
