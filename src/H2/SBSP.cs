@@ -694,7 +694,7 @@ namespace core.H2
                 Add(unknown15);
                 Add(unknown_tagblock_1);
                 // 8 bytes read between the unknown block and the BVH.
-                Add(crap);
+                Add(bvh_padding);
                 // The BVH block, read one byte per element.
                 Add(bvh);
             }
@@ -733,7 +733,7 @@ namespace core.H2
             public core.TagInterface.TagBlock           portals = new core.TagInterface.TagBlock("Cluster Portals", SBSP.Cluster.Cluster_Portal.Layout, Map.HaloVersionEnum.Halo2, 4);
             public core.TagInterface.RealFloat          unknown15 = new core.TagInterface.RealFloat("unknown15");
             public core.TagInterface.TagBlock           unknown_tagblock_1 = new core.TagInterface.TagBlock("unknown tagblock", SBSP.Cluster.Cluster_Unknown_1.Layout, Map.HaloVersionEnum.Halo2, 4);
-            public core.TagInterface.Padding            crap = new core.TagInterface.Padding(8);
+            public core.TagInterface.Padding            bvh_padding = new core.TagInterface.Padding(8);
             public core.TagInterface.TagBlock           bvh = new core.TagInterface.TagBlock("BVH", SBSP.Cluster.BVH.Layout, Map.HaloVersionEnum.Halo2, 16);
             
             public static readonly Cluster Layout = new Cluster();

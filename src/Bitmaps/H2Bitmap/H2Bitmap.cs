@@ -13,7 +13,7 @@ namespace core.Bitmaps.H2Bitmap
 	public class H2Bitmap
 	{
         [DllImport("kernel32.dll", SetLastError = false)]
-        static extern void RtlMoveMemory(IntPtr src, byte[] crap, int cb);
+        static extern void RtlMoveMemory(IntPtr destination, byte[] source, int length);
 
 		public bitm bitmapInterface = null;
 		private MetaInterface bitmapMeta = null;
