@@ -524,7 +524,7 @@ namespace core.Builder {
             int strindex = 0;
             for (int i = 0; i < strsize; i++) {
 
-                map.io.Out.Write((int)strindex);
+                map.io.Out.Write(strindex);
                 // Running offsets into the packed table. For example, "ab" and "cde" give 0 and 3,
                 // and strindex ends at 7, the total packed length written into the header.
                 strindex += stringids[i].Length+1;
@@ -549,7 +549,7 @@ namespace core.Builder {
             int tagstrindex = 0;
             for (int i = 0; i < metas.Count; i++) {
 
-                map.io.Out.Write((int)tagstrindex);
+                map.io.Out.Write(tagstrindex);
                 // Same running-offset scheme as the string ids; tagstrindex ends as the total
                 // length of the name table.
                 tagstrindex += metas[i].Tag_Name.Length + 1;
@@ -647,11 +647,11 @@ namespace core.Builder {
                 // File offset of the compiled meta plus globalchunkstartoff.
                 int newoffset = ir[i] + globalchunkstartoff;
                 if (metas[i].Tag_Type == "ltmp" || metas[i].Tag_Type == "sbsp") {
-                    map.io.Out.Write((int)0);
-                    map.io.Out.Write((int)0);
+                    map.io.Out.Write(0);
+                    map.io.Out.Write(0);
                 }
                 else {
-                    map.io.Out.Write((int)newoffset);
+                    map.io.Out.Write(newoffset);
                     map.io.Out.Write(irs[i]);
                 }
 
@@ -665,7 +665,7 @@ namespace core.Builder {
             //go to map header offset 16
             map.io.Out.SeekTo(0x10);
             // Offset 0x10 holds the position of the index header.
-            map.io.Out.Write((int)indexheadersize);
+            map.io.Out.Write(indexheadersize);
 
             //Fix the sizes in the map header
             int textsize1 = len - indexheadersize - map.Map_Header.Index_HeaderSize;
@@ -675,7 +675,7 @@ namespace core.Builder {
             map.io.Out.Write(textsize2);
             //set the old model1_offsets to zero
             map.io.Out.SeekTo(0x140);
-            map.io.Out.Write((int)0);
+            map.io.Out.Write(0);
 
             
             //Write the geocache offset stuff
@@ -685,11 +685,11 @@ namespace core.Builder {
             map.io.Out.SeekTo(0x160);
             // In order: fixed-width table start, id count, packed table length, index start,
             // packed table start.
-            map.io.Out.Write((int)string_table_size);
-            map.io.Out.Write((int)strsize);
-            map.io.Out.Write((int)strindex);
-            map.io.Out.Write((int)string_index_size);
-            map.io.Out.Write((int)stringtable);
+            map.io.Out.Write(string_table_size);
+            map.io.Out.Write(strsize);
+            map.io.Out.Write(strindex);
+            map.io.Out.Write(string_index_size);
+            map.io.Out.Write(stringtable);
 
             //Write the new tag string stuff
             int xs = metas.Count;
@@ -1156,7 +1156,7 @@ namespace core.Builder {
             int strindex = 0;
             for (int i = 0; i < strsize; i++) {
 
-                map.io.Out.Write((int)strindex);
+                map.io.Out.Write(strindex);
                 strindex += stringids[i].Length + 1;
             }
             WritePadding();
@@ -1177,7 +1177,7 @@ namespace core.Builder {
             int tagstrindex = 0;
             for (int i = 0; i < metas.Count; i++) {
 
-                map.io.Out.Write((int)tagstrindex);
+                map.io.Out.Write(tagstrindex);
                 tagstrindex += metas[i].Tag_Name.Length + 1;
             }
             WritePadding();
@@ -1262,11 +1262,11 @@ namespace core.Builder {
                 map.io.Out.Write(idents[i]);
                 int newoffset = ir[i] + globalchunkstartoff;
                 if (metas[i].Tag_Type == "ltmp" || metas[i].Tag_Type == "sbsp") {
-                    map.io.Out.Write((int)0);
-                    map.io.Out.Write((int)0);
+                    map.io.Out.Write(0);
+                    map.io.Out.Write(0);
                 }
                 else {
-                    map.io.Out.Write((int)newoffset);
+                    map.io.Out.Write(newoffset);
                     map.io.Out.Write(irs[i]);
                 }
 
@@ -1278,7 +1278,7 @@ namespace core.Builder {
             map.io.Out.Write(len);
             //go to map header offset 16
             map.io.Out.SeekTo(0x10);
-            map.io.Out.Write((int)indexheadersize);
+            map.io.Out.Write(indexheadersize);
 
             //Fix the sizes in the map header
             int textsize1 = len - indexheadersize - map.Map_Header.Index_HeaderSize;
@@ -1288,18 +1288,18 @@ namespace core.Builder {
             map.io.Out.Write(textsize2);
             //set the old model1_offsets to zero
             map.io.Out.SeekTo(0x140);
-            map.io.Out.Write((int)0);
+            map.io.Out.Write(0);
 
             //Write the geocache offset stuff
             map.io.Out.SeekTo(0x158);
             map.io.Out.Write(matg.crazy_offset1.Value);
             //Write the new string stuff
             map.io.Out.SeekTo(0x160);
-            map.io.Out.Write((int)string_table_size);
-            map.io.Out.Write((int)strsize);
-            map.io.Out.Write((int)strindex);
-            map.io.Out.Write((int)string_index_size);
-            map.io.Out.Write((int)stringtable);
+            map.io.Out.Write(string_table_size);
+            map.io.Out.Write(strsize);
+            map.io.Out.Write(strindex);
+            map.io.Out.Write(string_index_size);
+            map.io.Out.Write(stringtable);
 
             //Write the new tag string stuff
             int tagcount = metas.Count;
