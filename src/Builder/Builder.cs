@@ -515,12 +515,12 @@ namespace core.Builder {
 
             int strsize = stringids.Count;
             //Write the string table
-            int string_table_size = (int)map.io.Out.BaseStream.Position;
+            int stringid_set_offset = (int)map.io.Out.BaseStream.Position;
             for (int i = 0; i < strsize; i++)
                 core.TagInterface.String.WriteString(ref map.io.Out, stringids[i], 0x80);
             WritePadding();
             //Write the string index area
-            int string_index_size = (int)map.io.Out.BaseStream.Position;
+            int offsets_for_table = (int)map.io.Out.BaseStream.Position;
             int strindex = 0;
             for (int i = 0; i < strsize; i++) {
 
@@ -598,12 +598,12 @@ namespace core.Builder {
                 }
             }
             //Write the index header
-            int indexheadersize = (int)map.io.Out.BaseStream.Position;
+            int indexheaderoffset = (int)map.io.Out.BaseStream.Position;
             // globalchunkstartoff is added to every compiled meta's file offset, both inside the
             // compile and in the tag index below. It reads bsp_sizes[0], so at least one bsp must
             // have been compiled.
-            int indexheadeoffset = map.Index_Header.Constant - indexheadersize - 32;
-            int globalchunkstartoff = indexheadeoffset + bsp_sizes[0];
+            int indexmagic = map.Index_Header.Constant - indexheaderoffset - 32;
+            int globalchunkstartoff = indexmagic + bsp_sizes[0];
             map.io.Out.Write(indexheader);
             //////////////////////////////////////////////
             //Write the tag datas
@@ -636,7 +636,7 @@ namespace core.Builder {
             WritePadding();
             //Write the new tagindex
             int off2 = (map.Index_Header.Tags_Offset - map.Map_Header.IndexOffset);
-            map.io.Out.SeekTo(indexheadersize + off2);
+            map.io.Out.SeekTo(indexheaderoffset + off2);
             for (int i = 0; i < metas.Count; i++) {
                 char[] tagclass = metas[i].Tag_Type.ToCharArray();
                 // Each entry is class, ident, offset and size. The class is stored reversed, so
@@ -665,10 +665,10 @@ namespace core.Builder {
             //go to map header offset 16
             map.io.Out.SeekTo(0x10);
             // Offset 0x10 holds the position of the index header.
-            map.io.Out.Write(indexheadersize);
+            map.io.Out.Write(indexheaderoffset);
 
             //Fix the sizes in the map header
-            int textsize1 = len - indexheadersize - map.Map_Header.Index_HeaderSize;
+            int textsize1 = len - indexheaderoffset - map.Map_Header.Index_HeaderSize;
             int textsize2 = textsize1 + bsp_sizes[0] + map.Map_Header.Index_HeaderSize;
             map.io.Out.SeekTo(0x18);
             map.io.Out.Write(textsize1);
@@ -685,10 +685,10 @@ namespace core.Builder {
             map.io.Out.SeekTo(0x160);
             // In order: fixed-width table start, id count, packed table length, index start,
             // packed table start.
-            map.io.Out.Write(string_table_size);
+            map.io.Out.Write(stringid_set_offset);
             map.io.Out.Write(strsize);
             map.io.Out.Write(strindex);
-            map.io.Out.Write(string_index_size);
+            map.io.Out.Write(offsets_for_table);
             map.io.Out.Write(stringtable);
 
             //Write the new tag string stuff
@@ -700,7 +700,7 @@ namespace core.Builder {
             map.io.Out.Write(tagstrindex);
             map.io.Out.Write(tagstrindextable);
             //Write the tag count into the index header
-            map.io.Out.SeekTo(indexheadersize + 24);
+            map.io.Out.SeekTo(indexheaderoffset + 24);
             map.io.Out.Write(xs);
 
             map.io.Close();
@@ -1147,12 +1147,12 @@ namespace core.Builder {
 
             int strsize = stringids.Count;
             //Write the string table
-            int string_table_size = (int)map.io.Out.BaseStream.Position;
+            int stringid_set_offset = (int)map.io.Out.BaseStream.Position;
             for (int i = 0; i < strsize; i++)
                 core.TagInterface.String.WriteString(ref map.io.Out, stringids[i], 0x80);
             WritePadding();
             //Write the string index area
-            int string_index_size = (int)map.io.Out.BaseStream.Position;
+            int offsets_for_table = (int)map.io.Out.BaseStream.Position;
             int strindex = 0;
             for (int i = 0; i < strsize; i++) {
 
@@ -1218,10 +1218,10 @@ namespace core.Builder {
                 }
             }
             //Write the index header
-            int indexheadersize = (int)map.io.Out.BaseStream.Position;
-            int indexheadeoffset = map.Index_Header.Constant - indexheadersize - 32;
+            int indexheaderoffset = (int)map.io.Out.BaseStream.Position;
+            int indexmagic = map.Index_Header.Constant - indexheaderoffset - 32;
             // Needs at least one compiled bsp, as bsp_sizes[0] is read.
-            int globalchunkstartoff = indexheadeoffset + bsp_sizes[0];
+            int globalchunkstartoff = indexmagic + bsp_sizes[0];
             map.io.Out.Write(indexheader);
             //////////////////////////////////////////////
             //Write the tag datas
@@ -1253,7 +1253,7 @@ namespace core.Builder {
             WritePadding();
             //Write the new tagindex
             int off2 = (map.Index_Header.Tags_Offset - map.Map_Header.IndexOffset);
-            map.io.Out.SeekTo(indexheadersize + off2);
+            map.io.Out.SeekTo(indexheaderoffset + off2);
             for (int i = 0; i < metas.Count; i++) {
                 char[] tagclass = metas[i].Tag_Type.ToCharArray();
                 // The class is stored reversed, so "bitm" is written as "mtib".
@@ -1278,10 +1278,10 @@ namespace core.Builder {
             map.io.Out.Write(len);
             //go to map header offset 16
             map.io.Out.SeekTo(0x10);
-            map.io.Out.Write(indexheadersize);
+            map.io.Out.Write(indexheaderoffset);
 
             //Fix the sizes in the map header
-            int textsize1 = len - indexheadersize - map.Map_Header.Index_HeaderSize;
+            int textsize1 = len - indexheaderoffset - map.Map_Header.Index_HeaderSize;
             int textsize2 = textsize1 + bsp_sizes[0] + map.Map_Header.Index_HeaderSize;
             map.io.Out.SeekTo(0x18);
             map.io.Out.Write(textsize1);
@@ -1295,10 +1295,10 @@ namespace core.Builder {
             map.io.Out.Write(matg.crazy_offset1.Value);
             //Write the new string stuff
             map.io.Out.SeekTo(0x160);
-            map.io.Out.Write(string_table_size);
+            map.io.Out.Write(stringid_set_offset);
             map.io.Out.Write(strsize);
             map.io.Out.Write(strindex);
-            map.io.Out.Write(string_index_size);
+            map.io.Out.Write(offsets_for_table);
             map.io.Out.Write(stringtable);
 
             //Write the new tag string stuff
@@ -1309,7 +1309,7 @@ namespace core.Builder {
             map.io.Out.Write(tagstrindex);
             map.io.Out.Write(tagstrindextable);
             //Write the tag count into the index header
-            map.io.Out.SeekTo(indexheadersize + 24);
+            map.io.Out.SeekTo(indexheaderoffset + 24);
             map.io.Out.Write(tagcount);
 
             map.io.Close();

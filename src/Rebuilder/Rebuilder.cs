@@ -1365,12 +1365,12 @@ namespace core.Rebuilder
             #endregion
 
             // The index starts here: the old index header bytes are copied, then compiled metas
-            // follow. majormetaoffset1 goes to the header at 0x10.
-            int majormetaoffset1 = (int)map.io.Out.BaseStream.Position;
+            // follow. indexheaderoffset goes to the header at 0x10.
+            int indexheaderoffset = (int)map.io.Out.BaseStream.Position;
             // metamagic is added to a file offset to get the address stored for a meta, both inside
             // the compiled meta and in the tag table. It depends on the index position and the
             // first BSP's compiled size.
-            int indexmagic = map.Index_Header.Constant - majormetaoffset1 - 32;           //bsp
+            int indexmagic = map.Index_Header.Constant - indexheaderoffset - 32;           //bsp
             int metamagic = indexmagic + sbsp_raw_size[0];
 
             map.io.Out.Write(Index_Header);
@@ -1413,7 +1413,7 @@ namespace core.Rebuilder
             // The tag table sits at the same distance from the start of the copied index header as
             // it did in the old map.
             int tagoffset = map.Index_Header.Tags_Offset - map.Map_Header.IndexOffset;
-            map.io.Out.SeekTo(majormetaoffset1 + tagoffset);
+            map.io.Out.SeekTo(indexheaderoffset + tagoffset);
 
             // One 16-byte row per tag in metas order: the four-character type in reverse (bitm is
             // written as mtib), the ident, the address and the size. sbsp and ltmp rows get zero
@@ -1443,11 +1443,11 @@ namespace core.Rebuilder
             map.io.Out.SeekTo(0x8);
             map.io.Out.Write(len);
             map.io.Out.SeekTo(0x10);
-            map.io.Out.Write(majormetaoffset1);
+            map.io.Out.Write(indexheaderoffset);
             // textsize1 is the byte count from the end of the index header to the end of the file. For
             // example, with a length of 100000, the index at 60000 and a 32-byte index header, it
             // is 39968. textsize2 adds back the header size and the first BSP's size.
-            int textsize1 = len - majormetaoffset1 - map.Map_Header.Index_HeaderSize;
+            int textsize1 = len - indexheaderoffset - map.Map_Header.Index_HeaderSize;
             int textsize2 = textsize1 + map.Map_Header.Index_HeaderSize + sbsp_raw_size[0];
             map.io.Out.SeekTo(0x18);
             map.io.Out.Write(textsize1);
@@ -1479,10 +1479,10 @@ namespace core.Rebuilder
             map.io.Out.Write(nametable2);
 
             //physical header
-            map.io.Out.SeekTo(majormetaoffset1 + 12);
+            map.io.Out.SeekTo(indexheaderoffset + 12);
             // idents[3] is the scenario's ident, because the scenario was loaded fourth.
             map.io.Out.Write(idents[3]);
-            map.io.Out.SeekTo(majormetaoffset1 + 24);
+            map.io.Out.SeekTo(indexheaderoffset + 24);
             map.io.Out.Write(Index_item_count);
 
             map.io.Close();
