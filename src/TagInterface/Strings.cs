@@ -31,14 +31,7 @@ namespace core.TagInterface
 		/// characters above 255.
 		/// </summary>
 		public void Write(ref EndianWriter BW) {
-			for (int c = 0; c < Value.Length && c < stringlength; c++) {
-				BW.Write(Convert.ToByte(Value[c]));
-			}
-			int paddingsize = stringlength - this.Value.Length;
-			byte zero = 0;
-			for (int i = 0; i < paddingsize; i++) {
-				BW.Write(zero);
-			}
+			WriteString(ref BW, Value, stringlength);
 		}
 		
 		public void ReverseString() {
