@@ -191,8 +191,6 @@ namespace core
 
                         if(block.ChunkCount != 0)
                             block.Translation.Write(meta.magic,meta.offset,ref io.Out);
-
-                        RecursivelyFixTagBlocks(block);
                     }
                     else if (baseobject is TagBlock)
                     {
@@ -202,7 +200,8 @@ namespace core
                         if (block.ChunkCount != 0)
                             block.Translation.Write(meta.magic,meta.offset,ref io.Out);
 
-                        // Nested blocks are descended into so their references are patched too.
+                        // Only ordinary tag blocks are descended into here; the children of a raw
+                        // tag block's resource block are not patched.
                         RecursivelyFixTagBlocks(block);
                     }
                 }
