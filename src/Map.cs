@@ -250,6 +250,9 @@ namespace core
                 MetaInfo structure = Meta[bsp.tagnumber];
                 structure.offset = bspOffset;
                 structure.size = lightmapOffset - bspOffset;
+                // A BSP without a lightmap has none to place.
+                if (FindMetaByID(bsp.lightmapident) == -1)
+                    continue;
                 MetaInfo lightmap = Meta[FindMetaByID(bsp.lightmapident)];
                 lightmap.offset = lightmapOffset;
                 lightmap.size = bspOffset + bspSize - lightmapOffset;

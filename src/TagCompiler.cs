@@ -83,14 +83,17 @@ namespace core
             RecursivelyFixTagBlocks(meta.Interface.Header);
 
             // The lightmap starts at the current end of the stream, once the structure's blocks
-            // are written and fixed.
+            // are written and fixed. A BSP without a lightmap (null) writes none there.
             int LightmapAddress = (int)io.Out.BaseStream.Length;
 
             io.Out.SeekTo(LightmapAddress);
 
-            RecursivelyWriteElements(lightmap.Header);
+            if (lightmap != null)
+            {
+                RecursivelyWriteElements(lightmap.Header);
 
-            RecursivelyFixTagBlocks(lightmap.Header);
+                RecursivelyFixTagBlocks(lightmap.Header);
+            }
 
             io.Out.SeekTo((int)io.Out.BaseStream.Length);
 

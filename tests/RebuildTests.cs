@@ -166,6 +166,26 @@ namespace core.Tests
             Assert.Equal(new short[] { 0, 1 }, scenario.Light_Placement.Chunks.Cast<H2.scnr.Light_Placement_Layout>().Select(p => p.Light_Chunk__Number_.Value));
         }
 
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void ABSPWithoutALightmapIsWritten(bool builder)
+        {
+            Edit(3, c => ((H2.scnr.Structure_BSPS_Layout)((H2.scnr)c).Structure_BSPS.GetChunk(0)).Light_Map_0.TagName = "null");
+            Form form = builder ? (Form)new Builder.Builder(new Map(path)) : new Rebuilder.Rebuilder(new Map(path));
+            Set(form, "scenariopath", TagFile(3));
+            if (builder)
+                Set(form, "overwrite", true);
+            Click(form);
+            Assert.Equal(new[] { "Done" }, messages);
+
+            // The Rebuilder keeps only the tags the scenario reaches; the Builder keeps every row.
+            Map map = new Map(path);
+            Assert.Equal(builder ? MapFixture.Types : new[] { "matg", "sncl", "spk!", "scnr", "sbsp", "ugh!" }, map.Meta.Select(m => m.TagType));
+            Assert.Equal(12.5f, ((H2.SBSP)Chunk(map, 4)).vehicle_ceiling.Value);
+            Assert.Equal(-1, ((H2.scnr.Structure_BSPS_Layout)((H2.scnr)Chunk(map, 3)).Structure_BSPS.GetChunk(0)).Light_Map_0.TagNumber);
+        }
+
         [Fact]
         public void AnErrorOfTheRebuilderGoesToTheLogAndItsWindowStays()
         {
@@ -174,7 +194,8 @@ namespace core.Tests
             form.Show();
             Run(((Button)form.GetType().GetField("RebuildButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).PerformClick);
             Assert.Equal(new[] { "Error" }, messages);
-            Assert.Contains("Failed: ", OutputHelper.outputBox.Text);
+            // The scenario path is empty, and the log tells so.
+            Assert.Contains("Failed: Path is empty", OutputHelper.outputBox.Text);
             Assert.True(form.Visible);
             form.Close();
         }

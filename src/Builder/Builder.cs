@@ -319,7 +319,7 @@ namespace core.Builder {
             // are compiled later, using the positions in metas recorded in these lists, which run
             // alongside s.Structure_BSPS.
             foreach (H2.scnr.Structure_BSPS_Layout r in s.Structure_BSPS.Chunks) {
-                int light_index=0;
+                int light_index=-1;
                 TagIdent a = r.Light_Map_0;
                 if (a.TagName != "null") {
                     string path = Tag_Layouts.GetFullTagPath(a.TagName, a.TagType, Map.HaloVersionEnum.Halo2);
@@ -630,6 +630,8 @@ namespace core.Builder {
                     }
                     catch {
                         MessageBox.Show("Error Compiling");
+                        ir.Add(0);
+                        irs.Add(0);
                     }
                 }
             }
@@ -958,7 +960,7 @@ namespace core.Builder {
             List<int> sbsp_tagindex_light = new List<int>();
             List<int> bsp_sizes = new List<int>();
             foreach (H2.scnr.Structure_BSPS_Layout r in s.Structure_BSPS.Chunks) {
-                int light_index = 0;
+                int light_index = -1;
                 TagIdent a = r.Light_Map_0;
                 if (a.TagName != "null") {
                     string path = Tag_Layouts.GetFullTagPath(a.TagName, a.TagType, Map.HaloVersionEnum.Halo2);
@@ -1247,6 +1249,8 @@ namespace core.Builder {
                     }
                     catch {
                         MessageBox.Show("Error Compiling");
+                        ir.Add(0);
+                        irs.Add(0);
                     }
                 }
             }

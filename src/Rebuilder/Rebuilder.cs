@@ -115,8 +115,8 @@ namespace core.Rebuilder
 
             LoadScenarioFirst(scenariopath.Text);
             // The scenario is assumed to be at index 3, right after matg, sncl and spk!.
-            // LoadScenarioFirst only adds it if the file loads, so a failed load leaves nothing at
-            // this index. idents[3] is also written into the index header near the end.
+            // LoadScenarioFirst only adds it if the file loads; a failed load shows "Error" and
+            // stops the rebuild there. idents[3] is also written into the index header near the end.
             H2.scnr scnr_Interface = (H2.scnr)(metas[3].Header.Chunks[0]);
 
             List<int[]> Scenario_Skies_indexes = new List<int[]>();
@@ -986,7 +986,7 @@ namespace core.Rebuilder
             #region sbsp stuff
             foreach (H2.scnr.Structure_BSPS_Layout a in scnr_Interface.Structure_BSPS.Chunks)
             {
-                int lightmapindex = 0;
+                int lightmapindex = -1;
                 TagIdent lightmaptag = a.Light_Map_0;
                 if (lightmaptag.TagName != "null")
                 {
@@ -1391,8 +1391,8 @@ namespace core.Rebuilder
                 {
                     debugbox.Text = "Compiling " + metas[metaindex].Tag_Name + "...\n";
                     Application.DoEvents();
-                    // A meta that fails to compile shows a message and the loop carries on with
-                    // the next tag.
+                    // A meta that fails to compile shows a message, gets a zero offset and size so
+                    // later rows stay aligned, and the loop carries on with the next tag.
                     try
                     {
                         int writemetaoffset = (int)map.io.Out.BaseStream.Position;
@@ -1404,6 +1404,8 @@ namespace core.Rebuilder
                     catch
                     {
                         MessageBox.Show("Error Compiling");
+                        metaoffsets.Add(0);
+                        metasizes.Add(0);
                     }
                 }
                 metaindex++;
@@ -1529,6 +1531,7 @@ namespace core.Rebuilder
             catch
             {
                 MessageBox.Show("Error");
+                throw;
             }
         }
 
