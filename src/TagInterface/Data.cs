@@ -32,6 +32,8 @@ namespace core.TagInterface
 		protected MemoryStream ms;
 		protected RawDataTypes rawdatatype;
 		protected int rawdatasize = 0;
+		// The four ints after the length in a HaloCE entry, written back as they were read.
+		protected int[] entryfields = new int[4];
 		// Properties
 		public Map.HaloVersionEnum Halo_Version
 		{
@@ -85,13 +87,13 @@ namespace core.TagInterface
 			switch (HaloVersion)
 			{
 				case Map.HaloVersionEnum.HaloCE:
-					// The HaloCE entry is five ints, 4 + 16 = 20 bytes, to match size. Only the
-					// length is kept, and the four other ints are skipped.
+					// The HaloCE entry is five ints, 4 + 16 = 20 bytes, to match size: the length,
+					// then four ints kept in entryfields.
 					rawdatasize = BR.ReadInt32();
-					BR.ReadInt32();
-					BR.ReadInt32();
-					BR.ReadInt32();
-					BR.ReadInt32();
+					entryfields[0] = BR.ReadInt32();
+					entryfields[1] = BR.ReadInt32();
+					entryfields[2] = BR.ReadInt32();
+					entryfields[3] = BR.ReadInt32();
 					break;
 				case Map.HaloVersionEnum.Halo2:
 					break;
@@ -104,12 +106,10 @@ namespace core.TagInterface
 			{
 				case Map.HaloVersionEnum.HaloCE:
 					BW.Write(rawdatasize);
-					// The four ints skipped on read are written back as zeros, not as the values
-					// that were read.
-					BW.Write(0);
-					BW.Write(0);
-					BW.Write(0);
-					BW.Write(0);
+					BW.Write(entryfields[0]);
+					BW.Write(entryfields[1]);
+					BW.Write(entryfields[2]);
+					BW.Write(entryfields[3]);
 					break;
 				case Map.HaloVersionEnum.Halo2:
 					break;
@@ -146,6 +146,7 @@ namespace core.TagInterface
 			if (ms != null)
 				D.ms.Write(ms.ToArray(), 0, (int)ms.Length);
 			D.rawdatasize = rawdatasize;
+			D.entryfields = (int[])entryfields.Clone();
 			D.size = size;
 			D.SetMetaOffset(MetaOffset);
 			D.SetOffset(Offset);
