@@ -28,7 +28,7 @@ namespace core
         {
             try
             {
-                System.IO.FileStream fs = new FileStream(inputFilePath, FileMode.Open, FileAccess.ReadWrite);
+                System.IO.FileStream fs = new FileStream(inputFilePath, FileMode.Open, FileAccess.Read);
                 XmlTextReader xtr = new XmlTextReader(fs);
                 // With no resolver, external DTDs and entities named in the plugin file are never
                 // fetched.

@@ -1,5 +1,7 @@
 using System;
 using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
@@ -106,10 +108,12 @@ namespace core.Tests
             // As at start with this plugin file in the plugins folder.
             string path = Path.Combine(folder, "bloc.ent");
             File.WriteAllText(path, "<plugin class=\"bloc\"><int name=\"Count\"/><float name=\"Scale\"/>" +
-                "<struct name=\"Parts\"><short name=\"Part\"/></struct></plugin>");
+                "<struct name=\"Parts\"><short name=\"Part\"/><enumerableindex name=\"Kind\"/></struct></plugin>");
             TagDefinition definition = Tag_Layouts.GetTagCategory(Map.HaloVersionEnum.Halo2).GetTagDefinitionByTagType("bloc");
             TagBlockLayout shipped = definition.XML_Layout;
-            definition.XML_Layout = new TagDefinition("bloc", path, 10, "obstacle").Layout;
+            // The file is read while another program holds it open for reading.
+            using (File.OpenRead(path))
+                definition.XML_Layout = new TagDefinition("bloc", path, 10, "obstacle").Layout;
             string mapPath = Path.Combine(folder, "test.map"), oldTagsPath = ProgramSettings.DecompiledTagsPath;
             try
             {
@@ -119,6 +123,9 @@ namespace core.Tests
                 ((LongInteger)tag.Header.GetChunk(0)[0]).Value = 7;
                 ((RealFloat)tag.Header.GetChunk(0)[1]).Value = 1.5f;
                 ((ShortInteger)MapFixture.AddChunk((TagBlock)tag.Header.GetChunk(0)[2])[0]).Value = 3;
+                // Each part has its own Kind.
+                for (int i = 0; i < 2; i++)
+                    ((EnumerableIndex)MapFixture.AddChunk((TagBlock)tag.Header.GetChunk(0)[2])[1]).ChunkNames.Value = 4 + i;
                 MessageBoxes.Closing(() => new Builder.Builder(map).Build(new System.Collections.Generic.List<MetaInterface> { tag }, true));
 
                 map = new Map(mapPath);
@@ -132,6 +139,7 @@ namespace core.Tests
                     Assert.Equal(7, ((LongInteger)read.Header.GetChunk(0)[0]).Value);
                     Assert.Equal(1.5f, ((RealFloat)read.Header.GetChunk(0)[1]).Value);
                     Assert.Equal(3, ((ShortInteger)((TagBlock)read.Header.GetChunk(0)[2]).GetChunk(0)[0]).Value);
+                    Assert.Equal(new[] { 0, 4, 5 }, ((TagBlock)read.Header.GetChunk(0)[2]).Chunks.Cast<TagBlockLayout>().Select(c => ((EnumerableIndex)c[1]).ChunkNames.Value));
                 }
             }
             finally
@@ -139,6 +147,20 @@ namespace core.Tests
                 definition.XML_Layout = shipped;
                 ProgramSettings.DecompiledTagsPath = oldTagsPath;
                 ProgramSettings.MP_Shared_IO?.Close();
+            }
+        }
+
+        [Fact]
+        public void AColourChannelSetInThePropertyGridIsClampedAndShownInTheColour()
+        {
+            foreach (BaseObject colour in new BaseObject[] { new RealARGBColor("Tint"), new RealRGBAColor("Tint"), new RealRGBColor("Tint") })
+            {
+                PropertyDescriptorCollection grid = TypeDescriptor.GetProperties(colour);
+                grid["R"].SetValue(colour, 2f);
+                grid["G"].SetValue(colour, 0.6f);
+                Assert.Equal(1f, grid["R"].GetValue(colour));
+                Color shown = (Color)grid["Color"].GetValue(colour);
+                Assert.Equal(new[] { 255, 153 }, new[] { (int)shown.R, shown.G });
             }
         }
 

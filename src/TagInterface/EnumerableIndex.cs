@@ -39,14 +39,13 @@ namespace core.TagInterface
         
 
         /// <summary>
-        /// ChunkNames is shared by reference, so changing the clone's enumerator value also changes
-        /// the original's.
+        /// ChunkNames is cloned too, so the clone's enumerator value is its own.
         /// </summary>
         public override BaseObject Clone()
         {
             EnumerableIndex clone = new EnumerableIndex(this.name);
 
-            clone.ChunkNames = this.ChunkNames;
+            clone.ChunkNames = (Enumerator)this.ChunkNames.Clone();
             clone.index = this.index;
 
             clone.SetMetaOffset(this.MetaOffset);

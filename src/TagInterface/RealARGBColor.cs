@@ -47,12 +47,11 @@ namespace core.TagInterface
             {
                 return this.a;
             }
-            // The clamp runs before assignment, so the new value is stored unclamped and color
-            // lags one edit behind.
+            // The new value is stored, then clamped, and color is rebuilt from it.
             set
             {
-                this.UpdateColor();
                 this.a = value;
+                this.UpdateColor();
             }
         }
 
@@ -65,8 +64,8 @@ namespace core.TagInterface
             }
             set
             {
-                this.UpdateColor();
                 this.r = value;
+                this.UpdateColor();
             }
         }
 
@@ -79,8 +78,8 @@ namespace core.TagInterface
             }
             set
             {
-                this.UpdateColor();
                 this.g = value;
+                this.UpdateColor();
             }
         }
 
@@ -93,8 +92,8 @@ namespace core.TagInterface
             }
             set
             {
-                this.UpdateColor();
                 this.b = value;
+                this.UpdateColor();
             }
         }
 

@@ -49,12 +49,11 @@ namespace core.TagInterface
             {
                 return this.a;
             }
-            // The clamp runs before assignment, so the new value is stored unclamped and color
-            // reflects the old channels.
+            // The new value is stored, then clamped, and color is rebuilt from it.
             set
             {
-                this.UpdateColor();
                 this.a = value;
+                this.UpdateColor();
             }
         }
 
@@ -67,8 +66,8 @@ namespace core.TagInterface
             }
             set
             {
-                this.UpdateColor();
                 this.r = value;
+                this.UpdateColor();
             }
         }
 
@@ -81,8 +80,8 @@ namespace core.TagInterface
             }
             set
             {
-                this.UpdateColor();
                 this.g = value;
+                this.UpdateColor();
             }
         }
 
@@ -95,8 +94,8 @@ namespace core.TagInterface
             }
             set
             {
-                this.UpdateColor();
                 this.b = value;
+                this.UpdateColor();
             }
         }
 

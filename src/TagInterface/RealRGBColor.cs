@@ -46,12 +46,11 @@ namespace core.TagInterface
             {
                 return this.r;
             }
-            // UpdateColor runs before the new value is stored. As a result, color reflects the
-            // previous channels and the new value is not clamped.
+            // The new value is stored, then clamped, and color is rebuilt from it.
             set
             {
-                this.UpdateColor();
                 this.r = value;
+                this.UpdateColor();
             }
         }
 
@@ -64,8 +63,8 @@ namespace core.TagInterface
             }
             set
             {
-                this.UpdateColor();
                 this.g = value;
+                this.UpdateColor();
             }
         }
 
@@ -78,8 +77,8 @@ namespace core.TagInterface
             }
             set
             {
-                this.UpdateColor();
                 this.b = value;
+                this.UpdateColor();
             }
         }
 
