@@ -117,6 +117,9 @@ namespace core.Tests
             // AY8, 8x8: each sample is all four bytes of its own pixel.
             byte[] ay8 = Enumerable.Range(0, 64).Select(i => (byte)(i * 4)).ToArray();
             yield return new object[] { BitmapFormat.BITM_FORMAT_AY8, Linear, 8, ay8, ay8.SelectMany(b => new[] { b, b, b, b }).ToArray() };
+            // Format 22, 8x2 two-byte pixels: the second byte three times, then the first.
+            byte[] unk = Enumerable.Range(0, 32).Select(i => (byte)(i * 5)).ToArray();
+            yield return new object[] { BitmapFormat.BITM_TYPE_UNK, Linear, 2, unk, Enumerable.Range(0, 16).SelectMany(p => new[] { unk[p * 2 + 1], unk[p * 2 + 1], unk[p * 2 + 1], unk[p * 2] }).ToArray() };
         }
 
         [Theory]

@@ -366,7 +366,7 @@ namespace core.Bitmaps.H2Bitmap
 					Pxf = System.Drawing.Imaging.PixelFormat.Format16bppRgb565;
 					break;
 				case bitm.Bitmap_Data_Layout.BitmapFormat.BITM_TYPE_UNK:
-					newWidth *= 2;
+					newWidth *= 4;
 					Pxf = System.Drawing.Imaging.PixelFormat.Format32bppArgb;
 					break;
 				case bitm.Bitmap_Data_Layout.BitmapFormat.BITM_FORMAT_A8Y8:
