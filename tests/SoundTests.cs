@@ -112,6 +112,24 @@ namespace core.Tests
         }
 
         [Fact]
+        public void AnInjectMovesTheRawOfTheChoicesAfterIt()
+        {
+            TagDecompiler.Decompile(new Meta(7, ref map), false);
+            Sound sound = new Sound(new DecompiledTagInterface(tagPath, Map.HaloVersionEnum.Halo2, false), tagPath);
+            // A second choice, past the first permutation's one, whose raw follows the first's.
+            ugh_.Sound_Choices44_Layout next = (ugh_.Sound_Choices44_Layout)MapFixture.AddChunk(sound.srl.Sound_Choices);
+            next.Index.Value = 1;
+            next.chunkCount.Value = 1;
+            byte[] nextRaw = { 1, 2, 3 };
+            ((ugh_.Sound_Raw_Data68_Layout)MapFixture.AddChunk(sound.srl.Sound_Raw_Data)).Sound_Raw.MS = new MemoryStream(nextRaw);
+
+            byte[] audio = Enumerable.Range(0, 70000).Select(i => (byte)(i * 7)).ToArray();
+            Assert.True(sound.InjectSoundIntoChoice(SoundFile("new.wav", 2, audio), 0));
+            Assert.Equal(audio, RawOf(sound.srl, 0));
+            Assert.Equal(nextRaw, RawOf(sound.srl, 1));
+        }
+
+        [Fact]
         public void RefusesAFileOfAnotherFormat()
         {
             byte[] before = File.ReadAllBytes(path);

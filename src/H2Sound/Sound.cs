@@ -210,11 +210,9 @@ namespace core.H2Sound
                 // fold below still gives it one chunk.
                 if (neededChunkCount == 1) { neededChunkCount = 2; remainderSize -= 32760; }
 
-                ugh_.Sound_Permutations35_Layout spl = (ugh_.Sound_Permutations35_Layout)srl.Sound_Permutations.GetChunk(0);
-                // This loop runs over as many choices as the first permutation counts and moves
-                // later choices by the change in chunk count, so their ranges stay correct after
-                // the removal and insertion below.
-                for (Int32 i = 0; i < spl.chunkCount.Value; i++) //look through all other permutations that come after the permutations we are replacing
+                // This loop runs over every choice and moves later choices by the change in chunk
+                // count, so their ranges stay correct after the removal and insertion below.
+                for (Int32 i = 0; i < srl.Sound_Choices.ChunkCount; i++) //look through all other permutations that come after the permutations we are replacing
                 {
                     ugh_.Sound_Choices44_Layout sc2 = (ugh_.Sound_Choices44_Layout)srl.Sound_Choices.GetChunk(i);
                     if (sc2.Index.Value > sc.Index.Value) //if it comes after the permutation we are replacing, we need to adjust its index
