@@ -251,9 +251,10 @@ namespace core
                 structure.offset = bspOffset;
                 structure.size = lightmapOffset - bspOffset;
                 // A BSP without a lightmap has none to place.
-                if (FindMetaByID(bsp.lightmapident) == -1)
+                int lightmaprow = FindMetaByID(bsp.lightmapident);
+                if (lightmaprow == -1)
                     continue;
-                MetaInfo lightmap = Meta[FindMetaByID(bsp.lightmapident)];
+                MetaInfo lightmap = Meta[lightmaprow];
                 lightmap.offset = lightmapOffset;
                 lightmap.size = bspOffset + bspSize - lightmapOffset;
             }
